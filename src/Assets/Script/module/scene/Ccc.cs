@@ -1,0 +1,11 @@
+using UnityEngine;
+
+namespace Assets.Script.module.scene
+{
+    /// <summary>
+    /// Empty component.
+    /// </summary>
+    public class ccc : MonoBehaviour
+    {
+    }
+}

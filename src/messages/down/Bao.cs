@@ -1,0 +1,18 @@
+using System;
+
+namespace messages.down
+{
+	/// <summary>
+	/// Message with no fields. Only its type carries meaning.
+	/// </summary>
+	[global::System.Serializable, global::ProtoBuf.ProtoContract(Name=@"Bao")]
+	public class Bao : global::ProtoBuf.IExtensible
+	{
+		public Bao() {}
+		
+		private global::ProtoBuf.IExtension extensionObject;
+		global::ProtoBuf.IExtension global::ProtoBuf.IExtensible.GetExtensionObject(bool createIfMissing)
+			{ return global::ProtoBuf.Extensible.GetExtensionObject(ref extensionObject, createIfMissing); }
+	}
+
+}
