@@ -2,6 +2,7 @@ using UnityEngine;
 using
 System;
 using UnityEngine.UI;
+using Text = UnityEngine.UI.Text;
 using System.Collections.Generic;
 using messages;
 using messages.down;
@@ -10,7 +11,7 @@ using DG.Tweening;
 using managers;
 using framework.utils;
 using framwork.cc;
-using protobufdata.Param;
+using static protobufdata.Param;
 using uihandler;
 using framework.mvc;
 using act.model;

@@ -4,7 +4,7 @@ using framework.utils;
 using managers;
 using managers.data;
 using mainui.ui;
-using protobufdata.Param;
+using static protobufdata.Param;
 using System.Collections.Generic;
 using UnityEngine;
 using UnityEngine.UI;

@@ -1,7 +1,6 @@
 using framework;
 using framework.gui;
 using framework.service;
-using framework.timer;
 using framework.utils;
 using framwork.cc;
 using managers;

@@ -1,6 +1,5 @@
 using framework.gui;
 using framework.service;
-using framework.timer;
 using framework.utils;
 using framwork.cc;
 using managers;
@@ -10,7 +9,6 @@ using UnityEngine.UI;
 
 using business.ui;
 using business.model;
-using Axis.Debug;
 using uihandler;
 
 namespace business

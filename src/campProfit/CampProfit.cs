@@ -3,9 +3,10 @@ using framework.gui;
 using managers;
 using managers.constant;
 using messages.down;
-using protobufdata.Param;
+using static protobufdata.Param;
 using sea.module.campProfit.model;
 using UnityEngine.UI;
+using Text = UnityEngine.UI.Text;
 using uihandler;
 using Transform = UnityEngine.Transform;
 

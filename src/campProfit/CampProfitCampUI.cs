@@ -5,10 +5,11 @@ using managers;
 using managers.constant;
 using messages;
 using messages.down;
-using protobufdata.Param;
+using static protobufdata.Param;
 using sea.module.campProfit.model;
 using UnityEngine;
 using UnityEngine.UI;
+using Text = UnityEngine.UI.Text;
 using uihandler;
 
 namespace campProfit {

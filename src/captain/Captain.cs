@@ -8,7 +8,7 @@ using managers.constant;
 using managers.data;
 using messages;
 using messages.down;
-using protobufdata.Param;
+using static protobufdata.Param;
 using uihandler;
 using utils;
 using Transform = UnityEngine.Transform;

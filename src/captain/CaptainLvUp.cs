@@ -10,7 +10,7 @@ using managers;
 using managers.data;
 using messages;
 using messages.down;
-using protobufdata.Param;
+using static protobufdata.Param;
 using uihandler;
 using UnityEngine;
 using utils;

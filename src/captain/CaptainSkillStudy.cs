@@ -8,7 +8,7 @@
 ***************************************/
 using UnityEngine;
 using framework.utils;
-using protobufdata.Param;
+using static protobufdata.Param;
 using captain.model;
 using System.Collections.Generic;
 using System;
@@ -17,6 +17,7 @@ using framwork.cc;
 using messages.down;
 using utils;
 using UnityEngine.UI;
+using Text = UnityEngine.UI.Text;
 using uihandler;
 using captain.ui;
 

@@ -7,18 +7,20 @@
 
 ***************************************/
 using UnityEngine;
-using protobufdata.Param;
+using static protobufdata.Param;
 using captain.model;
 using framework.gui;
 using framwork.cc;
 using uihandler;
 using System.Collections.Generic;
 using UnityEngine.UI;
+using Text = UnityEngine.UI.Text;
 using messages.down;
 using framework.utils;
 using utils;
 using System.Linq;
 using messages.up;
+using IdNum = messages.up.IdNum;
 
 namespace captain
 {

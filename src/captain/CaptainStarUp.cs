@@ -11,14 +11,17 @@ using System.Collections.Generic;
 using captain.ui;
 using framework.gui;
 using framework.utils;
-using protobufdata.Param;
+using static protobufdata.Param;
 using messages.down;
 using uihandler;
 using messages.up;
+using IdNum = messages.up.IdNum;
+using UpStar = messages.up.UpStar;
 using captain.model;
 using framwork.cc;
 using managers;
 using UnityEngine.UI;
+using Text = UnityEngine.UI.Text;
 
 namespace captain
 {

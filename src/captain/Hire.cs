@@ -12,13 +12,13 @@ using captain.ui;
 using captain.model;
 using uihandler;
 using messages.down;
-using protobufdata.Param;
-using framwork.@interface;
+using static protobufdata.Param;
+using Fsa = messages.down.Fsa;
 using framwork.cc;
 using utils;
 using framework.utils;
-using framwork.skin;
 using UnityEngine.UI;
+using Text = UnityEngine.UI.Text;
 using framework.gui;
 
 namespace captain

@@ -67,7 +67,7 @@ namespace captain
 			tips+=string.Format(C.c("单次输入{0}次必出{1}船长"),Style.SetColor("10000","#00FF00"),DisStyle.GetQualityStr(5));
 			GetChild<Text>("tipsTxt").text=tips;
 			numTxt= GetChild<Text>("numTxt");
-			page=new PageUI(Find("page"),pageHandler:PageHandler);
+			page=new PageUI(Find("page"),fastFunc:PageHandler);
 			// Each page stands for one entry of numList, so page n selects numList[n-1].
 			page.UpdatePage(1,numList.Length,1);
 			PageHandler();

@@ -1,13 +1,11 @@
 using city.model;
 using city.ui;
 using component;
-using effect;
 using framework.gui;
 using managers;
 using messages;
 using messages.down;
 using service.events;
-using task.ctrl;
 using UnityEngine;
 using UnityEngine.UI;
 

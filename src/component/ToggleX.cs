@@ -1,3 +1,4 @@
+using UnityEngine;
 using UnityEngine.UI;
 using com.jallevia.events;
 using UnityEngine.Events;

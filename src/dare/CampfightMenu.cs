@@ -7,7 +7,6 @@ using managers;
 using managers.data;
 using UnityEngine.UI;
 using framwork.cc;
-using managers.res;
 using managers.constant;
 
 namespace dare {

@@ -4,7 +4,7 @@ using framework.gui;
 using framwork.cc;
 using managers;
 using managers.data;
-using protobufdata.Param;
+using static protobufdata.Param;
 using UnityEngine;
 using uihandler;
 

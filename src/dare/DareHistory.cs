@@ -2,6 +2,7 @@ using System.Collections.Generic;
 using dare.model;
 using framework.gui;
 using framwork.cc;
+using managers;
 using messages.down;
 using UnityEngine;
 using uihandler;

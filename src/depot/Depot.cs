@@ -16,6 +16,7 @@ using UnityEngine.UI;
 using utils;
 using depot.model;
 using managers.constant;
+using ItemType = managers.constant.ItemType;
 namespace depot {
     /// <summary>
     /// Storage screen: a paged grid of stored items filtered by tab, with use, recycle and

@@ -9,8 +9,9 @@ using exchange.ui;
 using managers;
 using managers.constant;
 using managers.data;
-using protobufdata.Param;
+using static protobufdata.Param;
 using UnityEngine.UI;
+using Text = UnityEngine.UI.Text;
 using exchange.model;
 namespace exchange {
     /// <summary>

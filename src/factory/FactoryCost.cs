@@ -1,19 +1,14 @@
 using System;
 using System.Collections.Generic;
-using data;
-using framework.cc;
 using framework.gui;
 using protobufdata;
 using UnityEngine;
 using UnityEngine.UI;
-using framework.events;
 using managers;
-using framework.data;
 using framework.utils;
 using uihandler;
 using com.jallevia.events;
 using framework;
-using com.jallevia.utils.extends;
 using factory.model;
 
 namespace factory

@@ -8,13 +8,11 @@ using managers;
 using uihandler;
 using factory.ui;
 using framework.gui;
-using framework.cc;
 using com.jallevia.events;
 using messages.up;
+using Boatyard = messages.down.Boatyard;
 using framework.utils;
 using framework;
-using com.jallevia.utils.extends;
-using data;
 using factory.model;
 
 namespace factory

@@ -8,8 +8,6 @@ using managers;
 using factory.ui;
 using framework.utils;
 using framework;
-using com.jallevia.utils.extends;
-using data;
 
 namespace factory
 {

@@ -1,11 +1,12 @@
 using UnityEngine;
 using framework.gui;
 using UnityEngine.UI;
+using Text = UnityEngine.UI.Text;
 using framework.utils;
 using uihandler;
 using messages.down;
 using System.Collections.Generic;
-using protobufdata.Param;
+using static protobufdata.Param;
 using System.Linq;
 using managers;
 using managers.data;

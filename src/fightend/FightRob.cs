@@ -6,6 +6,7 @@ using messages.down;
 using fightend.ui;
 using framework.utils;
 using framwork.cc;
+using managers;
 
 namespace fightend
 {

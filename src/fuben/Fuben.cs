@@ -1,11 +1,12 @@
 using framework.gui;
 using messages.down;
-using protobufdata.Param;
+using static protobufdata.Param;
 using System;
 using System.Collections.Generic;
 using System.Linq;
 using UnityEngine;
 using UnityEngine.UI;
+using Text = UnityEngine.UI.Text;
 using uihandler;
 using fuben.ui;
 using fuben.model;

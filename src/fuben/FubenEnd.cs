@@ -13,7 +13,6 @@ using messages;
 using UnityEngine;
 using utils;
 using DG.Tweening;
-using com.jallevia.utils;
 
 namespace fuben
 {

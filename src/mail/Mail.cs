@@ -7,7 +7,6 @@ using uihandler;
 using framework.gui;
 using UnityEngine;
 using messages.up;
-using com.jallevia.utils;
 using System.Linq;
 using utils;
 using mail.ui;
@@ -405,7 +404,7 @@ namespace mail
 
 				void ClickDelAll()
 				{
-						Alert.Show("删除所有已读和已领取的邮件".c(), pm.DeleteMailAll, lv: MonoWapper.LayerDistance.Lv10);
+						Alert.Show("删除所有已读和已领取的邮件".c(), pm.DeleteMailAll, distance: MonoWapper.LayerDistance.Lv10);
 				}
 
 				void SelectTab(int idx)

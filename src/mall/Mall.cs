@@ -8,9 +8,8 @@ namespace mall
 	using mall.ui;
 	using uihandler;
 	using managers;
-	using com.exceed.draw;
 	using messages.down;
-	using framework.base_;
+	using VipUI = mall.ui.VipUI;
 
 public class Mall : Panel{
 

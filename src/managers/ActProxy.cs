@@ -5,7 +5,7 @@ using framework.service;
 using framework.utils;
 using framework;
 using messages;
-using protobufdata.Param;
+using static protobufdata.Param;
 using service.events;
 
 namespace managers

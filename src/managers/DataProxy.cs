@@ -1,7 +1,6 @@
 using ComponentAce.Compression.Libs.zlib;
 using framework.mvc;
 using protobufdata;
-using service.http.upload;
 using System.IO;
 using utils;
 using WebSocketSharp;
@@ -50,7 +49,7 @@ namespace managers
             data.DialogData.InitData(p.dialog, p.dialogset, p.btn);
             data.FubenData.InitData(p.fuben, p.fuben_tab, p.name);
             data.CampFightData.InitData(p.dare_award);
-            data.WordsData.InitData(p.badwords_snda);
+            data.WordsData.InitData(p.badwords_selravik);
             data.RoleNameData.InitData(p.role_names);
             data.TextData.InitData(p.text);
             data.ActData.InitData(p.activity);

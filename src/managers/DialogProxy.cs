@@ -4,7 +4,6 @@ using messages.down;
 using messages.up;
 using protobufdata;
 using ProtoBuf;
-using service.http.upload;
 using System.Collections.Generic;
 using System.Linq;
 using utils;

@@ -1,7 +1,7 @@
 using framework.mvc;
+using messages;
 using messages.down;
 using messages.up;
-using service.http.upload;
 using System;
 using System.Collections.Generic;
 using Message = service.events.RecvEvent;

@@ -4,7 +4,7 @@ using framework.mvc;
 using framework.utils;
 using UnityEngine;
 using managers.vo;
-using protobufdata.Param;
+using static protobufdata.Param;
 using service.events;
 using messages.up;
 using messages.down;
@@ -12,8 +12,6 @@ using framework.gui;
 using com.jallevia;
 using utils;
 using com.jallevia.events;
-using framework.msg;
-using tutorial;
 using utils.loader;
 namespace managers
 {

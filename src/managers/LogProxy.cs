@@ -8,7 +8,6 @@ using UnityEngine.SceneManagement;
 using utils.loader;
 using com.jallevia.events;
 using service.events;
-using LuaInterface;
 using framework.utils;
 using framework.service;
 using uihandler;

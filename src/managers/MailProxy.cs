@@ -8,7 +8,7 @@ using messages.down;
 using com.jallevia;
 using System.Text;
 using managers.constant;
-using protobufdata.Param;
+using static protobufdata.Param;
 using managers.data;
 using utils;
 using framework.utils;

@@ -1,11 +1,9 @@
 using System.Collections.Generic;
 using framework.mvc;
-using protobufdata.Param;
+using static protobufdata.Param;
 using com.jallevia.events;
 using framework.utils;
 using framework.gui;
-using framework.msg;
-using tutorial;
 using uihandler;
 using managers.utils;
 using managers.data;

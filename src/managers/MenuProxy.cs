@@ -1,10 +1,8 @@
 using uihandler;
-using framework.msg;
 using captain;
 using framwork.cc;
 using framework.gui;
-using protobufdata.Param;
-using menu;
+using static protobufdata.Param;
 using managers.data;
 using com.jallevia.events;
 using framework;

@@ -1,4 +1,3 @@
-using com.jallevia.utils;
 using com.jallevia.events;
 using framework.gui;
 using framework.mvc;

@@ -1,7 +1,4 @@
 using com.jallevia.events;
-using com.jallevia.framework.services;
-using com.jallevia.managers;
-using event_;
 using framework.gui;
 using framework.mvc;
 using messages.down;

@@ -20,6 +20,7 @@ namespace minimap
 	using messages.down;
 	using managers;
 	using messages.up;
+	using EpCity = messages.down.EpCity;
 	using service.events;
 	using Errors=framework.service.Errors;
 	using CMD=messages.CMD;

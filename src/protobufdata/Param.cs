@@ -14,7 +14,7 @@ namespace protobufdata
     /// skipped.
     /// </summary>
     [global::System.Serializable, global::ProtoBuf.ProtoContract(Name=@"Param")]
-    public class Param : global::ProtoBuf.IExtensible
+    public partial class Param : global::ProtoBuf.IExtensible
     {
         /// <summary>
         /// The list is created here and the property has no setter. protobuf-net fills it by adding
@@ -2738,7 +2738,7 @@ namespace protobufdata
         /// Dialog row. Its float lists are not packed, unlike every int list in this file.
         /// </summary>
         [global::System.Serializable, global::ProtoBuf.ProtoContract(Name=@"Dialog")]
-        public class Dialog : global::ProtoBuf.IExtensible
+        public partial class Dialog : global::ProtoBuf.IExtensible
         {
             private int _id;
             [global::ProtoBuf.ProtoMember(1, IsRequired = false, Name=@"id", DataFormat = global::ProtoBuf.DataFormat.TwosComplement)]

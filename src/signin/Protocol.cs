@@ -11,7 +11,6 @@ using UnityEngine.UI;
 using framework;
 using UnityEngine.Events;
 using framework.log;
-using framework.plat;
 
 namespace signin
 {

@@ -1,6 +1,6 @@
 using framework;
 using framework.gui;
-using framework.gui.MonoWapper;
+using static framework.gui.MonoWapper;
 using System;
 using UnityEngine;
 using UnityEngine.UI;

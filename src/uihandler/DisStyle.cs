@@ -1,9 +1,8 @@
 using framework.utils;
-using framwork.tools;
 using managers;
 using managers.constant;
 using messages.down;
-using protobufdata.Param;
+using static protobufdata.Param;
 using System.Linq;
 
 namespace uihandler

@@ -4,7 +4,7 @@ using managers;
 using map.model;
 using messages;
 using pathfinding;
-using protobufdata.Param;
+using static protobufdata.Param;
 using System.Collections.Generic;
 using UnityEngine;
 using uihandler.vo;

@@ -1,11 +1,11 @@
 using UnityEngine;
 using UnityEngine.UI;
+using Text = UnityEngine.UI.Text;
 using com.xun.events;
 using framework.utils;
-using protobufdata.Param;
+using static protobufdata.Param;
 using System;
 using Object=UnityEngine.Object;
-using proto=framework.proto;
 using messages.down;
 using utils;
 

@@ -4,7 +4,6 @@ using System;
 using component;
 using com.xun.events;
 using framework.utils;
-using proto = framework.proto;
 
 using framework.gui;
 using framework.gui.events;

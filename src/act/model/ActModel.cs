@@ -1,5 +1,5 @@
 using System;
-using protobufdata.Param;
+using static protobufdata.Param;
 using managers;
 using UnityEngine;
 using managers.vo;

@@ -1,11 +1,12 @@
 using uihandler;
 using UnityEngine.UI;
+using Text = UnityEngine.UI.Text;
 using framwork.cc;
 using UnityEngine;
 using System.Collections.Generic;
 using managers;
 using framework.utils;
-using protobufdata.Param;
+using static protobufdata.Param;
 using messages.down;
 using utils;
 

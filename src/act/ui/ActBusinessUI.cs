@@ -1,6 +1,7 @@
 using uihandler;
 using UnityEngine.UI;
-using protobufdata.Param;
+using Text = UnityEngine.UI.Text;
+using static protobufdata.Param;
 using messages.down;
 using managers;
 using framwork.cc;

@@ -2,10 +2,11 @@ using managers;
 using uihandler;
 using UnityEngine;
 using UnityEngine.UI;
+using Text = UnityEngine.UI.Text;
 using framwork.cc;
 using framework.gui;
 using protobufdata;
-using protobufdata.Param;
+using static protobufdata.Param;
 
 namespace business.ui
 {

@@ -6,7 +6,6 @@ using System.Collections.Generic;
 using uihandler;
 using UnityEngine;
 using UnityEngine.UI;
-using Axis.Debug;
 using Down = messages.down;
 
 namespace business.ui

@@ -2,10 +2,11 @@ using framwork.cc;
 using managers;
 using managers.data;
 using messages.down;
-using protobufdata.Param;
+using static protobufdata.Param;
 using UnityEngine;
 using uihandler;
 using UnityEngine.UI;
+using Text = UnityEngine.UI.Text;
 
 namespace business.ui {
     /// <summary>

@@ -7,9 +7,10 @@ using managers.constant;
 using managers.data;
 using messages;
 using messages.down;
-using protobufdata.Param;
+using static protobufdata.Param;
 using UnityEngine;
 using UnityEngine.UI;
+using Text = UnityEngine.UI.Text;
 using uihandler;
 using City = protobufdata.Param.City;
 

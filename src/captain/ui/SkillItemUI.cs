@@ -3,12 +3,9 @@ using messages.down;
 using UnityEngine;
 using managers.constant;
 using UnityEngine.UI;
-using managers.res;
-using framework.extension;
 using framework.utils;
 using System;
 using managers;
-using managers.desc;
 using DG.Tweening;
 namespace captain.ui {
 public class SkillItemUI : UIItem {

@@ -1,8 +1,6 @@
 using framework.mvc;
 using UnityEngine;
 using System.Collections.Generic;
-using org.critterai.nav;
-using org.critterai;
 using managers;
 
 namespace chat.model {

@@ -1,6 +1,6 @@
-using protobufdata.Param;
-using com.jallevia.ui.item;
+using static protobufdata.Param;
 using UnityEngine.UI;
+using Text = UnityEngine.UI.Text;
 using UnityEngine;
 using managers;
 using city.model;

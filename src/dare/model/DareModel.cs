@@ -6,6 +6,7 @@ using managers.vo;
 using messages;
 using messages.down;
 using messages.up;
+using DareLeave = messages.up.DareLeave;
 using service.events;
 
 namespace dare.model

@@ -2,10 +2,8 @@ using System;
 using UnityEngine;
 using UnityEngine.UI;
 using uihandler;
-using com.jallevia.utils.extends;
 using messages.down;
 using utils;
-using framework.cc;
 
 namespace exchange.ui
 {

@@ -1,7 +1,6 @@
 using UnityEngine;
 using UnityEngine.UI;
 using uihandler;
-using com.jallevia.utils.extends;
 using messages.down;
 
 namespace exchange.ui

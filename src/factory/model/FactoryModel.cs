@@ -4,6 +4,7 @@ using managers;
 using messages;
 using messages.down;
 using messages.up;
+using IdNum = messages.up.IdNum;
 using service.events;
 using System;
 using System.Collections.Generic;

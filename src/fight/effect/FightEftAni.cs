@@ -2,7 +2,7 @@ using fight.model;
 using fight.view;
 using framework.utils;
 using managers;
-using protobufdata.Param;
+using static protobufdata.Param;
 using UnityEngine;
 using utils;
 

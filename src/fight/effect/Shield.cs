@@ -3,7 +3,7 @@ using fight.view;
 using framework.utils;
 using managers;
 using map.model;
-using protobufdata.Param;
+using static protobufdata.Param;
 using UnityEngine;
 using utils;
 

@@ -1,10 +1,9 @@
 using fight.model;
-using framework.events;
 using framework.gui;
 using framework.utils;
 using managers;
 using messages.down;
-using protobufdata.Param;
+using static protobufdata.Param;
 using UnityEngine;
 using System.Collections.Generic;
 using System;

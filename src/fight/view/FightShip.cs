@@ -1,11 +1,10 @@
 using fight.effect;
 using fight.model;
-using framework.events;
 using framework.gui;
 using framework.utils;
 using managers;
 using managers.data;
-using protobufdata.Param;
+using static protobufdata.Param;
 using TMPro;
 using UnityEngine;
 using map.model;

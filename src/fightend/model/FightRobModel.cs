@@ -5,6 +5,8 @@ using framework.service;
 using messages;
 using messages.down;
 using messages.up;
+using GoodsChoose = messages.up.GoodsChoose;
+using GoodsUndo = messages.up.GoodsUndo;
 
 namespace fightend.model
 {

@@ -5,7 +5,7 @@ using fightend.ui;
 using System.Collections.Generic;
 using System;
 using messages.down;
-using protobufdata.Param;
+using static protobufdata.Param;
 using managers.data;
 
 namespace fightend.ui

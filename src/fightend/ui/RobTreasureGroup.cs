@@ -6,7 +6,7 @@ using System;
 using managers;
 using System.Collections.Generic;
 using messages.down;
-using protobufdata.Param;
+using static protobufdata.Param;
 using managers.data;
 
 namespace fightend.ui

@@ -1,7 +1,8 @@
-using protobufdata.Param;
+using static protobufdata.Param;
 using System.Collections.Generic;
 using UnityEngine;
 using UnityEngine.UI;
+using Text = UnityEngine.UI.Text;
 namespace framework.coreui
 {
     /// <summary>

@@ -76,7 +76,7 @@ namespace framework.gui
 
         }
 
-        public void SetVisible(Boolean bl, bool isMust = false)
+        public void SetVisible(Boolean bl = true, bool isMust = false)
         {
             // isMust forces the write even when the flag matches.
             if (isVisible == bl && !isMust) return;

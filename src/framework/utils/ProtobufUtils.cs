@@ -1,7 +1,7 @@
 using System;
 using System.Collections.Generic;
 using managers.data;
-using protobufdata.Param;
+using static protobufdata.Param;
 using uihandler;
 
 namespace framework.utils

@@ -3,12 +3,8 @@ using System;
 
 namespace framework.utils
 {
-    public class TimeFormatter
+    public static class TimeFormatter
     {
-
-        public TimeFormatter()
-        {
-        }
 
         /// <summary>
         /// Hours do not wrap at 24, e.g. 90061 gives "25:01".
@@ -33,7 +29,7 @@ namespace framework.utils
         /// <summary>
         /// e.g. 3725 gives "01:02:05".
         /// </summary>
-        public static string hhmmss(int second)
+        public static string hhmmss(this int second)
         {
             string hhStr = string.Format("{0:00}", Mathf.FloorToInt((float)second / 3600));
             string mmStr = string.Format("{0:00}", Mathf.FloorToInt((float)(second % 3600) / 60));

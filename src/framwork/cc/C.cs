@@ -5,7 +5,7 @@ using managers;
 
 namespace framwork.cc
 {
-    internal class C
+    public static class C
     {
         private static Dictionary<string, string> langDict;
         private static string sep = new string(new char[] { Convert.ToChar(3) });
@@ -14,13 +14,18 @@ namespace framwork.cc
         /// <summary>
         /// Returns the translation of v, or v itself when Init has not run or the key is absent.
         /// </summary>
-        public static string c(string v)
+        public static string c(this string v)
         {
             if (langDict == null)
             {
                 return v;
             }
             return langDict.ContainsKey(v) ? langDict[v] : v;
+        }
+
+        public static string F(this string format, params object[] args)
+        {
+            return string.Format(format, args);
         }
 
         public static void Init()

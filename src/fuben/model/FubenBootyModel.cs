@@ -5,7 +5,6 @@ using messages.down;
 using messages.up;
 using service.events;
 using framework.service;
-using com.jallevia.utils;
 using framework.mvc;
 using messages;
 

@@ -7,11 +7,13 @@ using framwork.cc;
 using managers.data;
 using managers;
 using UnityEngine.UI;
+using Text = UnityEngine.UI.Text;
 using TMPro;
-using protobufdata.Param;
+using static protobufdata.Param;
 
 namespace fuben.ui
 {
+	using Fuben = protobufdata.Param.Fuben;
 		/// <summary>
 		/// One entry in the dungeon list. A null info means the dungeon is locked.
 		/// </summary>

@@ -10,7 +10,6 @@ namespace mail.ui
 	using framwork.cc;
 	using messages.down;
 	using messages;
-	using com.exceed.draw;
 	using mail.model;
 	using framework.utils;
 

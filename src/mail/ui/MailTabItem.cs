@@ -8,7 +8,6 @@ namespace mail.ui
 	using framwork.cc;
 	using messages.down;
 	using messages;
-	using com.exceed.draw;
 	using mail.model;
 	using framework.gui;
 	using framework.utils;

@@ -7,7 +7,6 @@ namespace mall.model
 	using messages.down;
     using managers;
     using framework.gui;
-    using com.jallevia.log.LogUnit;
 
 /// <summary>
 /// Caches the gold and monthly-card product lists for one charge view, each sorted by order. The

@@ -6,7 +6,6 @@ namespace mall.model
 	using messages.down;
     using managers;
     using framework.gui;
-    using com.jallevia.log.LogUnit;
 
 public class MallModel  : Model
 {

@@ -1,9 +1,10 @@
 using framwork.cc;
-using protobufdata.Param;
+using static protobufdata.Param;
 using uihandler;
 using messages.down;
 using UnityEngine;
 using UnityEngine.UI;
+using Text = UnityEngine.UI.Text;
 using framework.utils;
 using managers;
 

@@ -4,7 +4,7 @@ using framwork.cc;
 using uihandler;
 using messages;
 using UnityEngine;
-using protobufdata.Param;
+using static protobufdata.Param;
 using UnityEngine.UI;
 using System.Collections.Generic;
 using framework.utils;

@@ -2,9 +2,10 @@ using DG.Tweening;
 using uihandler;
 using messages;
 using UnityEngine;
-using protobufdata.Param;
+using static protobufdata.Param;
 using System;
 using UnityEngine.UI;
+using Text = UnityEngine.UI.Text;
 using framwork.cc;
 using framework.service;
 

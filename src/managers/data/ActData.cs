@@ -1,5 +1,5 @@
 using System.Collections.Generic;
-using protobufdata.Param;
+using static protobufdata.Param;
 namespace managers.data
 {
     public class ActData

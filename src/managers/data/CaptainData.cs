@@ -1,5 +1,5 @@
 namespace managers.data {
-	using protobufdata.Param;
+	using static protobufdata.Param;
     using System.Collections.Generic;
     using System.Linq;
 

@@ -1,6 +1,6 @@
 namespace managers.data {
     using System.Collections.Generic;
-    using protobufdata.Param;
+    using static protobufdata.Param;
     using System.Linq;
     using UnityEngine;
 

@@ -1,6 +1,6 @@
 namespace managers.data
 {
-    using protobufdata.Param;
+    using static protobufdata.Param;
     using UnityEngine;
 
     /// <summary>

@@ -1,4 +1,4 @@
-using protobufdata.Param; 
+using static protobufdata.Param; 
 
 using managers.data;
 using messages.down;

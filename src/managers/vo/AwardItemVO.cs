@@ -1,7 +1,6 @@
 using messages.down; 
 
-using protobufdata.Param;
-using Region = protobufdata.Param.Region;
+using static protobufdata.Param;
 
 using managers.data;
 

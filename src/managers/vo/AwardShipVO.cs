@@ -1,5 +1,4 @@
-using protobufdata.Param;
-using Equipment = protobufdata.Param.Equipment;
+using static protobufdata.Param;
 
 namespace managers.vo
 {

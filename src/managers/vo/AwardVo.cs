@@ -1,8 +1,7 @@
 using System.Collections.Generic; 
 using messages.down;
 
-using protobufdata.Param;
-using Region = protobufdata.Param.Region;
+using static protobufdata.Param;
 
 using managers.data;
 

@@ -1,5 +1,4 @@
 using System;
-using framework.api;
 using framework.service;
 using map.component;
 using map.view;

@@ -3,7 +3,6 @@ using com.jallevia.events;
 using pathfinding;
 using UnityEngine;
 using framework.utils;
-using framework.api;
 using map.model;
 using framework.gui.events;
 using framework.mvc;

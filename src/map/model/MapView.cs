@@ -1,14 +1,10 @@
 using com.jallevia.events;
-using framework.api;
 using framework.gui;
 using framework.service;
 using framework.utils;
 using map.view.bg;
 using map.view.obj;
 using map.view.ship;
-using managers.ani;
-using managers.constant.view;
-using managers.service.events;
 using managers.vo;
 using messages;
 using messages.down;

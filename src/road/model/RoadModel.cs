@@ -43,7 +43,7 @@ namespace road.model
             // through ResultMoveStart.
             Proxies.fight.AddListener(managers.events.FightEvent.FIGHT_CLOSE, FightClose);
 
-            var c = new messages.down.SceneDone();
+            var c = new messages.up.SceneDone();
             conn.Send(CMD.SceneDone, c);
         }
 

@@ -66,12 +66,12 @@ namespace road.view
                 FreeAlert.Show(body,OkSoon, Cancel, C.c("立即完成"), 
                     string.Format(C.c("您是VIP{0}，今日还可免费使用{1}次"),
                     Style.SetColor(Proxies.player.vo.vipLevel.ToString(),"#00FF00"), Proxies.player.vo.cmpfbNum),
-                    layerId:framework.gui.MonoWapper.LayerDistance.Lv1);
+                    distance:framework.gui.MonoWapper.LayerDistance.Lv1);
             }
             else
             {
                 MoneyAlert.Show(body, OkSoon, Cancel, C.c("立即完成"),
-                    Proxies.player.vo.cmpfbTongbao, 3,layerId:framework.gui.MonoWapper.LayerDistance.Lv1);
+                    Proxies.player.vo.cmpfbTongbao, 3,distance:framework.gui.MonoWapper.LayerDistance.Lv1);
             }
         }
         private void OkSoon()
@@ -89,7 +89,7 @@ namespace road.view
         private void ClickExit()
         {
             stopAct();
-            Alert.Show(C.c("确定退出当前副本吗"), OkExit, Cancel,layerId: framework.gui.MonoWapper.LayerDistance.Lv1);
+            Alert.Show(C.c("确定退出当前副本吗"), OkExit, Cancel,distance: framework.gui.MonoWapper.LayerDistance.Lv1);
         }
 
         private void Cancel()

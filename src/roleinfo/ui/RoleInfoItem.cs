@@ -1,5 +1,4 @@
 using System;
-using com.jallevia.ui.item;
 using framwork.cc;
 using managers;
 using messages.down;

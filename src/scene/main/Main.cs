@@ -1,11 +1,9 @@
 using scene.main.create;
 using scene.main.loading;
-using scene.main.sign;
 using framework;
 using framework.utils;
 using framwork.cc;
 using managers;
-using messages.buffer;
 using messages.down;
 using service.codec;
 using service.events;
@@ -15,7 +13,6 @@ using UnityEngine.UI;
 using utils.loader;
 using framework.log;
 using scene.main.signin;
-using service.buffer;
 
 namespace scene.main
 {

@@ -3,17 +3,12 @@ using System.Collections.Generic;
 using System.Linq;
 using framework;
 using framework.gui;
-using framework.data;
 using UnityEngine;
 using UnityEngine.UI;
 using managers;
 using framwork.cc;
-using managers.language;
 using uihandler;
-using ship.util;
 using DG.Tweening;
-using share.ui;
-using share;
 using messages.down;
 using messages.up;
 

@@ -1,12 +1,13 @@
 using framwork.cc;
 using messages.down;
-using protobufdata.Param;
+using static protobufdata.Param;
 using strength.model;
 using System;
 using System.Collections.Generic;
 using UnityEngine;
 using UnityEngine.Events;
 using UnityEngine.UI;
+using Text = UnityEngine.UI.Text;
 using uihandler;
 
 namespace strength.ui

@@ -1,5 +1,5 @@
 using framework.utils;
-using protobufdata.Param;
+using static protobufdata.Param;
 using System.Collections.Generic;
 using uihandler;
 using uihandler.vo;

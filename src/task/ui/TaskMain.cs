@@ -1,14 +1,15 @@
-using framework.gui.MonoWapper;
+using static framework.gui.MonoWapper;
 using framework.utils;
 using framwork.cc;
 using managers;
 using messages.down;
 using messages.up;
-using protobufdata.Param;
+using static protobufdata.Param;
 using System.Collections.Generic;
 using uihandler;
 using UnityEngine;
 using UnityEngine.UI;
+using Text = UnityEngine.UI.Text;
 
 namespace task.ui
 {

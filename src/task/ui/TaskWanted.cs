@@ -1,12 +1,13 @@
-using framework.gui.MonoWapper;
+using static framework.gui.MonoWapper;
 using framwork.cc;
 using managers;
 using messages.down;
-using protobufdata.Param;
+using static protobufdata.Param;
 using System.Collections.Generic;
 using uihandler;
 using UnityEngine;
 using UnityEngine.UI;
+using Text = UnityEngine.UI.Text;
 
 namespace task.ui
 {

@@ -2,7 +2,6 @@
  * 主界面按钮控制
  */
 
-using framework.res;
 using framework.utils;
 using messages.down;
 using UnityEngine;

@@ -2,7 +2,6 @@ using System;
 using UnityEngine;
 using System.IO;
 using map.model;
-using framework.api;
 using service;
 using framework.utils;
 using managers;

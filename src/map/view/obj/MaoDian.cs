@@ -7,7 +7,6 @@ using framework.service;
 using messages;
 using map.component;
 using global::component;
-using framework.api;
 using managers;
 
 namespace map.view.obj

@@ -1,11 +1,10 @@
-using framework.api;
 using framework.gui;
 using global::component;
 using map.model;
 using managers;
 using map.view;
 using messages;
-using protobufdata.Param;
+using static protobufdata.Param;
 using uihandler;
 using UnityEngine;
 using UnityEngine.UI;

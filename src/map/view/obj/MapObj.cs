@@ -1,10 +1,9 @@
 using com.jallevia.events;
-using framework.api;
 using framework.gui;
 using managers;
 using managers.data;
 using messages.down;
-using protobufdata.Param;
+using static protobufdata.Param;
 using UnityEngine;
 using UnityEngine.UI;
 using uihandler;

@@ -1,10 +1,9 @@
-using framework.api;
 using framework.gui;
 using global::component;
 using map.model;
 using managers;
 using messages;
-using protobufdata.Param;
+using static protobufdata.Param;
 using uihandler;
 using UnityEngine;
 using UnityEngine.UI;

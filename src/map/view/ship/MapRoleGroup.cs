@@ -1,5 +1,6 @@
 using System;
 using System.Collections.Generic;
+using component;
 using com.jallevia.events;
 using map.component;
 using map.model;
@@ -7,8 +8,6 @@ using messages.down;
 using UnityEngine;
 using framework.utils;
 using managers;
-using managers.constant.view;
-using framework.api;
 using pathfinding;
 using uihandler;
 

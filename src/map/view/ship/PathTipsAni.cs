@@ -1,7 +1,8 @@
 using framwork.cc;
-using protobufdata.Param;
+using static protobufdata.Param;
 using UnityEngine;
 using UnityEngine.UI;
+using Text = UnityEngine.UI.Text;
 
 namespace map.view.ship
 {

@@ -1,6 +1,5 @@
 using System;
 using ProtoBuf;
-using service.json;
 
 namespace scene.main.signin
 {

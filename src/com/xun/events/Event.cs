@@ -1,0 +1,6 @@
+namespace com.xun.events
+{
+	public class Event
+	{
+	}
+}

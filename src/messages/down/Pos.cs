@@ -1,0 +1,33 @@
+using System;
+
+namespace messages.down
+{
+    /// <summary>
+    /// One grid cell of a sea route.
+    /// </summary>
+    [global::ProtoBuf.ProtoContract(Name=@"Pos")]
+    [global::System.Serializable]
+    public class Pos : global::ProtoBuf.IExtensible
+    {
+        private int _x;
+        [global::ProtoBuf.ProtoMember(1, IsRequired = false, Name=@"x", DataFormat = global::ProtoBuf.DataFormat.TwosComplement)]
+        [global::System.ComponentModel.DefaultValue(default(int))]
+        public int x
+        {
+            get { return _x; }
+            set { _x = value; }
+        }
+
+        private int _y;
+        [global::ProtoBuf.ProtoMember(2, IsRequired = false, Name=@"y", DataFormat = global::ProtoBuf.DataFormat.TwosComplement)]
+        [global::System.ComponentModel.DefaultValue(default(int))]
+        public int y
+        {
+            get { return _y; }
+            set { _y = value; }
+        }
+        private global::ProtoBuf.IExtension extensionObject;
+        global::ProtoBuf.IExtension global::ProtoBuf.IExtensible.GetExtensionObject(bool createIfMissing)
+            { return global::ProtoBuf.Extensible.GetExtensionObject(ref extensionObject, createIfMissing); }
+    }
+}

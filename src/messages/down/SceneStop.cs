@@ -1,0 +1,16 @@
+using System;
+
+namespace messages.down
+{
+    /// <summary>
+    /// Reply to SceneStop. It has no fields.
+    /// </summary>
+    [global::ProtoBuf.ProtoContract(Name=@"SceneStop")]
+    [global::System.Serializable]
+    public class SceneStop : global::ProtoBuf.IExtensible
+    {
+        private global::ProtoBuf.IExtension extensionObject;
+        global::ProtoBuf.IExtension global::ProtoBuf.IExtensible.GetExtensionObject(bool createIfMissing)
+            { return global::ProtoBuf.Extensible.GetExtensionObject(ref extensionObject, createIfMissing); }
+    }
+}

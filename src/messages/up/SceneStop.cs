@@ -1,0 +1,37 @@
+using System;
+using System.ComponentModel;
+using ProtoBuf;
+
+namespace messages.up
+{
+    /// <summary>
+    /// SceneStop request: the fleet stops at this cell.
+    /// </summary>
+    [Serializable, ProtoContract(Name=@"SceneStop")]
+    public class SceneStop : global::ProtoBuf.IExtensible
+    {
+        private int _x;
+        [ProtoMember(1, IsRequired = false, Name=@"x", DataFormat = global::ProtoBuf.DataFormat.TwosComplement)]
+        [DefaultValue(default(int))]
+        public int x
+        {
+            get { return _x; }
+            set { _x = value; }
+        }
+
+        private int _y;
+        [ProtoMember(2, IsRequired = false, Name=@"y", DataFormat = global::ProtoBuf.DataFormat.TwosComplement)]
+        [DefaultValue(default(int))]
+        public int y
+        {
+            get { return _y; }
+            set { _y = value; }
+        }
+
+#region IExtensible
+        private ProtoBuf.IExtension extensionObject;
+        ProtoBuf.IExtension ProtoBuf.IExtensible.GetExtensionObject(bool createIfMissing)
+            => ProtoBuf.Extensible.GetExtensionObject(ref extensionObject, createIfMissing);
+        #endregion
+    }
+}

@@ -1,0 +1,28 @@
+using System;
+using System.ComponentModel;
+using ProtoBuf;
+
+namespace messages.up
+{
+    /// <summary>
+    /// TreasureUndo request: put back the kept instance loot entry with this id.
+    /// </summary>
+    [Serializable, ProtoContract(Name=@"TreasureUndo")]
+    public class TreasureUndo : global::ProtoBuf.IExtensible
+    {
+        private int _id;
+        [ProtoMember(1, IsRequired = false, Name=@"id", DataFormat = global::ProtoBuf.DataFormat.TwosComplement)]
+        [DefaultValue(default(int))]
+        public int id
+        {
+            get { return _id; }
+            set { _id = value; }
+        }
+
+#region IExtensible
+        private ProtoBuf.IExtension extensionObject;
+        ProtoBuf.IExtension ProtoBuf.IExtensible.GetExtensionObject(bool createIfMissing)
+            => ProtoBuf.Extensible.GetExtensionObject(ref extensionObject, createIfMissing);
+        #endregion
+    }
+}

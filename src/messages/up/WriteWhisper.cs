@@ -1,0 +1,46 @@
+using System;
+using System.ComponentModel;
+using ProtoBuf;
+
+namespace messages.up
+{
+    /// <summary>
+    /// WriteWhisper request: a private message to the player named by name and server.
+    /// </summary>
+    [Serializable, ProtoContract(Name=@"WriteWhisper")]
+    public class WriteWhisper : global::ProtoBuf.IExtensible
+    {
+        private string _name = string.Empty;
+        [ProtoMember(1, IsRequired = false, Name=@"name", DataFormat = global::ProtoBuf.DataFormat.Default)]
+        [DefaultValue("")]
+        public string name
+        {
+            get { return _name; }
+            set { _name = value; }
+        }
+
+        private string _server = string.Empty;
+        [ProtoMember(2, IsRequired = false, Name=@"server", DataFormat = global::ProtoBuf.DataFormat.Default)]
+        [DefaultValue("")]
+        public string server
+        {
+            get { return _server; }
+            set { _server = value; }
+        }
+
+        private string _msg = string.Empty;
+        [ProtoMember(3, IsRequired = false, Name=@"msg", DataFormat = global::ProtoBuf.DataFormat.Default)]
+        [DefaultValue("")]
+        public string msg
+        {
+            get { return _msg; }
+            set { _msg = value; }
+        }
+
+#region IExtensible
+        private ProtoBuf.IExtension extensionObject;
+        ProtoBuf.IExtension ProtoBuf.IExtensible.GetExtensionObject(bool createIfMissing)
+            => ProtoBuf.Extensible.GetExtensionObject(ref extensionObject, createIfMissing);
+        #endregion
+    }
+}

@@ -1,0 +1,105 @@
+using System;
+using System.Collections.Generic;
+using System.IO;
+using System.Linq;
+using System.Threading;
+using UnityEngine;
+using Xunit;
+using Xunit.Abstractions;
+using Xunit.Sdk;
+
+namespace Game.Tests
+{
+	/// <summary>One program start for the whole run: the server stand-in on loopback, then the Player's boot.</summary>
+	public sealed class GameFixture : IDisposable
+	{
+		public readonly string root;
+		public readonly string dataPath;
+
+		public GameFixture()
+		{
+			root = AppContext.BaseDirectory;
+			while (!File.Exists(Path.Combine(root, "Game.sln")))
+			{
+				root = Path.GetDirectoryName(root);
+			}
+			int port = Server.StandIn.Start(0, Path.Combine(root, "data"));
+			Environment.SetEnvironmentVariable("HTTP_PROXY", "http://127.0.0.1:" + port);
+			Environment.SetEnvironmentVariable("NO_PROXY", null);
+			dataPath = Path.Combine(Path.GetTempPath(), "game-tests-" + Guid.NewGuid().ToString("N"));
+			Player.Host.Boot(dataPath);
+		}
+
+		/// <summary>Runs frames until the condition holds; fails after the time given.</summary>
+		public void Until(Func<bool> condition, string what, int seconds = 30)
+		{
+			DateTime end = DateTime.Now.AddSeconds(seconds);
+			while (!condition())
+			{
+				Assert.True(DateTime.Now < end, "timed out waiting for " + what + "\n" + Player.Host.Show(null));
+				EngineHost.Step();
+				Thread.Sleep(2);
+			}
+		}
+
+		public void Frames(int n)
+		{
+			for (int i = 0; i < n; i++)
+			{
+				EngineHost.Step();
+			}
+		}
+
+		public GameObject Find(string path)
+		{
+			return Player.Host.Find(path);
+		}
+
+		/// <summary>Taps the object at the path once it is there and taps reach it.</summary>
+		public void Click(string path)
+		{
+			Until(() => Player.Host.Click(Find(path)), "a tap on " + path);
+			Frames(2);
+		}
+
+		public void Type(string path, string text)
+		{
+			Until(() => Player.Host.Type(Find(path), text), "the input " + path);
+			Frames(1);
+		}
+
+		/// <summary>The text shown at the path, once it is there.</summary>
+		public string Text(string path)
+		{
+			Until(() => Find(path) != null, path);
+			return Find(path).GetComponent<UnityEngine.UI.Text>().text;
+		}
+
+		public string Run(string command)
+		{
+			int wait;
+			string result = Player.Host.Run(command, out wait);
+			Frames(Math.Max(wait, 1));
+			return result;
+		}
+
+		public void Dispose()
+		{
+			Server.StandIn.Stop();
+		}
+	}
+
+	[CollectionDefinition("game")]
+	public class GameCollection : ICollectionFixture<GameFixture>
+	{
+	}
+
+	/// <summary>Runs a class's tests in the order of their names, as the jobs follow one another in one program run.</summary>
+	public class ByName : ITestCaseOrderer
+	{
+		public IEnumerable<TTestCase> OrderTestCases<TTestCase>(IEnumerable<TTestCase> testCases) where TTestCase : ITestCase
+		{
+			return testCases.OrderBy(t => t.TestMethod.Method.Name, StringComparer.Ordinal);
+		}
+	}
+}

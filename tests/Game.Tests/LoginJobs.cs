@@ -1,0 +1,107 @@
+using System.IO;
+using System.Linq;
+using managers;
+using Xunit;
+
+namespace Game.Tests
+{
+	/// <summary>The jobs run in one program, in the order a new user meets them.</summary>
+	[Collection("game")]
+	[TestCaseOrderer("Game.Tests.ByName", "Game.Tests")]
+	public partial class Jobs
+	{
+		private readonly GameFixture game;
+		private const string Signin = "uiCanvas/Signin(Clone)";
+
+		public Jobs(GameFixture game)
+		{
+			this.game = game;
+		}
+
+		[Fact]
+		public void J01_VersionAndResourceCheckDownloadTheListedFiles()
+		{
+			game.Click("uiCanvas/Alert(Clone)/okBtn");
+			game.Until(() => game.Find(Signin) != null, "the sign-in screen");
+			string[] files = Directory.GetFiles(Path.Combine(game.dataPath, "ab")).Select(Path.GetFileName).ToArray();
+			Assert.Contains(files, f => f.StartsWith("data_"));
+			Assert.Contains(files, f => f.StartsWith("europe_"));
+			Assert.Equal("Local", game.Text(Signin + "/serverTxt"));
+		}
+
+		[Fact]
+		public void J02_TermsMustBeAcceptedBeforeGoingOn()
+		{
+			const string terms = "uiCanvas/protocol(Clone)";
+			game.Click(terms + "/btn");
+			Assert.NotNull(game.Find(terms));
+			Assert.False(Proxies.localData.allowProtocol);
+			game.Click(terms + "/toggle");
+			game.Click(terms + "/btn");
+			game.Until(() => game.Find(terms) == null, "the terms to close");
+			Assert.True(Proxies.localData.allowProtocol);
+		}
+
+		[Fact]
+		public void J03_SignInRefusesAnEmptyFieldAndAWrongPassword()
+		{
+			game.Click(Signin + "/btnStart");
+			game.Click(Signin + "/login/btn1");
+			Assert.Equal("请输入帐号", game.Text(Signin + "/login/tipsTxt"));
+			game.Type(Signin + "/login/aTxt", "nobody");
+			game.Type(Signin + "/login/pTxt", "wrong");
+			game.Click(Signin + "/login/btn1");
+			game.Until(() => game.Text(Signin + "/login/tipsTxt") != "请输入帐号", "the server's answer");
+			Assert.Equal("您尚未登陆", game.Text(Signin + "/statusTxt"));
+		}
+
+		[Fact]
+		public void J04_RegisterANewAccount()
+		{
+			game.Click(Signin + "/login/btn0");
+			game.Type(Signin + "/reg/aTxt", "sailor");
+			game.Type(Signin + "/reg/pTxt", "secret1");
+			game.Type(Signin + "/reg/p1Txt", "secret1");
+			game.Click(Signin + "/reg/btn0");
+			game.Until(() => game.Text(Signin + "/statusTxt") == "sailor", "the new account signed in");
+		}
+
+		[Fact]
+		public void J05_LogOffThenSignInAgain()
+		{
+			game.Click(Signin + "/btnStatus");
+			game.Click("uiCanvas/Alert(Clone)/okBtn");
+			game.Until(() => game.Text(Signin + "/statusTxt") == "您尚未登陆", "the log-off");
+			game.Click(Signin + "/btnStatus");
+			game.Type(Signin + "/login/aTxt", "sailor");
+			game.Type(Signin + "/login/pTxt", "secret1");
+			game.Click(Signin + "/login/btn1");
+			// A signed-in account goes straight on to the game server's login.
+			game.Until(() => game.Find(Signin) == null && game.Find("uiCanvas/RoleCreate(Clone)") != null, "sign-in to go on");
+			Assert.Equal("sailor", Proxies.conf.account);
+		}
+
+		[Fact]
+		public void J06_CreateARole()
+		{
+			const string create = "uiCanvas/RoleCreate(Clone)";
+			game.Type(create + "/nameTxt", "");
+			game.Click(create + "/btn");
+			Assert.Equal("请输入角色名", game.Text("uiCanvas/Alert(Clone)/txt"));
+			game.Click("uiCanvas/Alert(Clone)/okBtn");
+			game.Type(create + "/nameTxt", "Anna");
+			game.Click(create + "/btn");
+			game.Until(() => game.Find(create) == null, "the role to be made");
+		}
+
+		[Fact]
+		public void J07_EnterTheGame()
+		{
+			game.Until(() => game.Find("City") != null && game.Find("uiCanvas/mainui") != null, "the first scene", 60);
+			Assert.Equal("Anna", Proxies.player.vo.name);
+			Assert.Equal(Proxies.player.vo.roleLevel.ToString(), game.Text("uiCanvas/mainui/info/lvTxt"));
+			Assert.Equal("50K", game.Text("uiCanvas/mainui/info/moneyTxt"));
+			Assert.Equal("青石港", game.Text("sceneCanvas/nameTxt"));
+		}
+	}
+}
