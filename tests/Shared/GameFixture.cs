@@ -83,6 +83,26 @@ namespace Game.Tests
 			return result;
 		}
 
+		/// <summary>A new user's way into the game (jobs 1 to 7), for the jobs that start there.</summary>
+		public void EnterGame()
+		{
+			const string signin = "uiCanvas/Signin(Clone)";
+			Click("uiCanvas/Alert(Clone)/okBtn");
+			Click("uiCanvas/protocol(Clone)/toggle");
+			Click("uiCanvas/protocol(Clone)/btn");
+			Click(signin + "/btnStart");
+			Click(signin + "/login/btn0");
+			Type(signin + "/reg/aTxt", "sailor");
+			Type(signin + "/reg/pTxt", "secret1");
+			Type(signin + "/reg/p1Txt", "secret1");
+			Click(signin + "/reg/btn0");
+			Until(() => Find(signin + "/statusTxt").GetComponent<UnityEngine.UI.Text>().text == "sailor", "the new account");
+			Click(signin + "/btnStart");
+			Type("uiCanvas/RoleCreate(Clone)/nameTxt", "Anna");
+			Click("uiCanvas/RoleCreate(Clone)/btn");
+			Until(() => Find("uiCanvas/mainui") != null && Find("City") != null, "the first scene", 60);
+		}
+
 		public void Dispose()
 		{
 			Server.StandIn.Stop();
