@@ -52,6 +52,7 @@ namespace managers
             {
                 messages.down.PurchaseWeixinOrder downpurchase = recv.param as messages.down.PurchaseWeixinOrder;
                 // Passes the server's order message to the WeChat plugin to open the payment.
+                Proxies.plat.weixin.onPayHandler = OnWxPayHandler;
                 Proxies.plat.weixin.Pay(downpurchase.msg);
             }
         }

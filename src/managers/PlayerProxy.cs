@@ -80,6 +80,8 @@ namespace managers
             {
                 ExAddSnum m = r.param as ExAddSnum;
                 AwardVo vo= this.UpdateAssets(m);
+                // The push has no free count: an add that cost no gold used one of the day's free adds.
+                if (vo.snum > 0 && vo.feiqian == 0 && vo.tongbao == 0 && this.vo.freeAddsnum > 0) this.vo.freeAddsnum--;
                 Proxies.ani.ShowAward(vo);
             }
         }

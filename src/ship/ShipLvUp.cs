@@ -226,9 +226,13 @@ namespace ship {
         }
 
         /// <summary>
-        /// 剩余时间按训练间隔计价，每个间隔cost_time金币
+        /// 剩余时间按训练间隔计价，每个间隔cost_time金币；已训练完成时直接领取
         /// </summary>
         private void ClickFast() {
+            if (GetHangLeft() <= 0) {
+                pm.HangStop();
+                return;
+            }
             int price = Mathf.CeilToInt((float)GetHangLeft() / VariableData.HangInterval()) * VariableData.CostTime();
             MoneyAlert.Show(C.c("立即完成训练"), OkFast, null, C.c("确定"), price, CurrencyType.TYPE_TONGBAO);
         }

@@ -18,6 +18,8 @@ namespace Player
 			EngineHost.RegisterScene("City", typeof(city.City));
 			EngineHost.RegisterScene("Map", typeof(map.Map));
 			EngineHost.RegisterScene("Road", typeof(road.Road));
+			// The boot scene holds the debug console hidden; the tenth Escape shows it.
+			GameObject.Find("core/Console").SetActive(false);
 			new GameObject("Main").AddComponent<scene.main.Main>();
 		}
 

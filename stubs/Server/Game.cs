@@ -236,7 +236,8 @@ namespace Server
 				Call c = new Call { roleid = roleid, cmd = name, player = GetPlayer(roleid), request = request };
 				Func<Call, IExtensible> handler;
 				IExtensible reply = null;
-				if (handlers.TryGetValue(name, out handler))
+				// In a dungeon (zone type 4) the road scene's commands go to its own handlers, OnXInFuben, where there are.
+				if (c.player.zone.type == 4 && handlers.TryGetValue(name + "InFuben", out handler) || handlers.TryGetValue(name, out handler))
 				{
 					try
 					{
@@ -250,7 +251,8 @@ namespace Server
 						reply = null;
 					}
 				}
-				if (cid != 0)
+				// A refused send-only command hears of it as a push of its own name with the status.
+				if (cid != 0 || c.status != 0)
 				{
 					if (reply == null)
 					{
@@ -286,11 +288,12 @@ namespace Server
 		}
 
 		/// <summary>
-		/// A value a handler set (another player's level in SceneWatch, say) is kept.
+		/// A value a handler set (another player's level in SceneWatch, say) is kept. A mail's
+		/// amounts are its attachment, not totals.
 		/// </summary>
 		static void Totals(PlayGame player, IExtensible message)
 		{
-			if (ReferenceEquals(player, message)) return;
+			if (ReferenceEquals(player, message) || message is ReadMail) return;
 			Type t = message.GetType();
 			foreach (string name in TOTALS)
 			{

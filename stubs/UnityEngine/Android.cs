@@ -18,9 +18,12 @@ namespace UnityEngine
 		{
 		}
 
+		/// <summary>
+		/// An object field (a plugin's Instance) is a Java object whose calls do nothing too.
+		/// </summary>
 		public FieldType GetStatic<FieldType>(string fieldName)
 		{
-			return default(FieldType);
+			return typeof(FieldType) == typeof(AndroidJavaObject) ? (FieldType)(object)new AndroidJavaObject() : default(FieldType);
 		}
 
 		public void SetStatic<FieldType>(string fieldName, FieldType val)

@@ -84,6 +84,8 @@ namespace UnityEngine
 
 		internal Component AddComponent(Type type)
 		{
+			// The transform already is the RectTransform that adding one would have made of it.
+			if (typeof(Transform).IsAssignableFrom(type)) return m_Transform;
 			Component c = (Component)Activator.CreateInstance(type, true);
 			Attach(c);
 			if (activeInHierarchy) Engine.Wake(c);

@@ -142,9 +142,8 @@ namespace business.ui {
                 }
             }
 
-            // Fills five slots, so the icon group must have at least five children; unused slots
-            // are hidden.
-            for (int i = 0; i < 5; i++) {
+            // One slot per icon the group holds; unused slots are hidden.
+            for (int i = 0; i < icons.Count; i++) {
                 EpIconItem item = icons[i];
                 if (data.buyList.Count > i) {
                     BuyInfo buyInfo = data.buyList[i];

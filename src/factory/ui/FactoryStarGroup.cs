@@ -16,7 +16,8 @@ namespace factory.ui
 
         public FactoryStarGroup(Transform transformV, Transform txtG) : base(transformV)
         {
-            int count = transform.childCount;
+            // Six stat rows, one per label; Show fills all six.
+            int count = 6;
             this.txtG = txtG;
             itemList = new List<FactoryStarItem>(count);
 

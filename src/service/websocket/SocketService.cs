@@ -120,7 +120,8 @@ namespace service.websocket
 		{
 			if(this.socketThread != null)
 			{
-				this.socketThread.Abort();
+				// No Thread.Abort on .NET: the thread's loop ends once it is let go.
+				this.socketThread = null;
 			}
 			Log.C("Socket Destory");
 		}
@@ -173,7 +174,7 @@ namespace service.websocket
 		private void RunSocketThread(object obj)
 		{
 			WebSocket ws = (WebSocket)obj;
-			while(true)
+			while(this.socketThread != null)
 			{
 				if(!ws.IsConnected && this.need && !this.connecting)
 				{

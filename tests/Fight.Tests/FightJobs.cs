@@ -1,0 +1,260 @@
+using System.Linq;
+using managers;
+using messages.down;
+using UnityEngine;
+using Xunit;
+
+namespace Game.Tests
+{
+	/// <summary>Jobs 13 and 31 to 37: other ships, fights, dungeons and the arena, in one program run.</summary>
+	[Collection("game")]
+	[TestCaseOrderer("Game.Tests.ByName", "Fight.Tests")]
+	public partial class Jobs
+	{
+		private readonly GameFixture game;
+		private const string RoleInfo = "uiCanvas/roleInfo(Clone)";
+		private const string FightUI = "uiCanvas/fightUI(Clone)/function/panel";
+		private const string Rob = "uiCanvas/fightrob(Clone)";
+		private const string End = "uiCanvas/fightend(Clone)";
+		private const string Dungeons = "uiCanvas/fuben(Clone)";
+		private const string Lane = "uiCanvas/fubenUI(Clone)";
+		private const string Booty = "uiCanvas/fubenBooty(Clone)";
+		private const string Result = "uiCanvas/fubenEnd(Clone)";
+		private static string bob;
+		private static int bobTeam;
+
+		public Jobs(GameFixture game)
+		{
+			this.game = game;
+		}
+
+		private static int Sent<T>()
+		{
+			return Server.StandIn.Received.OfType<T>().Count();
+		}
+
+		private static int Count(int itemsn)
+		{
+			return Proxies.item.itemList.Where(i => i.itemsn == itemsn).Sum(i => i.count);
+		}
+
+		/// <summary>A fight is shown, played and its results closed.</summary>
+		private void FightToTheEnd()
+		{
+			game.Until(() => game.Find("Fight(Clone)") != null, "the fight", 60);
+			game.Until(() => game.Find("Fight(Clone)") == null, "the fight to close", 60);
+		}
+
+		/// <summary>Waits for the text at the path, as a reply fills it in.</summary>
+		private void Shows(string path, string text)
+		{
+			game.Until(() => game.Find(path) != null && game.Text(path) == text, path + " to show " + text);
+		}
+
+		/// <summary>The newest warning the notice line shows.</summary>
+		private string Notice()
+		{
+			Transform canvas = game.Find("aniCanvas").transform;
+			for (int i = canvas.childCount - 1; i >= 0; i--)
+			{
+				if (canvas.GetChild(i).name == "warning(Clone)")
+				{
+					return canvas.GetChild(i).GetComponent<UnityEngine.UI.Text>().text;
+				}
+			}
+			return null;
+		}
+
+		[Fact]
+		public void J13_InspectAnotherShipAndAttackIt()
+		{
+			game.EnterGame();
+			game.Click("uiCanvas/mail(Clone)/bg/closeBtn");
+			// Another camp's player at sea by the port.
+			bob = Server.Game.NewPlayer("Bob", 2, 1);
+			bobTeam = int.Parse(bob.Substring(bob.LastIndexOf('_') + 1));
+			PlayGame other = Server.Game.Find(bob);
+			other.zone = new Zone { type = 2, sceneid = 1 };
+			other.zone.pos.AddRange(new[] { 64, 60 });
+
+			game.Click("sceneCanvas/btn5");
+			game.Click("role_" + bobTeam + "_leader/shipIntro(Clone)");
+			Shows(RoleInfo + "/info/nameTxt", "Bob");
+			Shows(RoleInfo + "/info/lvTxt", "等级:5");
+			Shows(RoleInfo + "/info/powerTxt", "战力:300");
+			Shows(RoleInfo + "/info/btnTxt", "攻击");
+			game.Click(RoleInfo + "/btnG/btnRed");
+			game.Until(() => game.Find("Fight(Clone)") != null, "the fight");
+			Assert.Equal(bobTeam, Server.StandIn.Received.OfType<messages.up.Rob>().Single().id);
+		}
+
+		[Fact]
+		public void J31_FightABattle()
+		{
+			// Robbing a player is a fight between players, whose speed is fixed.
+			game.Click(FightUI + "/quick/btn0");
+			Assert.Equal("本次战斗不能改变速度", Notice());
+			Assert.Equal(2f, Time.timeScale);
+			game.Click(FightUI + "/help/btn0");
+			game.Until(() => game.Find(FightUI + "/help/btn1") != null, "the call for help heard");
+			Assert.Equal(1, Sent<messages.up.Sos>());
+			game.Until(() => game.Find(End) != null, "the fight's end", 60);
+			Assert.Equal(1, Sent<messages.up.PkAniEnd>());
+			Assert.NotNull(game.Find("aniCanvas/战斗胜利(Clone)"));
+		}
+
+		[Fact]
+		public void J32_ResultsAndReportAfterTheBattle()
+		{
+			Shows(End + "/titleTxt", "胜利");
+			// Captain 林航 gains the kill_exp of his level 3 for the one ship sunk.
+			Shows(End + "/itemTxts/0/exp", "经验+60");
+			game.Click(End + "/btn");
+			game.Until(() => game.Text("uiCanvas/chat/lite/txt").Contains("Anna攻击Bob,胜利!"), "the report in the chat");
+			Assert.Equal(1, Sent<messages.up.Bao>());
+			// The panel closes itself after its countdown, and the fight with it.
+			game.Until(() => game.Find("Fight(Clone)") == null && game.Find("uiCanvas/mainui") != null, "the fight to close");
+			Assert.Equal(1, Sent<messages.up.ShowExpEnd>());
+			Assert.Equal(110, Proxies.captain.GetCaptain(1).exp);
+		}
+
+		[Fact]
+		public void J33_ChooseLootAfterRobbingAShip()
+		{
+			Server.Game.Find(bob).shiplist[0].cargo = new Cargo { goodsid = 1, num = 40 };
+			game.Click("role_" + bobTeam + "_leader/shipIntro(Clone)");
+			game.Click(RoleInfo + "/btnG/btnRed");
+			game.Until(() => game.Find(Rob + "/goodses2/0") != null, "the loot", 60);
+			Shows(Rob + "/goodsesTxt2/0", "40");
+			game.Click(Rob + "/goodses2/0");
+			Shows(Rob + "/goodsesTxt1/0", "40");
+			Assert.NotNull(game.Find(Rob + "/lessGroup/0"));
+			// What was taken can be given back, and taken again.
+			game.Click(Rob + "/goodses1/0");
+			Shows(Rob + "/goodsesTxt2/0", "40");
+			Assert.Null(game.Find(Rob + "/lessGroup/0"));
+			game.Click(Rob + "/goodses2/0");
+			Shows(Rob + "/goodsesTxt1/0", "40");
+			game.Click(Rob + "/btn");
+			Shows(End + "/treasure/view/content/txtGroup/0", "40");
+			Assert.Equal(2, Sent<messages.up.GoodsChoose>());
+			Assert.Equal(1, Sent<messages.up.GoodsUndo>());
+			game.Until(() => game.Find("Fight(Clone)") == null, "the fight to close");
+			Assert.Null(Server.Game.Find(bob).shiplist[0].cargo);
+		}
+
+		[Fact]
+		public void J34_EnterADungeon()
+		{
+			game.Click("uiCanvas/mainui/bottom/btnsH/content/fubenBtn");
+			Shows(Dungeons + "/items/view/content/txtListGroup/0/txt1/nameTxt", "海盗湾");
+			Shows(Dungeons + "/numTxt", "3");
+			game.Click(Dungeons + "/items/view/content/bgGroup/0");
+			Shows("uiCanvas/fubenAlert(Clone)/tipsTxt", "首次进入免费");
+			Shows("uiCanvas/fubenAlert(Clone)/intro0", "已连续完美通关0次,未进入全服排名");
+			game.Click("uiCanvas/fubenAlert(Clone)/btn");
+			game.Until(() => game.Find("ship/黑胡子") != null, "the dungeon's lane and its boss");
+			Assert.Equal(managers.constant.ZoneType.ZONE_TYPE_FUBTN, Proxies.player.vo.zone.type);
+			Assert.NotNull(game.Find(Lane));
+		}
+
+		[Fact]
+		public void J35_RunADungeon()
+		{
+			// The fleet sails up to the boss and attacks it.
+			game.Until(() => game.Find(FightUI) != null, "the fight with the boss", 60);
+			Assert.Equal(101, Server.StandIn.Received.OfType<messages.up.Rob>().Last().id);
+			// Against an NPC the speed may change, with the VIP level for it.
+			game.Click(FightUI + "/quick/btn0");
+			Assert.Equal("成为VIP1才能使用战斗快进", Notice());
+			game.Until(() => game.Find(End) != null, "the fight's end", 60);
+			Shows(End + "/treasure/view/content/txtGroup/0", "1");
+			game.Until(() => game.Find(Lane) != null && game.Find("ship/黑胡子") == null, "the lane again, the boss gone", 60);
+			// Completing at once uses the day's free completion and takes the fleet to the lane's end.
+			game.Click(Lane + "/btn0");
+			game.Click("uiCanvas/FreeAlert(Clone)/btn0");
+			game.Until(() => game.Find("Map") != null, "the sea again", 60);
+			Assert.Equal(0, Proxies.player.vo.cmpfbNum);
+		}
+
+		[Fact]
+		public void J36_DungeonBootyAndResult()
+		{
+			// The boss's chest waits to be picked into the vault, and can be put back.
+			Shows(Booty + "/draw/view/content/txtGroup/0", "1");
+			game.Click(Booty + "/draw/view/content/iconGroup/0");
+			Shows(Booty + "/txtGroup1/0", "1");
+			game.Click(Booty + "/iconGroup1/0");
+			game.Until(() => game.Find(Booty + "/draw/view/content/iconGroup/0") != null && game.Find(Booty + "/lessGroup/0") == null, "the chest put back");
+			game.Click(Booty + "/draw/view/content/iconGroup/0");
+			Shows(Booty + "/txtGroup1/0", "1");
+			game.Click(Booty + "/bg/closeBtn");
+			// Every boss beaten: a perfect clear, the first in a row.
+			Shows(Result + "/perfectTxt1", "1");
+			Assert.NotNull(game.Find(Result + "/okBtn"));
+			Assert.Equal(3001, Proxies.player.vo.treasure.Single().itemsn);
+			game.Click(Result + "/okBtn");
+			game.Until(() => game.Find(Result) == null, "the result to close");
+		}
+
+		[Fact]
+		public void J36_LeavingEarlyEndsTheStreak()
+		{
+			game.Click("uiCanvas/mainui/bottom/btnsH/content/fubenBtn");
+			game.Click(Dungeons + "/items/view/content/bgGroup/0");
+			Shows("uiCanvas/fubenAlert(Clone)/intro1", "本次进入追加1个稀有BOSS，完美通关后可追加BOSS");
+			game.Click("uiCanvas/fubenAlert(Clone)/btn");
+			// The rare boss waits at the lane's start.
+			game.Until(() => game.Find(End) != null, "the fight with the rare boss", 60);
+			game.Until(() => game.Find(Lane) != null && game.Find("ship/独眼杰克") == null && game.Find("ship").transform.GetChild(0).position.x < 199, "the fleet under way again", 60);
+			game.Click(Lane + "/btn1");
+			game.Click("uiCanvas/Alert(Clone)/okBtn");
+			// Its chest goes to the warehouse instead.
+			Shows(Booty + "/draw/view/content/txtGroup/0", "1");
+			Assert.Equal(1, Sent<messages.up.LeaveRoad>());
+			int chests = Count(3001);
+			game.Click(Booty + "/btn1");
+			game.Click("uiCanvas/MoneyAlert(Clone)/btn0");
+			game.Until(() => Count(3001) == chests + 1, "the chest in the warehouse");
+			game.Click(Booty + "/bg/closeBtn");
+			Shows(Result + "/perfectTxt1", "0");
+			Assert.NotNull(game.Find(Result + "/btn0"));
+			game.Click(Result + "/bg/closeBtn");
+		}
+
+		[Fact]
+		public void J37_TheArena()
+		{
+			const string dare = "uiCanvas/dare(Clone)";
+			game.Click("uiCanvas/mainui/bottom/btnsV/content/campFightBtn");
+			game.Click("uiCanvas/campfightMenu(Clone)/btn0");
+			Shows(dare + "/myRankTxt", "当前排名:3");
+			Shows(dare + "/tipsTxt", "您昨日排名第3,可以领取以下奖励");
+			int chests = Count(3001);
+			game.Click(dare + "/awardBtn");
+			game.Until(() => game.Find(dare + "/awardStatusTxt") != null, "the award taken");
+			Assert.Equal(chests + 1, Count(3001));
+			// A won challenge of the rank above takes it; the ladder opens again after the fight.
+			Shows(dare + "/nameTxtG/0", "(中立) <color=#04d1ff>独眼杰克</color>");
+			game.Click(dare + "/btnG/0");
+			FightToTheEnd();
+			Shows(dare + "/myRankTxt", "当前排名:2");
+			Assert.StartsWith("距离下次挑战时间 00:", game.Text(dare + "/cdTxt"));
+			// Within the cooldown a challenge is refused, unless paid for.
+			long gold = Proxies.player.Tongbao;
+			game.Click(dare + "/dareTopBtn");
+			game.Click("uiCanvas/MoneyAlert(Clone)/btn0");
+			FightToTheEnd();
+			Shows(dare + "/myRankTxt", "当前排名:1");
+			Assert.Equal(gold - 10, Proxies.player.Tongbao);
+			Assert.Equal(new[] { false, false, true }, Server.StandIn.Received.OfType<messages.up.Dare>().Select(d => d.isForced));
+			// The fight for the top is the peak fight, to be watched again.
+			Shows(dare + "/role2Txt", "<color=#04d1ff>Anna</color>");
+			game.Click(dare + "/watchBtn");
+			FightToTheEnd();
+			Assert.Equal(1, Sent<messages.up.FightWatch>());
+			game.Click(dare + "/rankBtn");
+			Shows("uiCanvas/dareRank(Clone)/txtG/1", "<color=#04d1ff>Anna</color>");
+		}
+	}
+}
