@@ -101,11 +101,6 @@ namespace Server
 			return DateTimeOffset.UtcNow.ToUnixTimeSeconds();
 		}
 
-		static int Variable(string name)
-		{
-			return (int)StandIn.data.param.variable.First(v => v.name == name).value;
-		}
-
 		/// <summary>
 		/// A player's fleet as it goes into a fight: the master ships, copied, so the fight's
 		/// damage stays out of the player.
@@ -113,10 +108,9 @@ namespace Server
 		static Fighter FleetOf(PlayGame p, int id)
 		{
 			Fighter f = new Fighter { id = id, plat = p.plat, server = p.server, name = p.name, campid = p.campid, resid = p.resid, roleLevel = p.roleLevel };
-			foreach (int shipid in p.masterList)
+			foreach (ShipDetail ship in Trade.Masters(p))
 			{
-				ShipDetail ship = Serializer.DeepClone(p.shiplist.First(s => s.shipid == shipid));
-				f.shiplist.Add(ship);
+				f.shiplist.Add(Serializer.DeepClone(ship));
 				f.power += ship.power;
 			}
 			return f;
@@ -182,7 +176,7 @@ namespace Server
 				int sunk = pk.fighter2.shiplist.Count;
 				foreach (ShipDetail ship in pk.fighter1.shiplist.Where(s => s.captain != 0))
 				{
-					CaptainInfo captain = c.player.captainlist.FirstOrDefault(x => x.captainid == ship.captain);
+					CaptainInfo captain = Yard.Captain(c.player, ship.captain);
 					if (captain == null) continue;
 					captain.exp += sunk * StandIn.data.param.level.First(l => l.level == captain.level).kill_exp;
 					Param.Level next = StandIn.data.param.level.FirstOrDefault(l => l.level == captain.level + 1);
@@ -334,9 +328,9 @@ namespace Server
 					c.status = 64;
 					return null;
 				}
-				if (!Spend(c, 3, Variable("dare_cd_cost"))) return null;
+				if (!Yard.Pay(c, 0, Yard.Variable("dare_cd_cost"))) return null;
 			}
-			f.dareCd = Now() + Variable("dare_cd");
+			f.dareCd = Now() + Yard.Variable("dare_cd");
 			object holder = ladder[req.rank - 1];
 			Fighter foe = holder is PlayGame ? FleetOf((PlayGame)holder, 2) : NpcFleet((Param.Name)holder, 2, c.player.roleLevel);
 			PkEnd end = StartFight(c, NewPk(FleetOf(c.player, 1), foe, true));
@@ -350,7 +344,7 @@ namespace Server
 			dareText.Insert(0, fsa);
 			if (req.rank == 1) darePeak = fsa;
 			f.endPush = new DareEnd { win = end.win, rank = RankIn(c.player) };
-			return new messages.down.Dare { lefttime = Variable("dare_cd") };
+			return new messages.down.Dare { lefttime = Yard.Variable("dare_cd") };
 		}
 
 		/// <summary>
@@ -368,24 +362,9 @@ namespace Server
 			messages.down.DareAward reply = new messages.down.DareAward { awardStatus = 2 };
 			foreach (Param.ItemCount item in award.item)
 			{
-				reply.updateItem.Add(GainItem(c.player, item.itemsn, item.count));
+				Yard.Give(c.player, item.itemsn, item.count, reply.updateItem);
 			}
 			return reply;
-		}
-
-		/// <summary>
-		/// Adds to the stock holding the item, or to a new stock; the stock's new total.
-		/// </summary>
-		static UpdateItem GainItem(PlayGame p, int itemsn, int count)
-		{
-			UpdateItem stock = p.itemlist.FirstOrDefault(i => i.itemsn == itemsn && StandIn.data.param.item.First(x => x.id == itemsn).overlap);
-			if (stock == null)
-			{
-				stock = new UpdateItem { stockId = p.itemlist.Select(i => i.stockId).DefaultIfEmpty().Max() + 1, itemsn = itemsn };
-				p.itemlist.Add(stock);
-			}
-			stock.count += count;
-			return stock;
 		}
 
 		/// <summary>
@@ -422,26 +401,6 @@ namespace Server
 			f.endPush = null;
 			c.Push("Pk", fight.Key);
 			return null;
-		}
-
-		/// <summary>
-		/// Pays in a currency as MoneyLabel names them: 1 money, 2 feiqian, 3 tongbao, 4 shell.
-		/// Refused with 17 or 18 when short.
-		/// </summary>
-		static bool Spend(Call c, int currency, long cost)
-		{
-			PlayGame p = c.player;
-			long have = currency == 1 ? p.money : currency == 2 ? p.feiqian : currency == 3 ? p.tongbao : p.shell;
-			if (have < cost)
-			{
-				c.status = currency == 1 ? 17 : 18;
-				return false;
-			}
-			if (currency == 1) p.money -= cost;
-			else if (currency == 2) p.feiqian -= cost;
-			else if (currency == 3) p.tongbao -= cost;
-			else p.shell -= cost;
-			return true;
 		}
 
 		static Param.Fuben FubenOf(int id)
@@ -516,8 +475,9 @@ namespace Server
 		}
 
 		/// <summary>
-		/// The first entry is free; later ones use a daily entry (or fbnumTongbao when none are
-		/// left) and the entry cost, unless a VIP free entry is left. The run starts at the lane's
+		/// The first entry is free; later ones use a daily entry (or fbnumTongbao gold when none
+		/// are left) and the entry cost (currency 1 silver, else gold), unless a VIP free entry is
+		/// left. The run starts at the lane's
 		/// far end with the bosses and the streak's rare bosses.
 		/// </summary>
 		static IExtensible OnGoFuben(Call c)
@@ -537,8 +497,8 @@ namespace Server
 					return null;
 				}
 				bool free = FreeEntries(f, fuben, c.player.vipLevel) > 0;
-				if (c.player.fbnum == 0 && !Spend(c, 3, c.player.fbnumTongbao)) return null;
-				if (!free && !Spend(c, fuben.currency, fuben.cost)) return null;
+				if (c.player.fbnum == 0 && !Yard.Pay(c, 0, c.player.fbnumTongbao)) return null;
+				if (!free && !Yard.Pay(c, fuben.currency == 1 ? fuben.cost : 0, fuben.currency == 1 ? 0 : fuben.cost)) return null;
 				if (c.player.fbnum > 0) c.player.fbnum--;
 				if (free) f.freeUsed++;
 			}
@@ -649,7 +609,7 @@ namespace Server
 				return null;
 			}
 			if (c.player.cmpfbNum > 0) c.player.cmpfbNum--;
-			else if (!Spend(c, 3, c.player.cmpfbTongbao)) return null;
+			else if (!Yard.Pay(c, 0, c.player.cmpfbTongbao)) return null;
 			foreach (EventInfo e in f.run.events)
 			{
 				c.player.rawTreasure.AddRange(Drops(f));
@@ -700,9 +660,8 @@ namespace Server
 		static List<Loot> LootOf(Fights f, PlayGame p)
 		{
 			List<Loot> loot = new List<Loot>();
-			foreach (int shipid in p.masterList)
+			foreach (ShipDetail ship in Trade.Masters(p))
 			{
-				ShipDetail ship = p.shiplist.First(s => s.shipid == shipid);
 				loot.Add(new Loot { owner = p, ship = ship, booty = new Booty { id = ++f.bootyId, goodsid = ship.cargo == null ? 0 : ship.cargo.goodsid, count = ship.cargo == null ? 0 : ship.cargo.num, volume = ship.volume } });
 			}
 			foreach (Booty kept in p.treasure)
@@ -753,7 +712,7 @@ namespace Server
 					return null;
 				}
 				PkEnd robbed = StartFight(c, NewPk(FleetOf(c.player, 1), FleetOf(other, 2), true));
-				if (robbed.win == 1 && (other.treasure.Count > 0 || other.masterList.Any(shipid => other.shiplist.First(s => s.shipid == shipid).cargo != null)))
+				if (robbed.win == 1 && (other.treasure.Count > 0 || Trade.Masters(other).Any(s => s.cargo != null)))
 				{
 					robbed.isSelectbooty = true;
 					f.plunder = new Plunder { win = robbed.win };
@@ -847,11 +806,11 @@ namespace Server
 		static IExtensible OnTreasureTransfer(Call c)
 		{
 			List<Booty> raws = c.player.rawTreasure.Where(b => c.Request<messages.up.TreasureTransfer>().idlist.Contains(b.id)).ToList();
-			if (!Spend(c, 3, raws.Sum(b => (long)StandIn.data.param.item.First(i => i.id == b.itemsn).price_transfer * b.count))) return null;
+			if (!Yard.Pay(c, 0, raws.Sum(b => (long)Yard.Item(b.itemsn).price_transfer * b.count))) return null;
 			TreasureTransfer reply = new TreasureTransfer();
 			foreach (Booty raw in raws)
 			{
-				reply.updateItem.Add(GainItem(c.player, raw.itemsn, raw.count));
+				Yard.Give(c.player, raw.itemsn, raw.count, reply.updateItem);
 				c.player.rawTreasure.Remove(raw);
 				reply.updateRawTreasure.Add(new Booty { id = raw.id, itemsn = raw.itemsn });
 			}

@@ -287,7 +287,7 @@ namespace Server
 				return null;
 			}
 
-			long money = (compose.price - (long)Math.Round(Yard.Vip(p).compose / 100.0 * compose.price, MidpointRounding.AwayFromZero)) * count;
+			long money = (compose.price - (long)Math.Round(Yard.Vip(p).compose / 100.0 * compose.price)) * count;
 			long gold = 0;
 			if (money > p.money)
 			{

@@ -313,9 +313,11 @@ namespace Server
 				}
 				else if (type == 5)
 				{
-					List<PkEnd> pvp = records.Values.Where(f => f.Key.isPvp && (f.Key.fighter1.name == p.name || f.Key.fighter2.name == p.name)).Select(f => f.Value).ToList();
+					// win is fighter1's: 1 won, -1 sunk.
+					List<int> pvp = records.Values.Where(f => f.Key.isPvp && (f.Key.fighter1.name == p.name || f.Key.fighter2.name == p.name))
+						.Select(f => f.Key.fighter1.name == p.name ? f.Value.win : -f.Value.win).ToList();
 					role.value = pvp.Count;
-					role.value3 = pvp.Count == 0 ? 0 : pvp.Count(e => e.win == 1) * 100 / pvp.Count;
+					role.value3 = pvp.Count == 0 ? 0 : pvp.Count(w => w == 1) * 100 / pvp.Count;
 				}
 				rows.Add(role);
 			}

@@ -247,7 +247,7 @@ namespace Game.Tests
 			long money = Proxies.player.vo.money;
 			game.Click(Depot + "/usedBtn");
 			game.Until(() => Proxies.player.vo.money == money + 5000, "the box opened");
-			game.Until(() => game.Text(Depot + "/iconTxtGroup/0") == "1", "one box left");
+			game.Until(() => game.Text(Depot + "/iconTxtGroup/0") == "", "one box left, shown without a count");
 			game.Click(Depot + "/tabGroup/0");
 
 			Select("铁炮+1");
