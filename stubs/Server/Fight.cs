@@ -19,6 +19,8 @@ namespace Server
 			// The fight shown, and its result, pushed when the client has played it.
 			public Pk pk;
 			public PkEnd end;
+			// The camp was called to help in the fight shown (Sos).
+			public bool sos;
 			// Pushed with the result (DareEnd).
 			public IExtensible endPush;
 			public long dareCd;
@@ -192,6 +194,7 @@ namespace Server
 			f.pk = pk;
 			f.end = end;
 			f.endPush = null;
+			f.sos = false;
 			f.lastFight = Guid.NewGuid().ToString("N");
 			records[f.lastFight] = new KeyValuePair<Pk, PkEnd>(pk, end);
 			c.Push("Pk", pk);
@@ -222,12 +225,54 @@ namespace Server
 		}
 
 		/// <summary>
-		/// A call for help in the fight shown; there is none to hear it here but the camp's
-		/// players, so it is only accepted.
+		/// A call for help in the fight shown: the camp's players in view are offered to rescue
+		/// the fleet (SceneWatch.sos) while the fight lasts.
 		/// </summary>
 		static IExtensible OnSos(Call c)
 		{
-			if (FightsOf(c.player).pk == null) c.status = 71;
+			Fights f = FightsOf(c.player);
+			if (f.pk == null) c.status = 71;
+			else f.sos = true;
+			return null;
+		}
+
+		/// <summary>
+		/// A rescue of a fleet of the camp in view that called for help: the fleet is told who came
+		/// (PkJoin).
+		/// </summary>
+		static IExtensible OnHelp(Call c)
+		{
+			int id = c.Request<messages.up.Help>().id;
+			KeyValuePair<string, PlayGame> other = InView(c).FirstOrDefault(kv => TeamId(kv.Key) == id);
+			if (other.Value == null || other.Value.campid != c.player.campid || FightsOf(other.Value).pk == null || !FightsOf(other.Value).sos)
+			{
+				c.status = 16;
+				return null;
+			}
+			PkJoin join = new PkJoin();
+			join.sos = new UserBrief { campid = other.Value.campid, name = other.Value.name, server = other.Value.server };
+			join.help = new UserBrief { campid = c.player.campid, name = c.player.name, server = c.player.server };
+			Push(other.Key, "PkJoin", join);
+			return null;
+		}
+
+		/// <summary>
+		/// The fight of a fleet in view shown to the player, with its outcome.
+		/// </summary>
+		static IExtensible OnLook(Call c)
+		{
+			PlayGame other = FleetInView(c, c.Request<messages.up.Look>().id);
+			Fights of = other == null ? null : FightsOf(other);
+			if (of == null || of.pk == null)
+			{
+				c.status = 16;
+				return null;
+			}
+			Fights f = FightsOf(c.player);
+			f.pk = of.pk;
+			f.end = new PkEnd { win = of.end.win, zone = of.end.zone };
+			f.endPush = null;
+			c.Push("Pk", of.pk);
 			return null;
 		}
 
@@ -650,6 +695,12 @@ namespace Server
 			}
 			SceneWatch watch = new SceneWatch { id = id, plat = fleet.plat, server = fleet.server, name = fleet.name, campid = fleet.campid, resid = fleet.resid, roleLevel = fleet.roleLevel, power = fleet.power, foo = fleet.foo, fooId = fleet.fooId };
 			watch.canRob = e != null || other.campid != c.player.campid;
+			// A fleet in a fight can be watched, or rescued when it called for help.
+			if (other != null && FightsOf(other).pk != null)
+			{
+				watch.type = (int)SceneWatchType.SCENE_WATCH_FRIENDLY;
+				if (FightsOf(other).sos) watch.sos = (int)SosType.SOS_TYPE_SOS;
+			}
 			watch.shiplist.AddRange(fleet.shiplist);
 			return watch;
 		}

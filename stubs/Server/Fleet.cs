@@ -4,7 +4,6 @@ using System.Collections.Generic;
 using System.Linq;
 using messages.down;
 using ProtoBuf;
-using Param = protobufdata.Param;
 
 namespace Server
 {
@@ -44,7 +43,7 @@ namespace Server
 		{
 			messages.up.Equip up = c.Request<messages.up.Equip>();
 			ShipDetail ship = FleetShip(c.player, up.shipid);
-			CaptainInfo captain = c.player.captainlist.FirstOrDefault(x => x.captainid == up.captainid);
+			CaptainInfo captain = Yard.Captain(c.player, up.captainid);
 			if (ship == null || captain == null)
 			{
 				c.status = ship == null ? 38 : 43;
@@ -65,14 +64,14 @@ namespace Server
 				c.status = ship == null ? 38 : 43;
 				return null;
 			}
-			c.player.captainlist.First(x => x.captainid == up.captainid).shipid = 0;
+			Yard.Captain(c.player, up.captainid).shipid = 0;
 			ship.captain = 0;
 			ship.captainDetail = null;
 			return new Unequip { updateShip = ship, idleCaptain = up.captainid };
 		}
 
 		/// <summary>
-		/// Ship EXP cards (ship_exp each) up to the ship's level_max; 28 without the cards, 39 at the top.
+		/// Ship EXP cards (ship_exp each) up to the ship's level_max; 39 at the top.
 		/// </summary>
 		static IExtensible OnUseShipExp(Call c)
 		{
@@ -83,7 +82,7 @@ namespace Server
 				c.status = 38;
 				return null;
 			}
-			if (ship.level >= FleetRow(ship).level_max)
+			if (ship.level >= Yard.Ship(ship.id).level_max)
 			{
 				c.status = 39;
 				return null;
@@ -96,37 +95,31 @@ namespace Server
 		}
 
 		/// <summary>
-		/// Captain EXP cards (captain_exp each); a captain stays within three levels of the role (47).
+		/// Captain EXP cards (captain_exp each); each level gained excites stats as a level-up does,
+		/// up to three levels above the role (47).
 		/// </summary>
 		static IExtensible OnUseCaptainExp(Call c)
 		{
 			messages.up.UseCaptainExp up = c.Request<messages.up.UseCaptainExp>();
-			CaptainInfo captain = c.player.captainlist.FirstOrDefault(x => x.captainid == up.captainid);
-			if (captain == null)
-			{
-				c.status = 43;
-				return null;
-			}
-			int levelMax = c.player.roleLevel + 3;
-			if (captain.level >= levelMax)
-			{
-				c.status = 47;
-				return null;
-			}
+			CaptainInfo captain = Yard.Upgradable(c, up.captainid);
+			if (captain == null) return null;
 			UseCaptainExp reply = new UseCaptainExp();
-			captain.exp += FleetUseCards(c, up.stocklist, reply.updateItem, item => item.captain_exp);
+			int exp = FleetUseCards(c, up.stocklist, reply.updateItem, item => item.captain_exp);
 			if (c.status != 0) return null;
-			while (captain.level < levelMax && captain.exp >= Trade.Level(captain.level).captain_exp)
+			List<CaptainInfo.UpgradeDetail> details = new List<CaptainInfo.UpgradeDetail>();
+			captain.exp += exp;
+			while (captain.level < c.player.roleLevel + 3 && captain.exp >= Yard.Level(captain.level).captain_exp)
 			{
-				captain.exp -= Trade.Level(captain.level).captain_exp;
-				captain.level++;
+				captain.exp -= Yard.Level(captain.level).captain_exp;
+				details.Add(Yard.LevelUp(captain, 0));
 			}
-			reply.updateCaptain = captain;
+			reply.updateCaptain = Yard.Copy(captain, false);
+			reply.updateCaptain.upgradeDetail.AddRange(details);
 			return reply;
 		}
 
 		/// <summary>
-		/// A ship straight to its level_max for gold, priced as ShipProxy.GetShipUpPrice.
+		/// A ship straight to its level_max for gold.
 		/// </summary>
 		static IExtensible OnUpgrade(Call c)
 		{
@@ -136,22 +129,15 @@ namespace Server
 				c.status = 38;
 				return null;
 			}
-			int levelMax = FleetRow(ship).level_max;
+			int levelMax = Yard.Ship(ship.id).level_max;
 			if (ship.level >= levelMax)
 			{
 				c.status = 39;
 				return null;
 			}
+			if (!Yard.Pay(c, 0, Yard.UpPrice(c.player, ship, levelMax))) return null;
 			int needExp = -ship.exp;
-			for (int lv = ship.level; lv < levelMax; lv++)
-			{
-				needExp += Trade.Level(lv).exp;
-			}
-			if (!Trade.SpendGold(c.player, (int)Math.Ceiling((double)needExp / FleetHangExp(c.player)) * (int)Trade.Variable("cost_time")))
-			{
-				c.status = 18;
-				return null;
-			}
+			for (int lv = ship.level; lv < levelMax; lv++) needExp += Yard.Level(lv).exp;
 			return new Upgrade { updateShip = FleetAddExp(ship, needExp) };
 		}
 
@@ -177,7 +163,7 @@ namespace Server
 			}
 			HangStart hang = FleetHang(c.player);
 			HangStop reply = new HangStop();
-			reply.addexp = (hang.hangTime - hang.hangLefttime) / (int)Trade.Variable("hang_interval") * FleetHangExp(c.player);
+			reply.addexp = (hang.hangTime - hang.hangLefttime) / Yard.Variable("hang_interval") * FleetHangExp(c.player);
 			reply.updateShip.AddRange(FleetHangEnd(c.player, reply.addexp));
 			return reply;
 		}
@@ -193,12 +179,8 @@ namespace Server
 				return null;
 			}
 			HangStart hang = FleetHang(c.player);
-			int interval = (int)Trade.Variable("hang_interval");
-			if (!Trade.SpendGold(c.player, (hang.hangLefttime + interval - 1) / interval * (int)Trade.Variable("cost_time")))
-			{
-				c.status = 18;
-				return null;
-			}
+			int interval = Yard.Variable("hang_interval");
+			if (!Yard.Pay(c, 0, (hang.hangLefttime + interval - 1) / interval * Yard.Variable("cost_time"))) return null;
 			HangFast reply = new HangFast();
 			reply.addexp = hang.hangExp;
 			reply.updateShip.AddRange(FleetHangEnd(c.player, reply.addexp));
@@ -210,18 +192,18 @@ namespace Server
 		/// </summary>
 		static HangStart FleetHang(PlayGame p)
 		{
-			int hangTime = StandIn.data.param.vip.First(v => v.level == p.vipLevel).hang_time * 3600;
+			int hangTime = Yard.Vip(p).hang_time * 3600;
 			return new HangStart {
 				hangTime = hangTime,
 				hangLefttime = Math.Max(hangTime - (int)(DateTime.Now - hangs[p]).TotalSeconds, 0),
-				hangExp = hangTime / (int)Trade.Variable("hang_interval") * FleetHangExp(p)
+				hangExp = hangTime / Yard.Variable("hang_interval") * FleetHangExp(p)
 			};
 		}
 
 		static List<UpdateShip> FleetHangEnd(PlayGame p, int exp)
 		{
 			hangs.Remove(p);
-			return Trade.Masters(p).Select(ship => FleetAddExp(ship, exp)).ToList();
+			return p.masterList.Select(id => FleetAddExp(FleetShip(p, id), exp)).ToList();
 		}
 
 		static ShipDetail FleetShip(PlayGame p, int shipid)
@@ -229,41 +211,30 @@ namespace Server
 			return p.shiplist.FirstOrDefault(ship => ship.shipid == shipid);
 		}
 
-		static Param.Ship FleetRow(ShipDetail ship)
-		{
-			return StandIn.data.param.ship.First(row => row.id == ship.id);
-		}
-
 		/// <summary>
-		/// The role level's kill_exp raised by the VIP level's hang_exp percent.
+		/// The role level's kill_exp raised by the VIP level's hang_exp percent, an interval.
 		/// </summary>
 		static int FleetHangExp(PlayGame p)
 		{
-			return Trade.Level(p.roleLevel).kill_exp * (100 + StandIn.data.param.vip.First(v => v.level == p.vipLevel).hang_exp) / 100;
+			return Yard.Level(p.roleLevel).kill_exp * (100 + Yard.Vip(p).hang_exp) / 100;
 		}
 
 		/// <summary>
 		/// Takes the cards asked (by stockId) and gives their EXP; 28 when they are not there.
 		/// </summary>
-		static int FleetUseCards(Call c, List<messages.up.IdNum> stocklist, List<UpdateItem> updateItem, Func<Param.Item, int> expOf)
+		static int FleetUseCards(Call c, List<messages.up.IdNum> stocklist, List<UpdateItem> updateItem, Func<protobufdata.Param.Item, int> expOf)
 		{
+			if (stocklist.Any(idNum => idNum.num <= 0 || Yard.Stock(c.player, idNum.id) == null || Yard.Stock(c.player, idNum.id).count < idNum.num))
+			{
+				c.status = 28;
+				return 0;
+			}
 			int exp = 0;
 			foreach (messages.up.IdNum idNum in stocklist)
 			{
-				UpdateItem item = c.player.itemlist.FirstOrDefault(i => i.stockId == idNum.id);
-				if (item == null || idNum.num <= 0 || item.count < idNum.num)
-				{
-					c.status = 28;
-					return 0;
-				}
-				exp += idNum.num * expOf(StandIn.data.param.item.First(row => row.id == item.itemsn));
-			}
-			foreach (messages.up.IdNum idNum in stocklist)
-			{
-				UpdateItem item = c.player.itemlist.First(i => i.stockId == idNum.id);
-				item.count -= idNum.num;
-				if (item.count == 0) c.player.itemlist.Remove(item);
-				updateItem.Add(item);
+				UpdateItem stock = Yard.Stock(c.player, idNum.id);
+				exp += idNum.num * expOf(Yard.Item(stock.itemsn));
+				Yard.Take(c.player, stock, idNum.num, updateItem);
 			}
 			return exp;
 		}
@@ -273,11 +244,11 @@ namespace Server
 		/// </summary>
 		static UpdateShip FleetAddExp(ShipDetail ship, int exp)
 		{
-			int levelMax = FleetRow(ship).level_max;
+			int levelMax = Yard.Ship(ship.id).level_max;
 			ship.exp += exp;
-			while (ship.level < levelMax && ship.exp >= Trade.Level(ship.level).exp)
+			while (ship.level < levelMax && ship.exp >= Yard.Level(ship.level).exp)
 			{
-				ship.exp -= Trade.Level(ship.level).exp;
+				ship.exp -= Yard.Level(ship.level).exp;
 				ship.level++;
 			}
 			return new UpdateShip { shipid = ship.shipid, level = ship.level, exp = ship.exp, life = ship.life, lifemax = ship.lifemax, volume = ship.volume, addexp = exp };

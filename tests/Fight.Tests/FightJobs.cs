@@ -1,4 +1,9 @@
+using System;
+using System.IO;
 using System.Linq;
+using System.Net.WebSockets;
+using System.Text;
+using System.Threading;
 using managers;
 using messages.down;
 using UnityEngine;
@@ -36,6 +41,21 @@ namespace Game.Tests
 		private static int Count(int itemsn)
 		{
 			return Proxies.item.itemList.Where(i => i.itemsn == itemsn).Sum(i => i.count);
+		}
+
+		/// <summary>An up frame of another player's client, on its own socket: length, roleid, cmd, cid, pid, body.</summary>
+		private static void Send(ClientWebSocket ws, string roleid, ProtoBuf.IExtensible msg)
+		{
+			MemoryStream m = new MemoryStream();
+			int cmd = Array.IndexOf(messages.CMD.ALL, msg.GetType().Name);
+			m.Write(new byte[2]);
+			m.Write(Encoding.ASCII.GetBytes(roleid));
+			m.Write(new byte[] { (byte)(cmd >> 8), (byte)cmd, 0, 1, 0, 0 });
+			ProtoBuf.Serializer.NonGeneric.Serialize(m, msg);
+			byte[] frame = m.ToArray();
+			frame[0] = (byte)((frame.Length - 2) >> 8);
+			frame[1] = (byte)(frame.Length - 2);
+			ws.SendAsync(frame, WebSocketMessageType.Binary, true, CancellationToken.None).Wait();
 		}
 
 		/// <summary>A fight is shown, played and its results closed.</summary>
@@ -76,8 +96,25 @@ namespace Game.Tests
 			PlayGame other = Server.Game.Find(bob);
 			other.zone = new Zone { type = 2, sceneid = 1 };
 			other.zone.pos.AddRange(new[] { 64, 60 });
+			// A player of Anna's camp attacks Bob and calls for help: Anna can rescue him.
+			string cid = Server.Game.NewPlayer("Cid", Proxies.player.vo.campid, 1);
+			Server.Game.Find(cid).zone = new Zone { type = 2, sceneid = 1 };
+			Server.Game.Find(cid).zone.pos.AddRange(new[] { 62, 60 });
+			ClientWebSocket ws = new ClientWebSocket();
+			ws.Options.Proxy = null;
+			ws.ConnectAsync(new Uri("ws://127.0.0.1:" + Server.StandIn.port + "/server_ws/up"), CancellationToken.None).Wait();
+			Send(ws, cid, new messages.up.Rob { id = bobTeam });
+			Send(ws, cid, new messages.up.Sos());
 
 			game.Click("sceneCanvas/btn5");
+			int cidTeam = int.Parse(cid.Substring(cid.LastIndexOf('_') + 1));
+			game.Click("role_" + cidTeam + "_leader/shipIntro(Clone)");
+			Shows(RoleInfo + "/info/btnTxt", "救援");
+			game.Click(RoleInfo + "/btnG/btnGreen");
+			game.Until(() => game.Find(RoleInfo) == null && Sent<messages.up.Help>() == 1, "the rescue sent");
+			Assert.Equal(cidTeam, Server.StandIn.Received.OfType<messages.up.Help>().Single().id);
+			game.Frames(10);
+			Assert.Null(Notice());
 			game.Click("role_" + bobTeam + "_leader/shipIntro(Clone)");
 			Shows(RoleInfo + "/info/nameTxt", "Bob");
 			Shows(RoleInfo + "/info/lvTxt", "等级:5");
@@ -85,7 +122,7 @@ namespace Game.Tests
 			Shows(RoleInfo + "/info/btnTxt", "攻击");
 			game.Click(RoleInfo + "/btnG/btnRed");
 			game.Until(() => game.Find("Fight(Clone)") != null, "the fight");
-			Assert.Equal(bobTeam, Server.StandIn.Received.OfType<messages.up.Rob>().Single().id);
+			Assert.Equal(bobTeam, Server.StandIn.Received.OfType<messages.up.Rob>().Last().id);
 		}
 
 		[Fact]
@@ -97,7 +134,8 @@ namespace Game.Tests
 			Assert.Equal(2f, Time.timeScale);
 			game.Click(FightUI + "/help/btn0");
 			game.Until(() => game.Find(FightUI + "/help/btn1") != null, "the call for help heard");
-			Assert.Equal(1, Sent<messages.up.Sos>());
+			// Cid called for help first.
+			Assert.Equal(2, Sent<messages.up.Sos>());
 			game.Until(() => game.Find(End) != null, "the fight's end", 60);
 			Assert.Equal(1, Sent<messages.up.PkAniEnd>());
 			Assert.NotNull(game.Find("aniCanvas/战斗胜利(Clone)"));
