@@ -174,6 +174,10 @@ namespace Server
 				Lane lane = lanes[c.player];
 				lane.x = c.player.zone.pos[0] = LaneX(c.player);
 				lane.since = DateTime.UtcNow;
+				// An NPC of the name table lies in wait halfway along the lane.
+				Param.Name npc = StandIn.data.param.name[0];
+				Fighter fleet = NpcFleet(npc, 1, c.player.roleLevel);
+				done.events.Add(new EventInfo { id = fleet.id, name = npc.name, shipresid = fleet.shiplist[0].id, x = StandIn.data.param.road.First(r => r.id == c.player.zone.roadid).length / 2, power = fleet.power, guildname = npc.guildname, foo = FooType.TYPE_NPC, fooId = npc.id });
 			}
 			SceneAoi aoi = new SceneAoi();
 			aoi.enter.AddRange(InView(c).Select(other => Sighting(other.Key, other.Value)));

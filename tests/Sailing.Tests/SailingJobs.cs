@@ -207,6 +207,8 @@ namespace Game.Tests
 			float x = Ship(own).x;
 			game.Until(() => Ship(own).x > x + 1, "the ship to sail the lane");
 			Assert.True(game.Find("uiCanvas/roadUI(Clone)/ship").transform.localPosition.x > -800);
+			// The lane's event: an NPC marker halfway along it.
+			Assert.Equal(new Vector3(160, 2, -45), game.Find("ship/黑胡子").transform.position);
 
 			// When a fight on the lane closes, the server sets the fleet under way again.
 			Proxies.fight.Dispatch(managers.events.FightEvent.FIGHT_CLOSE);
