@@ -688,13 +688,18 @@ namespace Server
 			EventInfo e = f.run == null ? null : f.run.events.FirstOrDefault(x => x.id == id);
 			PlayGame other = FleetInView(c, id);
 			Fighter fleet = e != null ? f.run.bosses[id] : other != null ? FleetOf(other, 2) : null;
+			// The NPC that lies in wait on a plain lane (Sailing's SceneDone) can be looked at.
+			if (fleet == null && f.run == null && c.player.zone.type == ZoneType.ZONE_TYPE_ROAD && id == 1)
+			{
+				fleet = NpcFleet(StandIn.data.param.name[0], 1, c.player.roleLevel);
+			}
 			if (fleet == null)
 			{
 				c.status = 16;
 				return null;
 			}
 			SceneWatch watch = new SceneWatch { id = id, plat = fleet.plat, server = fleet.server, name = fleet.name, campid = fleet.campid, resid = fleet.resid, roleLevel = fleet.roleLevel, power = fleet.power, foo = fleet.foo, fooId = fleet.fooId };
-			watch.canRob = e != null || other.campid != c.player.campid;
+			watch.canRob = e != null || other != null && other.campid != c.player.campid;
 			// A fleet in a fight can be watched, or rescued when it called for help.
 			if (other != null && FightsOf(other).pk != null)
 			{

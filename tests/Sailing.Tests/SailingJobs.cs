@@ -209,6 +209,9 @@ namespace Game.Tests
 			Assert.True(game.Find("uiCanvas/roadUI(Clone)/ship").transform.localPosition.x > -800);
 			// The lane's event: an NPC marker halfway along it.
 			Assert.Equal(new Vector3(160, 2, -45), game.Find("ship/黑胡子").transform.position);
+			game.Click("ship/黑胡子");
+			game.Until(() => game.Find("uiCanvas/roleInfo(Clone)/info/nameTxt") != null && game.Text("uiCanvas/roleInfo(Clone)/info/nameTxt").Contains("黑胡子"), "the NPC's details");
+			game.Click("uiCanvas/roleInfo(Clone)/bg/closeBtn");
 
 			// When a fight on the lane closes, the server sets the fleet under way again.
 			Proxies.fight.Dispatch(managers.events.FightEvent.FIGHT_CLOSE);
