@@ -21,6 +21,15 @@ namespace Server
 			AllowTrailingCommas = true
 		};
 
+		/// <summary>
+		/// data/FOLDER/NAME.json: rows no config table holds (shop, act, social), as the reply
+		/// they make, with its property names.
+		/// </summary>
+		public T Reply<T>(string folder, string name)
+		{
+			return JsonSerializer.Deserialize<T>(File.ReadAllText(Path.Combine(dir, folder, name + ".json")), JSON);
+		}
+
 		public readonly string dir;
 		public readonly Param param = new Param();
 		/// <summary>

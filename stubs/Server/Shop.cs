@@ -1,9 +1,7 @@
 // Stand-in for the game server: the shop, top-up and monthly card lists, VIP gifts and the first-recharge bonus.
 using System;
 using System.Collections.Generic;
-using System.IO;
 using System.Linq;
-using System.Text.Json;
 using messages.down;
 using ProtoBuf;
 
@@ -16,7 +14,7 @@ namespace Server
 		/// </summary>
 		class ShopState
 		{
-			public readonly ShopEnter shop = ShopData<ShopEnter>("ShopEnter");
+			public readonly ShopEnter shop = StandIn.data.Reply<ShopEnter>("shop", "ShopEnter");
 			public readonly List<int> vipGifts = new List<int>();
 		}
 
@@ -30,14 +28,6 @@ namespace Server
 				s = shopStates[p] = new ShopState();
 			}
 			return s;
-		}
-
-		/// <summary>
-		/// data/shop/NAME.json: the reply NAME with its property names (the shop's rows are no config table).
-		/// </summary>
-		static T ShopData<T>(string name)
-		{
-			return JsonSerializer.Deserialize<T>(File.ReadAllText(Path.Combine(StandIn.data.dir, "shop", name + ".json")), GameData.JSON);
 		}
 
 		static IExtensible OnShopEnter(Call c)
@@ -129,12 +119,12 @@ namespace Server
 		/// </summary>
 		static IExtensible OnPurchaseUI(Call c)
 		{
-			return ShopData<PurchaseUI>("PurchaseUI");
+			return StandIn.data.Reply<PurchaseUI>("shop", "PurchaseUI");
 		}
 
 		static IExtensible OnPurchaseCardUI(Call c)
 		{
-			return ShopData<PurchaseCardUI>("PurchaseCardUI");
+			return StandIn.data.Reply<PurchaseCardUI>("shop", "PurchaseCardUI");
 		}
 
 		/// <summary>
@@ -171,7 +161,7 @@ namespace Server
 
 		static IExtensible OnFirstRechargeUI(Call c)
 		{
-			FirstRechargeUI reply = ShopData<FirstRechargeUI>("FirstRechargeUI");
+			FirstRechargeUI reply = StandIn.data.Reply<FirstRechargeUI>("shop", "FirstRechargeUI");
 			reply.firstRecharge = c.player.firstRecharge;
 			return reply;
 		}
@@ -188,7 +178,7 @@ namespace Server
 			}
 			c.player.firstRecharge = 3;
 			GetFirstRecharge reply = new GetFirstRecharge { firstRecharge = 3 };
-			foreach (IdNum item in ShopData<FirstRechargeUI>("FirstRechargeUI").itemlist)
+			foreach (IdNum item in StandIn.data.Reply<FirstRechargeUI>("shop", "FirstRechargeUI").itemlist)
 			{
 				reply.updateItem.AddRange(ShopGive(c.player, item.id, item.num));
 			}

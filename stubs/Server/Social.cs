@@ -1,9 +1,7 @@
 // Stand-in for the game server: chat, announcements, system mail, private messages and the rankings.
 using System;
 using System.Collections.Generic;
-using System.IO;
 using System.Linq;
-using System.Text.Json;
 using messages.down;
 using ProtoBuf;
 
@@ -16,7 +14,7 @@ namespace Server
 		/// </summary>
 		class Post
 		{
-			public readonly List<ReadMail> mails = SocialData<List<ReadMail>>("mail");
+			public readonly List<ReadMail> mails = StandIn.data.Reply<List<ReadMail>>("social", "mail");
 			public readonly List<Talk> talks = new List<Talk>();
 		}
 
@@ -41,11 +39,6 @@ namespace Server
 				post = posts[p] = new Post();
 			}
 			return post;
-		}
-
-		static T SocialData<T>(string name)
-		{
-			return JsonSerializer.Deserialize<T>(File.ReadAllText(Path.Combine(StandIn.data.dir, "social", name + ".json")), GameData.JSON);
 		}
 
 		static KeyValuePair<string, PlayGame> RoleNamed(string name)
@@ -75,7 +68,7 @@ namespace Server
 
 		static IExtensible OnAnnouncement(Call c)
 		{
-			return SocialData<Announcement>("announcement");
+			return StandIn.data.Reply<Announcement>("social", "announcement");
 		}
 
 		static void CountUnread(PlayGame p)

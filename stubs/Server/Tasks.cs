@@ -1,8 +1,6 @@
 // Stand-in for the game server: tasks, weekly and limited-time activities.
 using System.Collections.Generic;
-using System.IO;
 using System.Linq;
-using System.Text.Json;
 using messages.down;
 using ProtoBuf;
 using protobufdata;
@@ -138,7 +136,7 @@ namespace Server
 
 		static IExtensible OnTimedActUI(Call c)
 		{
-			return ActData<TimedActUI>();
+			return StandIn.data.Reply<TimedActUI>("act", "TimedActUI");
 		}
 
 		/// <summary>
@@ -147,7 +145,7 @@ namespace Server
 		/// </summary>
 		static IExtensible OnTimedLoginWatch(Call c)
 		{
-			TimedLoginWatch reply = ActData<TimedLoginWatch>();
+			TimedLoginWatch reply = StandIn.data.Reply<TimedLoginWatch>("act", "TimedLoginWatch");
 			int days;
 			timedLoginDays.TryGetValue(c.player, out days);
 			for (int i = 0; i < reply.awardlist.Count; i++)
@@ -159,7 +157,7 @@ namespace Server
 
 		static IExtensible OnTimedLoginAward(Call c)
 		{
-			List<TimedLoginWatch.AwardInfo> list = ActData<TimedLoginWatch>().awardlist;
+			List<TimedLoginWatch.AwardInfo> list = StandIn.data.Reply<TimedLoginWatch>("act", "TimedLoginWatch").awardlist;
 			int days;
 			timedLoginDays.TryGetValue(c.player, out days);
 			if (c.player.timedLoginStatus != 1 || days >= list.Count)
@@ -178,15 +176,6 @@ namespace Server
 			timedLoginDays[p] = days + 1;
 			p.timedLoginStatus = 2;
 			return new TimedLoginAward { status = 2 };
-		}
-
-		/// <summary>
-		/// data/act/NAME.json: the reply NAME with its property names (the limited-time activities
-		/// are no config table).
-		/// </summary>
-		static T ActData<T>()
-		{
-			return JsonSerializer.Deserialize<T>(File.ReadAllText(Path.Combine(StandIn.data.dir, "act", typeof(T).Name + ".json")), GameData.JSON);
 		}
 	}
 }

@@ -71,20 +71,6 @@ namespace Game.Tests
 			game.Until(() => game.Find(path) != null && game.Text(path) == text, path + " to show " + text);
 		}
 
-		/// <summary>The newest warning the notice line shows.</summary>
-		private string Notice()
-		{
-			Transform canvas = game.Find("aniCanvas").transform;
-			for (int i = canvas.childCount - 1; i >= 0; i--)
-			{
-				if (canvas.GetChild(i).name == "warning(Clone)")
-				{
-					return canvas.GetChild(i).GetComponent<UnityEngine.UI.Text>().text;
-				}
-			}
-			return null;
-		}
-
 		[Fact]
 		public void J13_InspectAnotherShipAndAttackIt()
 		{
@@ -114,7 +100,7 @@ namespace Game.Tests
 			game.Until(() => game.Find(RoleInfo) == null && Sent<messages.up.Help>() == 1, "the rescue sent");
 			Assert.Equal(cidTeam, Server.StandIn.Received.OfType<messages.up.Help>().Single().id);
 			game.Frames(10);
-			Assert.Null(Notice());
+			Assert.Null(game.Notice());
 			game.Click("role_" + bobTeam + "_leader/shipIntro(Clone)");
 			Shows(RoleInfo + "/info/nameTxt", "Bob");
 			Shows(RoleInfo + "/info/lvTxt", "等级:5");
@@ -130,7 +116,7 @@ namespace Game.Tests
 		{
 			// Robbing a player is a fight between players, whose speed is fixed.
 			game.Click(FightUI + "/quick/btn0");
-			Assert.Equal("本次战斗不能改变速度", Notice());
+			Assert.Equal("本次战斗不能改变速度", game.Notice());
 			Assert.Equal(2f, Time.timeScale);
 			game.Click(FightUI + "/help/btn0");
 			game.Until(() => game.Find(FightUI + "/help/btn1") != null, "the call for help heard");
@@ -204,7 +190,7 @@ namespace Game.Tests
 			Assert.Equal(101, Server.StandIn.Received.OfType<messages.up.Rob>().Last().id);
 			// Against an NPC the speed may change, with the VIP level for it.
 			game.Click(FightUI + "/quick/btn0");
-			Assert.Equal("成为VIP1才能使用战斗快进", Notice());
+			Assert.Equal("成为VIP1才能使用战斗快进", game.Notice());
 			game.Until(() => game.Find(End) != null, "the fight's end", 60);
 			Shows(End + "/treasure/view/content/txtGroup/0", "1");
 			game.Until(() => game.Find(Lane) != null && game.Find("ship/黑胡子") == null, "the lane again, the boss gone", 60);

@@ -33,20 +33,6 @@ namespace Game.Tests
 			game.Frames(2);
 		}
 
-		/// <summary>The newest warning the notice line shows.</summary>
-		private string Notice()
-		{
-			Transform canvas = game.Find("aniCanvas").transform;
-			for (int i = canvas.childCount - 1; i >= 0; i--)
-			{
-				if (canvas.GetChild(i).name == "warning(Clone)")
-				{
-					return canvas.GetChild(i).GetComponent<UnityEngine.UI.Text>().text;
-				}
-			}
-			return null;
-		}
-
 		[Fact]
 		public void J19_ArrangeTheFleet()
 		{
@@ -69,7 +55,7 @@ namespace Game.Tests
 			Shows(Queue + "/nameTxtG/0", "<color=#00FF00>双桅帆船</color>");
 			Assert.Equal("<color=#D9D9D9>单桅帆船</color>", game.Text(Queue + "/txtListG/0/nameTxt"));
 			game.Click(Queue + "/iconG/0");
-			game.Until(() => Notice() == "舰队中至少需要1艘舰船才能出港", "the refusal");
+			game.Until(() => game.Notice() == "舰队中至少需要1艘舰船才能出港", "the refusal");
 			Assert.Equal(new[] { 2 }, Proxies.ship.masterList);
 		}
 
@@ -132,7 +118,7 @@ namespace Game.Tests
 			Shows(LvUp + "/lvTxt", "等级:20/20");
 			Shows("uiCanvas/mainui/info/tongbaoTxt", "165");
 			game.Click(LvUp + "/useBtn");
-			Assert.Equal("已达等级上限", Notice());
+			Assert.Equal("已达等级上限", game.Notice());
 
 			// Training the fleet.
 			game.Click(LvUp + "/hangBtn");

@@ -80,20 +80,6 @@ namespace Game.Tests
 			game.Click("mapBg");
 		}
 
-		/// <summary>The newest warning the notice line shows.</summary>
-		private string Notice()
-		{
-			Transform canvas = game.Find("aniCanvas").transform;
-			for (int i = canvas.childCount - 1; i >= 0; i--)
-			{
-				if (canvas.GetChild(i).name == "warning(Clone)")
-				{
-					return canvas.GetChild(i).GetComponent<UnityEngine.UI.Text>().text;
-				}
-			}
-			return null;
-		}
-
 		private Vector3 Ship(string name)
 		{
 			return game.Find(name).transform.position;
@@ -178,7 +164,7 @@ namespace Game.Tests
 			game.Click("uiCanvas/mainui/top/mapBtn");
 			game.Click(MiniMap + "/items/city6");
 			game.Click(Intro + "/btn2");
-			Assert.Equal("该城市尚未开放，请先完成主线任务", Notice());
+			Assert.Equal("该城市尚未开放，请先完成主线任务", game.Notice());
 			Assert.Single(Server.StandIn.Received.OfType<messages.up.ArriveNow>());
 			game.Click(Intro + "/bg/closeBtn");
 			game.Click(MiniMap + "/closeBtn");

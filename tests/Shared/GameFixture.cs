@@ -83,6 +83,20 @@ namespace Game.Tests
 			return result;
 		}
 
+		/// <summary>The newest warning the notice line shows.</summary>
+		public string Notice()
+		{
+			Transform canvas = Find("aniCanvas").transform;
+			for (int i = canvas.childCount - 1; i >= 0; i--)
+			{
+				if (canvas.GetChild(i).name == "warning(Clone)")
+				{
+					return canvas.GetChild(i).GetComponent<UnityEngine.UI.Text>().text;
+				}
+			}
+			return null;
+		}
+
 		/// <summary>A new user's way into the game (jobs 1 to 7), for the jobs that start there.</summary>
 		public void EnterGame()
 		{

@@ -38,20 +38,6 @@ namespace Game.Tests
 			return Server.StandIn.Received.OfType<T>().Count();
 		}
 
-		/// <summary>The newest warning the notice line shows.</summary>
-		private string Notice()
-		{
-			Transform canvas = game.Find("aniCanvas").transform;
-			for (int i = canvas.childCount - 1; i >= 0; i--)
-			{
-				if (canvas.GetChild(i).name == "warning(Clone)")
-				{
-					return canvas.GetChild(i).GetComponent<UnityEngine.UI.Text>().text;
-				}
-			}
-			return null;
-		}
-
 		[Fact]
 		public void J41_BuyGoodsInTheShop()
 		{
@@ -79,14 +65,14 @@ namespace Game.Tests
 			game.Until(() => game.Text(Mall + "/mall/limitTxt") == "每日限购:0", "the limit reached");
 			int buys = Sent<messages.up.ShopBuy>();
 			game.Click(Mall + "/mall/btn");
-			Assert.Equal("商品每日限量，请明天再来", Notice());
+			Assert.Equal("商品每日限量，请明天再来", game.Notice());
 			Assert.Equal(buys, Sent<messages.up.ShopBuy>());
 
 			long gold = Proxies.player.Tongbao;
 			ClickChild(Goods + "/bgGroup", 2);
 			Assert.Equal("1000", game.Text(Mall + "/mall/moneyTxt"));
 			game.Click(Mall + "/mall/btn");
-			game.Until(() => Notice() == "金币不够", "the server's refusal");
+			game.Until(() => game.Notice() == "金币不够", "the server's refusal");
 			Assert.Equal(gold, Proxies.player.Tongbao);
 		}
 

@@ -22,20 +22,6 @@ namespace Game.Tests
 			this.game = game;
 		}
 
-		/// <summary>The newest warning the notice line shows.</summary>
-		private string Notice()
-		{
-			Transform canvas = game.Find("aniCanvas").transform;
-			for (int i = canvas.childCount - 1; i >= 0; i--)
-			{
-				if (canvas.GetChild(i).name == "warning(Clone)")
-				{
-					return canvas.GetChild(i).GetComponent<UnityEngine.UI.Text>().text;
-				}
-			}
-			return null;
-		}
-
 		private static T Last<T>()
 		{
 			return Server.StandIn.Received.OfType<T>().LastOrDefault();
@@ -91,7 +77,7 @@ namespace Game.Tests
 			Proxies.player.vo.roleLevel = 0;
 			game.Click("uiCanvas/chat/lite");
 			Proxies.player.vo.roleLevel = level;
-			Assert.Equal("贸易等级达到1才能聊天", Notice());
+			Assert.Equal("贸易等级达到1才能聊天", game.Notice());
 			Assert.Null(game.Find(Chat));
 		}
 
@@ -144,7 +130,7 @@ namespace Game.Tests
 			Tap(Mail + "/mainTab", 2);
 			game.Type(Mail + "/inputTitle", "Nobody");
 			game.Click(Mail + "/privateBtn");
-			game.Until(() => Notice() == "没有此玩家", "the refusal");
+			game.Until(() => game.Notice() == "没有此玩家", "the refusal");
 			game.Type(Mail + "/inputTitle", "Bob");
 			game.Click(Mail + "/privateBtn");
 			game.Until(() => game.Find(Mail + "/inputBar") != null, "the conversation with Bob");
@@ -204,7 +190,7 @@ namespace Game.Tests
 			Assert.True(game.Find(setup + "/mainToggle").GetComponent<UnityEngine.UI.Toggle>().isOn);
 			// Fast fight is for the VIP levels that have it.
 			game.Click(setup + "/fastToggle");
-			Assert.Equal("成为VIP1才能使用战斗快进", Notice());
+			Assert.Equal("成为VIP1才能使用战斗快进", game.Notice());
 			Assert.False(game.Find(setup + "/fastToggle").GetComponent<UnityEngine.UI.Toggle>().isOn);
 
 			game.Find(setup + "/musicSlider").GetComponent<UnityEngine.UI.Slider>().value = 20;
@@ -220,7 +206,7 @@ namespace Game.Tests
 			game.Click("uiCanvas/setup(Clone)/baoBtn");
 			game.Type("uiCanvas/bao(Clone)/input", "船卡在港口");
 			game.Click("uiCanvas/bao(Clone)/btn");
-			Assert.Equal("发送成功", Notice());
+			Assert.Equal("发送成功", game.Notice());
 			Assert.Contains("船卡在港口", Proxies.log.GetMsgs());
 			game.Click("uiCanvas/bao(Clone)/bg/closeBtn");
 		}
@@ -229,7 +215,7 @@ namespace Game.Tests
 		public void J54_GuildIsNotOpenYet()
 		{
 			game.Click(Main + "/bottom/btnsV/content/guildBtn");
-			Assert.Equal("该功能暂未开放", Notice());
+			Assert.Equal("该功能暂未开放", game.Notice());
 		}
 
 		[Fact]

@@ -32,17 +32,6 @@ namespace Game.Tests
 			game.Until(() => game.Find(path) != null && game.Text(path) == text, path + " to show " + text);
 		}
 
-		/// <summary>The newest warning the notice line shows.</summary>
-		private string Notice()
-		{
-			Transform canvas = game.Find("aniCanvas").transform;
-			for (int i = canvas.childCount - 1; i >= 0; i--)
-			{
-				if (canvas.GetChild(i).name == "warning(Clone)") return canvas.GetChild(i).GetComponent<UnityEngine.UI.Text>().text;
-			}
-			return null;
-		}
-
 		/// <summary>The player's first deployed ship as the server keeps it.</summary>
 		private static ShipDetail ServerShip()
 		{
@@ -73,9 +62,9 @@ namespace Game.Tests
 		{
 			// Pearls need trade level 8; tea comes after spices.
 			game.Click(Exchange + "/btnG/4");
-			Assert.Equal("贸易等级不足，请先完成主线任务", Notice());
+			Assert.Equal("贸易等级不足，请先完成主线任务", game.Notice());
 			game.Click(Exchange + "/btnG/3");
-			Assert.Equal("需要依次解锁货物", Notice());
+			Assert.Equal("需要依次解锁货物", game.Notice());
 			long money = Proxies.player.vo.money;
 			game.Click(Exchange + "/btnG/2");
 			Assert.Equal("20", game.Text("uiCanvas/MoneyAlert2(Clone)/money1/txt"));
@@ -128,7 +117,7 @@ namespace Game.Tests
 			Assert.Equal("当前贸易许可证数量为0 是否花费金币强行卖出", game.Text(PayAlert + "/txt"));
 			Assert.Equal(player.snumTongbao.ToString(), game.Text(PayAlert + "/money/txt"));
 			game.Click(PayAlert + "/btn0");
-			game.Until(() => Notice() == "这些货物只能在北欧卖出", "the camp rule");
+			game.Until(() => game.Notice() == "这些货物只能在北欧卖出", "the camp rule");
 
 			ServerShip().cargo = new Cargo { goodsid = 1, num = 100 };
 			long gold = Proxies.player.Tongbao;
