@@ -51,10 +51,8 @@ namespace campProfit {
             // champion reply arrives.
             pm.CampProfitChampion();
             GetChild<Text>("tipsTxt").text = C.c("每天0点贸易战胜方势力的玩家可以获得贸易战奖励");
-            // Sets the page to 0 of 7 first, so the following UpdatePage sees no change and leaves
-            // the "today" caption unset here.
             page.UpdatePage(0, 7, 0);
-            UpdatePage(0, 7);
+            pageTxt.text = C.c("今日贸易情况");
         }
 
         /// <summary>

@@ -76,6 +76,11 @@ namespace captain
 		private void ClickUp()
 		{
 			UpdateItem u=managers.Proxies.item.GetItemBySn(item.itemsn);
+			if(u==null)
+			{
+				Alert.ShowNotice(C.c("技能书数量不足"));
+				return;
+			}
 			IdNum id=new IdNum();
 			id.id=u.stockId;
 			id.num=need;

@@ -113,7 +113,7 @@ namespace fuben
             }
             else
             {
-                tab.Select(tab.selectIdx);
+                tab.Select(tab.selectIdx, true);
             }
         }
 

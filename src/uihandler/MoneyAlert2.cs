@@ -38,7 +38,7 @@ namespace uihandler {
         public static void Show(string msg, Action call0, Action call1, string label0, string label1, int cost0,
                 int cost1,int currency0,int currency1,string titleLabel=null) {
 
-            MoneyAlert2 pa = InitPanel<MoneyAlert2>("MoneyAlert2");
+            MoneyAlert2 pa = InitPanel<MoneyAlert2>("MoneyAlert2", LayerDistance.Lv10);
             pa.call0 = call0;
             pa.call1 = call1;
             pa.msg = msg;

@@ -188,9 +188,9 @@ namespace Game.Tests
 			// The fleet sails up to the boss and attacks it.
 			game.Until(() => game.Find(FightUI) != null, "the fight with the boss", 60);
 			Assert.Equal(101, Server.StandIn.Received.OfType<messages.up.Rob>().Last().id);
-			// Against an NPC the speed may change, with the VIP level for it.
+			// Against an NPC the speed may change, from VIP1 on: a new role's level.
 			game.Click(FightUI + "/quick/btn0");
-			Assert.Equal("成为VIP1才能使用战斗快进", game.Notice());
+			Assert.Equal(4f, Time.timeScale);
 			game.Until(() => game.Find(End) != null, "the fight's end", 60);
 			Shows(End + "/treasure/view/content/txtGroup/0", "1");
 			game.Until(() => game.Find(Lane) != null && game.Find("ship/黑胡子") == null, "the lane again, the boss gone", 60);
@@ -225,6 +225,9 @@ namespace Game.Tests
 		public void J36_LeavingEarlyEndsTheStreak()
 		{
 			game.Click("uiCanvas/mainui/bottom/btnsH/content/fubenBtn");
+			// The list opened again shows the streak just made, and who holds it.
+			Shows(Dungeons + "/items/view/content/txtListGroup/0/txt1/rankTxt", "1");
+			Assert.Equal("Local-Anna", game.Text(Dungeons + "/items/view/content/txtListGroup/0/txt1/roleTxt"));
 			game.Click(Dungeons + "/items/view/content/bgGroup/0");
 			Shows("uiCanvas/fubenAlert(Clone)/intro1", "本次进入追加1个稀有BOSS，完美通关后可追加BOSS");
 			game.Click("uiCanvas/fubenAlert(Clone)/btn");

@@ -72,7 +72,18 @@ namespace Game.Tests
 			game.Click(Signin + "/btnStatus");
 			game.Click("uiCanvas/Alert(Clone)/okBtn");
 			game.Until(() => game.Text(Signin + "/statusTxt") == "您尚未登陆", "the log-off");
+			// A taken name is refused, and leaves no half-made account for Start to go on with.
 			game.Click(Signin + "/btnStatus");
+			game.Click(Signin + "/login/btn0");
+			game.Type(Signin + "/reg/aTxt", "sailor");
+			game.Type(Signin + "/reg/pTxt", "secret1");
+			game.Type(Signin + "/reg/p1Txt", "secret1");
+			game.Click(Signin + "/reg/btn0");
+			game.Until(() => game.Find(Signin + "/reg/tipsTxt") != null, "the refusal");
+			Assert.Equal("帐号已经存在", game.Text(Signin + "/reg/tipsTxt"));
+			game.Click(Signin + "/reg/bg/closeBtn");
+			game.Click(Signin + "/btnStart");
+			Assert.NotNull(game.Find(Signin + "/login/btn1"));
 			game.Type(Signin + "/login/aTxt", "sailor");
 			game.Type(Signin + "/login/pTxt", "secret1");
 			game.Click(Signin + "/login/btn1");

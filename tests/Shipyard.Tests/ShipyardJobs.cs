@@ -200,6 +200,10 @@ namespace Game.Tests
 			game.Click(Skill + "/btn");
 			game.Until(() => game.Text(Skill + "/lvTxt") == "需要船长等级:3", "the skill's next level");
 			Assert.Equal(new[] { 1, 4 }, Proxies.captain.GetCaptain(1).kungfulist);
+			// The last book went into that level.
+			Assert.Equal(0, Count(4001));
+			game.Click(Skill + "/btn");
+			Assert.Equal("技能书数量不足", game.Notice());
 			game.Click(Skill + "/rBtn");
 			game.Click("uiCanvas/Alert(Clone)/okBtn");
 			game.Until(() => game.Text(Captain + "/iconsTxt/0") == "学习", "the skill removed");

@@ -188,16 +188,15 @@ namespace Game.Tests
 			game.Until(() => game.Find(setup + "/musicSlider") != null, "the settings");
 			Assert.Equal(50, game.Find(setup + "/musicSlider").GetComponent<UnityEngine.UI.Slider>().value);
 			Assert.True(game.Find(setup + "/mainToggle").GetComponent<UnityEngine.UI.Toggle>().isOn);
-			// Fast fight is for the VIP levels that have it.
+			// Fast fight is for the VIP levels that have it, from VIP1: a new role's level.
 			game.Click(setup + "/fastToggle");
-			Assert.Equal("成为VIP1才能使用战斗快进", game.Notice());
-			Assert.False(game.Find(setup + "/fastToggle").GetComponent<UnityEngine.UI.Toggle>().isOn);
+			Assert.True(game.Find(setup + "/fastToggle").GetComponent<UnityEngine.UI.Toggle>().isOn);
 
 			game.Find(setup + "/musicSlider").GetComponent<UnityEngine.UI.Slider>().value = 20;
 			game.Click(setup + "/mainToggle");
 			messages.down.PlayGame saved = Server.Game.Find(Proxies.conf.roleid);
 			game.Until(() => saved.data1.Count > 6 && saved.data1[6] == 20 && saved.data1[1] == 0, "the settings saved");
-			Assert.Equal(0, saved.data1[0]);
+			Assert.Equal(1, saved.data1[0]);
 		}
 
 		[Fact]

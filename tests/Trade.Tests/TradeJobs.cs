@@ -72,7 +72,7 @@ namespace Game.Tests
 			game.Until(() => Proxies.goods.IsOpen(3), "the spices to be unlocked");
 			Assert.Equal(money - 20000, Proxies.player.vo.money);
 			Assert.Equal(1, Server.StandIn.Received.OfType<messages.up.ExUnlock>().Last().currency);
-			game.Click("sceneCanvas/btn1");
+			// The exchange stays open behind the dialog.
 			Shows(Exchange + "/nameTxt/2", "<color=#00CCFF>香料</color>");
 			Assert.Equal("买入", game.Text(Exchange + "/btnTxt/2"));
 		}
@@ -190,6 +190,7 @@ namespace Game.Tests
 
 			game.Click("uiCanvas/mainui/campProfit/bg");
 			Shows(War + "/roleTxt", "Anna");
+			Assert.Equal("今日贸易情况", game.Text(War + "/pageTxt"));
 			Assert.Equal("20000", game.Text(War + "/moneyTxt"));
 			Assert.Equal("(总共获得过1次贸易冠军)", game.Text(War + "/introTxt"));
 			Assert.Equal("0", game.Text(War + "/camp1/moneyTxt"));

@@ -254,6 +254,7 @@ namespace scene.main.signin
             }
             else
             {
+                reg = null;
                 alertRegFunc(down.status, null);
             }
         }
