@@ -21,6 +21,8 @@ namespace Server
 			public PkEnd end;
 			// The camp was called to help in the fight shown (Sos).
 			public bool sos;
+			// Who robbed the player in the fight shown, told of a rescue too (PkJoin).
+			public string foe;
 			// Pushed with the result (DareEnd).
 			public IExtensible endPush;
 			public long dareCd;
@@ -46,6 +48,8 @@ namespace Server
 		class Plunder
 		{
 			public int win;
+			// The robbed player, shown the picking from his side and told what he lost.
+			public string loser;
 			public readonly List<Loot> mine = new List<Loot>();
 			public readonly List<Loot> theirs = new List<Loot>();
 		}
@@ -195,6 +199,7 @@ namespace Server
 			f.end = end;
 			f.endPush = null;
 			f.sos = false;
+			f.foe = null;
 			f.lastFight = Guid.NewGuid().ToString("N");
 			records[f.lastFight] = new KeyValuePair<Pk, PkEnd>(pk, end);
 			c.Push("Pk", pk);
@@ -225,20 +230,31 @@ namespace Server
 		}
 
 		/// <summary>
-		/// A call for help in the fight shown: the camp's players in view are offered to rescue
-		/// the fleet (SceneWatch.sos) while the fight lasts.
+		/// A fight's result as a player sees it: his own side's when he fought in it, else his
+		/// camp's side's, else fighter1's.
+		/// </summary>
+		static int WinFor(PlayGame p, Pk pk)
+		{
+			bool second = pk.fighter2.name == p.name || pk.fighter1.name != p.name && pk.fighter1.campid != p.campid && pk.fighter2.campid == p.campid;
+			return pk.winId == 0 ? 0 : pk.winId == (second ? pk.fighter2 : pk.fighter1).id ? 1 : -1;
+		}
+
+		/// <summary>
+		/// A call for help of a robbed fleet in the fight shown: the camp's players in view are
+		/// offered to rescue it (SceneWatch.sos) while the fight lasts. The attacker cannot (79).
 		/// </summary>
 		static IExtensible OnSos(Call c)
 		{
 			Fights f = FightsOf(c.player);
 			if (f.pk == null) c.status = 71;
+			else if (!f.pk.isRobbed) c.status = 79;
 			else f.sos = true;
 			return null;
 		}
 
 		/// <summary>
-		/// A rescue of a fleet of the camp in view that called for help: the fleet is told who came
-		/// (PkJoin).
+		/// A rescue of a fleet of the camp in view that called for help: the fleet and its attacker
+		/// are told who came (PkJoin).
 		/// </summary>
 		static IExtensible OnHelp(Call c)
 		{
@@ -253,11 +269,13 @@ namespace Server
 			join.sos = new UserBrief { campid = other.Value.campid, name = other.Value.name, server = other.Value.server };
 			join.help = new UserBrief { campid = c.player.campid, name = c.player.name, server = c.player.server };
 			Push(other.Key, "PkJoin", join);
+			if (FightsOf(other.Value).foe != null) Push(FightsOf(other.Value).foe, "PkJoin", join);
 			return null;
 		}
 
 		/// <summary>
-		/// The fight of a fleet in view shown to the player, with its outcome.
+		/// The fight of a fleet in view shown to the player, not as the robbed side, with its
+		/// outcome as the player sees it.
 		/// </summary>
 		static IExtensible OnLook(Call c)
 		{
@@ -268,25 +286,32 @@ namespace Server
 				c.status = 16;
 				return null;
 			}
+			Pk pk = of.pk;
+			if (pk.isRobbed)
+			{
+				pk = Serializer.DeepClone(pk);
+				pk.isRobbed = false;
+			}
 			Fights f = FightsOf(c.player);
-			f.pk = of.pk;
-			f.end = new PkEnd { win = of.end.win, zone = of.end.zone };
+			f.pk = pk;
+			f.end = new PkEnd { win = WinFor(c.player, pk), zone = pk.zone };
 			f.endPush = null;
-			c.Push("Pk", of.pk);
+			c.Push("Pk", pk);
 			return null;
 		}
 
 		/// <summary>
 		/// The report of the player's last fight, to the chat (Fsa doc 12: who attacked whom and
-		/// what was won).
+		/// what the attacker won).
 		/// </summary>
 		static IExtensible OnBao(Call c)
 		{
 			Fights f = FightsOf(c.player);
 			KeyValuePair<Pk, PkEnd> fight;
 			if (f.lastFight == null || !records.TryGetValue(f.lastFight, out fight)) return null;
+			Fighter attacker = fight.Key.fighter1;
 			Fighter foe = fight.Key.fighter2;
-			Fsa fsa = new Fsa { doc = 12, isChat = true, rolename = c.player.name, campid = c.player.campid, num = fight.Value.win, sid = f.lastFight };
+			Fsa fsa = new Fsa { doc = 12, isChat = true, rolename = attacker.name, campid = attacker.campid, num = fight.Value.win, sid = f.lastFight };
 			fsa.player2 = new UserBrief { name = foe.name, server = foe.server, campid = foe.campid };
 			fsa.itemlist.AddRange(fight.Value.bootyItem.Where(b => b.itemsn != 0).Select(b => new IdNum { id = b.itemsn, num = b.count }));
 			c.Push("Fsa", fsa);
@@ -430,7 +455,7 @@ namespace Server
 		}
 
 		/// <summary>
-		/// A kept fight shown again, with its result.
+		/// A kept fight shown again, with its result as the player sees it.
 		/// </summary>
 		static IExtensible OnFightWatch(Call c)
 		{
@@ -442,7 +467,7 @@ namespace Server
 			}
 			Fights f = FightsOf(c.player);
 			f.pk = fight.Key;
-			f.end = new PkEnd { win = fight.Value.win, zone = fight.Value.zone };
+			f.end = new PkEnd { win = WinFor(c.player, fight.Key), zone = fight.Value.zone };
 			f.endPush = null;
 			c.Push("Pk", fight.Key);
 			return null;
@@ -742,14 +767,15 @@ namespace Server
 		/// An attack on a unit of the scene: a dungeon's boss, or another camp's fleet in view. A
 		/// beaten boss drops into the run's booty and leaves the lane, a lost fight ends the run;
 		/// a beaten fleet's holds and vault, when there is anything in them, are the winner's to
-		/// pick from.
+		/// pick from. The robbed player is shown the fight from his side (isRobbed) and its result.
 		/// </summary>
 		static IExtensible OnRob(Call c)
 		{
 			Fights f = FightsOf(c.player);
 			int id = c.Request<messages.up.Rob>().id;
 			EventInfo e = f.run == null ? null : f.run.events.FirstOrDefault(x => x.id == id);
-			PlayGame other = FleetInView(c, id);
+			KeyValuePair<string, PlayGame> seen = InView(c).FirstOrDefault(kv => TeamId(kv.Key) == id);
+			PlayGame other = seen.Value;
 			if (e == null && other == null)
 			{
 				c.status = 16;
@@ -767,16 +793,29 @@ namespace Server
 					c.status = 70;
 					return null;
 				}
-				PkEnd robbed = StartFight(c, NewPk(FleetOf(c.player, 1), FleetOf(other, 2), true));
-				if (robbed.win == 1 && (other.treasure.Count > 0 || Trade.Masters(other).Any(s => s.cargo != null)))
+				PkEnd won = StartFight(c, NewPk(FleetOf(c.player, 1), FleetOf(other, 2), true));
+				PkEnd lost = new PkEnd { win = WinFor(other, f.pk), zone = f.pk.zone };
+				if (won.win == 1 && (other.treasure.Count > 0 || Trade.Masters(other).Any(s => s.cargo != null)))
 				{
-					robbed.isSelectbooty = true;
-					f.plunder = new Plunder { win = robbed.win };
+					won.isSelectbooty = lost.isSelectbooty = true;
+					f.plunder = new Plunder { win = won.win, loser = seen.Key };
 					f.plunder.mine.AddRange(LootOf(f, c.player));
 					f.plunder.theirs.AddRange(LootOf(f, other));
-					robbed.fighter1 = ChooseOf(c.player, f.plunder.mine);
-					robbed.fighter2 = ChooseOf(other, f.plunder.theirs);
+					won.fighter1 = ChooseOf(c.player, f.plunder.mine);
+					won.fighter2 = ChooseOf(other, f.plunder.theirs);
+					// Each side sees its own holds as fighter1.
+					lost.fighter1 = won.fighter2;
+					lost.fighter2 = won.fighter1;
 				}
+				Fights of = FightsOf(other);
+				of.pk = Serializer.DeepClone(f.pk);
+				of.pk.isRobbed = true;
+				of.end = lost;
+				of.endPush = null;
+				of.sos = false;
+				of.foe = c.roleid;
+				of.lastFight = f.lastFight;
+				Push(seen.Key, "Pk", of.pk);
 				return null;
 			}
 			PkEnd end = StartFight(c, NewPk(FleetOf(c.player, 1), f.run.bosses[id], false));
@@ -922,10 +961,14 @@ namespace Server
 			}
 		}
 
+		/// <summary>
+		/// Both sides see a pick, each with its own holds as fighter1.
+		/// </summary>
 		static void PushChoose(Call c, Loot mine, Loot theirs)
 		{
 			ChooseUpdate update = new ChooseUpdate { fighter1 = ChooseOf(c.player, new[] { mine }), fighter2 = ChooseOf(theirs.owner, new[] { theirs }) };
 			c.Push("ChooseUpdate", update);
+			Push(FightsOf(c.player).plunder.loser, "ChooseUpdate", new ChooseUpdate { fighter1 = update.fighter2, fighter2 = update.fighter1 });
 		}
 
 		/// <summary>
@@ -984,7 +1027,8 @@ namespace Server
 		}
 
 		/// <summary>
-		/// The picking is over: what the winner took.
+		/// The picking is over: what the winner took, which the robbed player lost; he hears of it
+		/// after his own result (PkEnd) when he has not played the fight yet.
 		/// </summary>
 		static IExtensible OnChooseEnd(Call c)
 		{
@@ -1000,6 +1044,12 @@ namespace Server
 				Booty taken = new Booty { id = l.booty.id, goodsid = l.ship == null ? 0 : l.booty.goodsid, itemsn = l.ship == null ? l.booty.itemsn : 0, count = l.got.Sum(g => g.Value) };
 				(l.ship != null ? end.updateGoods : end.updateTreasure).Add(taken);
 			}
+			ChooseEnd lost = new ChooseEnd { win = -end.win };
+			lost.updateGoods.AddRange(end.updateGoods);
+			lost.updateTreasure.AddRange(end.updateTreasure);
+			Fights of = FightsOf(players[f.plunder.loser]);
+			if (of.end != null) of.endPush = lost;
+			else Push(f.plunder.loser, "ChooseEnd", lost);
 			f.plunder = null;
 			c.Push("ChooseEnd", end);
 			return null;

@@ -27,6 +27,10 @@ namespace Game.Tests
 		private const string Result = "uiCanvas/fubenEnd(Clone)";
 		private static string bob;
 		private static int bobTeam;
+		private static string cid;
+		private static string dan;
+		// The other players' clients, on one socket.
+		private static ClientWebSocket ws;
 
 		public Jobs(GameFixture game)
 		{
@@ -36,6 +40,20 @@ namespace Game.Tests
 		private static int Sent<T>()
 		{
 			return Server.StandIn.Received.OfType<T>().Count();
+		}
+
+		private static int Team(string roleid)
+		{
+			return int.Parse(roleid.Substring(roleid.LastIndexOf('_') + 1));
+		}
+
+		/// <summary>Another player at sea by the port.</summary>
+		private static string AtSea(string name, int campid, int x)
+		{
+			string roleid = Server.Game.NewPlayer(name, campid, 1);
+			Server.Game.Find(roleid).zone = new Zone { type = 2, sceneid = 1 };
+			Server.Game.Find(roleid).zone.pos.AddRange(new[] { x, 60 });
+			return roleid;
 		}
 
 		private static int Count(int itemsn)
@@ -77,30 +95,34 @@ namespace Game.Tests
 			game.EnterGame();
 			game.Click("uiCanvas/mail(Clone)/bg/closeBtn");
 			// Another camp's player at sea by the port.
-			bob = Server.Game.NewPlayer("Bob", 2, 1);
-			bobTeam = int.Parse(bob.Substring(bob.LastIndexOf('_') + 1));
-			PlayGame other = Server.Game.Find(bob);
-			other.zone = new Zone { type = 2, sceneid = 1 };
-			other.zone.pos.AddRange(new[] { 64, 60 });
-			// A player of Anna's camp attacks Bob and calls for help: Anna can rescue him.
-			string cid = Server.Game.NewPlayer("Cid", Proxies.player.vo.campid, 1);
-			Server.Game.Find(cid).zone = new Zone { type = 2, sceneid = 1 };
-			Server.Game.Find(cid).zone.pos.AddRange(new[] { 62, 60 });
-			ClientWebSocket ws = new ClientWebSocket();
+			bob = AtSea("Bob", 2, 64);
+			bobTeam = Team(bob);
+			// Dan of Bob's camp attacks Cid of Anna's, who calls for help: Anna can rescue him.
+			cid = AtSea("Cid", Proxies.player.vo.campid, 62);
+			dan = AtSea("Dan", 2, 66);
+			ws = new ClientWebSocket();
 			ws.Options.Proxy = null;
 			ws.ConnectAsync(new Uri("ws://127.0.0.1:" + Server.StandIn.port + "/server_ws/up"), CancellationToken.None).Wait();
-			Send(ws, cid, new messages.up.Rob { id = bobTeam });
+			Send(ws, dan, new messages.up.Rob { id = Team(cid) });
 			Send(ws, cid, new messages.up.Sos());
 
 			game.Click("sceneCanvas/btn5");
-			int cidTeam = int.Parse(cid.Substring(cid.LastIndexOf('_') + 1));
-			game.Click("role_" + cidTeam + "_leader/shipIntro(Clone)");
+			game.Click("role_" + Team(cid) + "_leader/shipIntro(Clone)");
 			Shows(RoleInfo + "/info/btnTxt", "救援");
 			game.Click(RoleInfo + "/btnG/btnGreen");
 			game.Until(() => game.Find(RoleInfo) == null && Sent<messages.up.Help>() == 1, "the rescue sent");
-			Assert.Equal(cidTeam, Server.StandIn.Received.OfType<messages.up.Help>().Single().id);
+			Assert.Equal(Team(cid), Server.StandIn.Received.OfType<messages.up.Help>().Single().id);
 			game.Frames(10);
 			Assert.Null(game.Notice());
+			// Watched, the fight ends as it did for Anna's camp.
+			game.Click("role_" + Team(dan) + "_leader/shipIntro(Clone)");
+			Shows(RoleInfo + "/info/btnTxt", "观战");
+			game.Click(RoleInfo + "/btnG/btn");
+			Shows(End + "/titleTxt", "失败");
+			game.Until(() => game.Find("Fight(Clone)") == null, "the fight to close", 60);
+			// Their clients play the fight to its end.
+			Send(ws, dan, new messages.up.PkAniEnd());
+			Send(ws, cid, new messages.up.PkAniEnd());
 			game.Click("role_" + bobTeam + "_leader/shipIntro(Clone)");
 			Shows(RoleInfo + "/info/nameTxt", "Bob");
 			Shows(RoleInfo + "/info/lvTxt", "等级:5");
@@ -118,13 +140,18 @@ namespace Game.Tests
 			game.Click(FightUI + "/quick/btn0");
 			Assert.Equal("本次战斗不能改变速度", game.Notice());
 			Assert.Equal(2f, Time.timeScale);
+			// The attacker cannot call for help; Bob can, and Dan of his camp comes.
 			game.Click(FightUI + "/help/btn0");
-			game.Until(() => game.Find(FightUI + "/help/btn1") != null, "the call for help heard");
-			// Cid called for help first.
-			Assert.Equal(2, Sent<messages.up.Sos>());
+			game.Until(() => game.Notice() == "主动攻击时不能呼救", "the call for help refused");
+			Assert.Null(game.Find(FightUI + "/help/btn1"));
+			Send(ws, bob, new messages.up.Sos());
+			Send(ws, dan, new messages.up.Help { id = bobTeam });
+			Shows("uiCanvas/fightUI(Clone)/helpTips/txt", "Local-Dan来救Local-Bob了");
 			game.Until(() => game.Find(End) != null, "the fight's end", 60);
-			Assert.Equal(1, Sent<messages.up.PkAniEnd>());
+			// Anna's, after the one she watched and Dan's and Cid's.
+			Assert.Equal(4, Sent<messages.up.PkAniEnd>());
 			Assert.NotNull(game.Find("aniCanvas/战斗胜利(Clone)"));
+			Send(ws, bob, new messages.up.PkAniEnd());
 		}
 
 		[Fact]
@@ -138,7 +165,8 @@ namespace Game.Tests
 			Assert.Equal(1, Sent<messages.up.Bao>());
 			// The panel closes itself after its countdown, and the fight with it.
 			game.Until(() => game.Find("Fight(Clone)") == null && game.Find("uiCanvas/mainui") != null, "the fight to close");
-			Assert.Equal(1, Sent<messages.up.ShowExpEnd>());
+			// The watched fight's results closed first.
+			Assert.Equal(2, Sent<messages.up.ShowExpEnd>());
 			Assert.Equal(110, Proxies.captain.GetCaptain(1).exp);
 		}
 
@@ -165,6 +193,33 @@ namespace Game.Tests
 			Assert.Equal(1, Sent<messages.up.GoodsUndo>());
 			game.Until(() => game.Find("Fight(Clone)") == null, "the fight to close");
 			Assert.Null(Server.Game.Find(bob).shiplist[0].cargo);
+		}
+
+		[Fact]
+		public void J33_RobbedShipCallsForHelpAndLosesItsCargo()
+		{
+			// Dan attacks Anna, whose hold has the goods taken from Bob.
+			string anna = Proxies.conf.roleid;
+			Send(ws, dan, new messages.up.Rob { id = Team(anna) });
+			game.Until(() => game.Find(FightUI) != null, "the fight", 60);
+			Assert.True(Proxies.fight.pkData.isRobbed);
+			Shows("uiCanvas/fightUI(Clone)/txt1/name", "Dan");
+			game.Click(FightUI + "/help/btn0");
+			game.Until(() => game.Find(FightUI + "/help/btn1") != null, "the call for help heard");
+			Send(ws, cid, new messages.up.Help { id = Team(anna) });
+			Shows("uiCanvas/fightUI(Clone)/helpTips/txt", "Local-Cid来救你了");
+			// Beaten, Anna waits while Dan takes her cargo.
+			game.Until(() => game.Find(Rob) != null && game.Text(Rob + "/timeTxt").StartsWith("等待对方选择战利品"), "the loot, for Dan to pick", 60);
+			Assert.Equal("40", game.Text(Rob + "/goodsesTxt1/0"));
+			Send(ws, dan, new messages.up.GoodsChoose { id = Proxies.fight.pkEndData.fighter1.updateGoods[0].id });
+			Shows(Rob + "/goodsesTxt2/0", "40");
+			Assert.Null(game.Find(Rob + "/goodsesTxt1/0"));
+			Send(ws, dan, new messages.up.ChooseEnd());
+			Shows(End + "/titleTxt", "失败");
+			Shows(End + "/title", "损失");
+			Shows(End + "/treasure/view/content/txtGroup/0", "40");
+			game.Until(() => game.Find("Fight(Clone)") == null, "the fight to close");
+			Assert.Null(Server.Game.Find(anna).shiplist[0].cargo);
 		}
 
 		[Fact]
