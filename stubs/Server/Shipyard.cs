@@ -208,6 +208,13 @@ namespace Server
 		}
 
 		/// <summary>
+		/// What the players did, newest first: builds (Fsa doc 6: who built how many of a ship) and
+		/// hires in the tavern (doc 10: who hired which captain).
+		/// </summary>
+		static readonly List<Fsa> builds = new List<Fsa>();
+		static readonly List<Fsa> hires = new List<Fsa>();
+
+		/// <summary>
 		/// The tree as this player has come through it, and the race of all players to build every ship.
 		/// </summary>
 		static IExtensible OnUpgradeTree(Call c)
@@ -239,7 +246,7 @@ namespace Server
 		}
 
 		/// <summary>
-		/// Who owns this ship.
+		/// Who owns this ship, and its latest builds.
 		/// </summary>
 		static IExtensible OnBoatyard(Call c)
 		{
@@ -250,6 +257,7 @@ namespace Server
 				reply.ownerlist.Add(new Boatyard.Owner { name = p.name, server = p.server, campid = p.campid });
 			}
 			reply.num = reply.ownerlist.Count;
+			reply.text.AddRange(builds.Where(f => f.id == id).Take(10));
 			return reply;
 		}
 
@@ -360,13 +368,18 @@ namespace Server
 			p.masterList.RemoveAll(id => id == 0);
 			reply.masterList.AddRange(p.masterList);
 			if (p.isSeaking == 0 && Yard.Progress(p) >= 100) p.isSeaking = 1;
+			builds.Insert(0, new Fsa { doc = 6, rolename = p.name, id = ship.id, num = count });
 			return reply;
 		}
 
+		/// <summary>
+		/// The captains on offer, and the latest hires.
+		/// </summary>
 		static IExtensible OnPubWatch(Call c)
 		{
 			PubWatch reply = new PubWatch();
 			reply.pubid.AddRange(c.player.pubid);
+			reply.text.AddRange(hires.Take(10));
 			return reply;
 		}
 
@@ -447,6 +460,7 @@ namespace Server
 			captain.kungfulist.AddRange(com.kungfulist);
 			p.captainlist.Add(captain);
 			p.pubid.Remove(pubid);
+			hires.Insert(0, new Fsa { doc = 10, rolename = p.name, id = com.id, quality = com.quality });
 			Hire reply = new Hire { newCaptain = Yard.Copy(captain, true) };
 			reply.pubid.AddRange(p.pubid);
 			return reply;

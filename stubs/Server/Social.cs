@@ -66,6 +66,21 @@ namespace Server
 			return line;
 		}
 
+		/// <summary>
+		/// A chat order (@additem#id:N#num:N) from the role the GAMEMASTER setting names; any other
+		/// role's is ignored. additem puts num of item id in the depot, pushed as PurchaseOK, the push
+		/// whose items the client takes in (nothing is paid or counted as paid).
+		/// </summary>
+		static IExtensible OnGm(Call c)
+		{
+			messages.up.Gm order = c.Request<messages.up.Gm>();
+			if (c.player.name != Environment.GetEnvironmentVariable("GAMEMASTER") || order.func != "additem" || Yard.Item(order.id) == null || order.num <= 0) return null;
+			PurchaseOK items = new PurchaseOK();
+			Yard.Give(c.player, order.id, order.num, items.updateItem);
+			c.Push("PurchaseOK", items);
+			return null;
+		}
+
 		static IExtensible OnAnnouncement(Call c)
 		{
 			return StandIn.data.Reply<Announcement>("social", "announcement");

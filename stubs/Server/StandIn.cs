@@ -147,7 +147,9 @@ namespace Server
 					reply = path.EndsWith("register") ? accounts.Register(form["name"], form["pwd"]) : accounts.TesterLogin(form["name"], form["pwd"]);
 					break;
 				case "/index.php/Back/insert":
-					if (ctx.Request.HasFormContentType) await ctx.Request.ReadFormAsync();
+					// A player's report (LogProxy.Report), shown on the server's output.
+					IFormCollection report = ctx.Request.HasFormContentType ? await ctx.Request.ReadFormAsync() : FormCollection.Empty;
+					Console.WriteLine("report from " + report["role_name"] + " (" + report["role_id"] + ", " + report["plat"] + ") at " + report["create_time"] + ":\n" + report["description"]);
 					reply = new Dictionary<string, object> { { "status", 0 } };
 					break;
 				default:

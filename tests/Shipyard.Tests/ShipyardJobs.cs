@@ -79,6 +79,11 @@ namespace Game.Tests
 			Assert.Equal(gold - 4, Proxies.player.Tongbao);
 			Assert.Equal(0, Count(2001));
 			Assert.Equal("单桅帆船", game.Text("aniCanvas/makeshipani(Clone)/shipname/name"));
+
+			// The ship's page lists the build.
+			game.Click(Tree + "/group/view/content/items/shiptreeitem0/btn");
+			game.Until(() => game.Text(Yard + "/historyTxt/view/content/txt") != "", "the ship's builds");
+			Assert.Equal("Anna刚刚合成出了<color=#D9D9D9>单桅帆船</color>×2!\n", game.Text(Yard + "/historyTxt/view/content/txt"));
 		}
 
 		[Fact]
@@ -119,6 +124,12 @@ namespace Game.Tests
 			Assert.Equal(30, auto.count);
 			game.Until(() => Newest("PropAni(Clone)", "自动刷新") != null, "the refreshes counted");
 			Assert.Matches("^自动刷新[1-9][0-9]*次$", Newest("PropAni(Clone)", "自动刷新"));
+
+			// The tavern lists the hire.
+			game.Click(Hire + "/bg/closeBtn");
+			game.Click(Bottom + "hireBtn");
+			game.Until(() => game.Find(Hire + "/historyTxt/view/content/txt") != null && game.Text(Hire + "/historyTxt/view/content/txt") != "", "the tavern's hires");
+			Assert.Equal("Anna雇佣到了一名<color=#FF00FF>紫色</color>船长!!\n\n", game.Text(Hire + "/historyTxt/view/content/txt"));
 		}
 
 		[Fact]
@@ -137,7 +148,9 @@ namespace Game.Tests
 		public void J26_LevelUpACaptainNoFurtherThanTradeLevelPlusThree()
 		{
 			game.Click(Captain + "/upBtn");
-			game.Until(() => Sent<messages.up.CaptainExciteDetail>() == 1, "the level-up history");
+			// The history of the levels the captain started with.
+			game.Until(() => game.Text(LvUp + "/introTxt") != "", "the level-up history");
+			Assert.Matches("^3级 .*\n2级 .*\n$", game.Text(LvUp + "/introTxt"));
 			game.Click(LvUp + "/tab/0");
 			Assert.Equal("30", game.Text(LvUp + "/m1Txt"));
 			game.Click(LvUp + "/upBtn2");
@@ -157,6 +170,7 @@ namespace Game.Tests
 			game.Click(LvUp + "/reloadBtn");
 			game.Until(() => game.Text(LvUp + "/prop/lvTxt") == "7", "the retraining");
 			Assert.Equal(attack + 12, Proxies.captain.GetCaptain(1).attackAdd);
+			Assert.Matches("^7级 .*\n(.*\n){5}$", game.Text(LvUp + "/introTxt"));
 			game.Click(LvUp + "/bg/closeBtn");
 		}
 

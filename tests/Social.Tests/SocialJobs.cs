@@ -203,11 +203,26 @@ namespace Game.Tests
 		[Fact]
 		public void J53_ReportAProblem()
 		{
-			game.Click("uiCanvas/setup(Clone)/baoBtn");
-			game.Type("uiCanvas/bao(Clone)/input", "船卡在港口");
-			game.Click("uiCanvas/bao(Clone)/btn");
-			Assert.Equal("发送成功", game.Notice());
-			Assert.Contains("船卡在港口", Proxies.log.GetMsgs());
+			// The server's output, read under the lock its writes take.
+			System.IO.StringWriter printed = new System.IO.StringWriter();
+			System.IO.TextWriter output = System.IO.TextWriter.Synchronized(printed);
+			System.IO.TextWriter stdout = System.Console.Out;
+			System.Console.SetOut(output);
+			try
+			{
+				game.Click("uiCanvas/setup(Clone)/baoBtn");
+				game.Type("uiCanvas/bao(Clone)/input", "船卡在港口");
+				game.Click("uiCanvas/bao(Clone)/btn");
+				Assert.Equal("发送成功", game.Notice());
+				Assert.Contains("船卡在港口", Proxies.log.GetMsgs());
+				game.Until(() => { lock (output) return printed.ToString().Contains("report from Anna ("); }, "the report on the server's output");
+			}
+			finally
+			{
+				System.Console.SetOut(stdout);
+			}
+			string report = printed.ToString();
+			Assert.Contains("船卡在港口", report.Substring(report.IndexOf("report from Anna (")));
 			game.Click("uiCanvas/bao(Clone)/bg/closeBtn");
 		}
 
@@ -231,13 +246,23 @@ namespace Game.Tests
 		[Fact]
 		public void J56_GmOrdersInChat()
 		{
+			System.Func<int> permits = () => Proxies.item.itemList.Where(i => i.itemsn == 3004).Sum(i => i.count);
+			int before = permits();
 			game.Click("uiCanvas/chat/lite");
-			Say("@additem#id:2001#num:5", false);
+			// Only the role the stand-in names a gamemaster is obeyed.
+			System.Environment.SetEnvironmentVariable("GAMEMASTER", "Bob");
+			Say("@additem#id:3004#num:5", false);
 			game.Until(() => Last<messages.up.Gm>() != null, "the order sent");
 			messages.up.Gm order = Last<messages.up.Gm>();
 			Assert.Equal("additem", order.func);
-			Assert.Equal(2001, order.id);
+			Assert.Equal(3004, order.id);
 			Assert.Equal(5, order.num);
+
+			System.Environment.SetEnvironmentVariable("GAMEMASTER", "Anna");
+			Say("@additem#id:3004#num:4");
+			game.Until(() => permits() >= before + 4, "the permits in the warehouse");
+			System.Environment.SetEnvironmentVariable("GAMEMASTER", null);
+			Assert.Equal(before + 4, permits());
 			game.Click(Chat + "/closeBtn");
 		}
 
