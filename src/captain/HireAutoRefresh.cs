@@ -55,7 +55,7 @@ namespace captain
 				int quality=qualityList[i];
 				Transform t=group.GetChild(i);
 				tgList.Add(t.GetComponent<Toggle>());
-				UIUtils.GetChild<Text>(t,"Label").text=DisStyle.GetQualityName(string.Format(C.c("刷出{0}船长为止"),managers.constant.QualityType.GetQualityStr(quality)),quality);
+				t.GetComponentInChildren<Text>().text=DisStyle.GetQualityName(string.Format(C.c("刷出{0}船长为止"),managers.constant.QualityType.GetQualityStr(quality)),quality);
 			}
 			GetChild<Text>("t0").text=C.c("自动刷新次数");
 			new XButton(Find("btn"),C.c("自动刷新"),ClickRefresh,Find("btnTxt"));

@@ -52,9 +52,6 @@ namespace fight
             if (instance == null)
             {
                 GameObject obj = MonoWapper.GetView("module/Fight");
-                // The prefab is saved inactive: Awake waits for BeginAniDone, and ShowBegin
-                // starts a first battle, not a chained one.
-                obj.SetActive(false);
                 instance = obj.AddComponent<Fight>();
                 instance.Init();
             }

@@ -154,8 +154,7 @@ namespace managers
             Transform xxgo = go.transform.Find("xx");
             // Star children are named Image_1..Image_n; every star numbered above q is hidden, so
             // q = 3 keeps Image_1 to Image_3 visible.
-            int stars = xxgo.childCount;
-            for (int i = 0; i < stars; i++)
+            for (int i = 0; i < xxgo.childCount; i++)
             {
                 int xx = i + 1;
                 Transform xxchild = xxgo.Find("Image_" + xx);

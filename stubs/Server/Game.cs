@@ -275,7 +275,11 @@ namespace Server
 		/// </summary>
 		static byte[] Frame(PlayGame player, string cmdName, int status, int cid, IExtensible message)
 		{
-			if (message != null) Totals(player, message);
+			if (message != null)
+			{
+				Totals(player, message);
+				lock (StandIn.sent) StandIn.sent.Add(message);
+			}
 			MemoryStream m = new MemoryStream();
 			int cmd = Array.IndexOf(CMD.ALL, cmdName);
 			m.Write(new byte[] { 0, 0, 0, (byte)(cmd >> 8), (byte)cmd, (byte)(status >> 8), (byte)status, (byte)(cid >> 8), (byte)cid }, 0, 9);

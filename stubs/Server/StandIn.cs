@@ -41,6 +41,15 @@ namespace Server
 		internal static readonly List<object> received = new List<object>();
 
 		/// <summary>
+		/// The replies and pushes sent, in sending order. Reading gives a copy.
+		/// </summary>
+		public static List<object> Sent
+		{
+			get { lock (sent) return new List<object>(sent); }
+		}
+		internal static readonly List<object> sent = new List<object>();
+
+		/// <summary>
 		/// Port 0 picks a free one. Returns the port listened on (127.0.0.1 only).
 		/// </summary>
 		public static int Start(int port, string dataDir)
@@ -50,6 +59,7 @@ namespace Server
 			accounts = new Accounts(data);
 			Game.Reset();
 			lock (received) received.Clear();
+			lock (sent) sent.Clear();
 
 			WebApplicationBuilder builder = WebApplication.CreateSlimBuilder();
 			builder.Logging.ClearProviders();

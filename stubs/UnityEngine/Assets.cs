@@ -8,7 +8,8 @@ using System.Text;
 namespace UnityEngine
 {
 	/// <summary>
-	/// No assets ship with the game, so a load gives a blank placeholder of the type asked.
+	/// No assets ship with the game, so a load gives a blank placeholder of the type asked; a
+	/// prefab has the shape the project ships for it (Shapes).
 	/// </summary>
 	public static class Resources
 	{
@@ -36,6 +37,7 @@ namespace UnityEngine
 			if (!loaded.TryGetValue(key, out o) || o == null)
 			{
 				o = Placeholder(path.Substring(path.LastIndexOf('/') + 1), type);
+				if (o is GameObject) Shapes.Apply((GameObject)o, path);
 				loaded[key] = o;
 			}
 			return o;

@@ -25,13 +25,16 @@ namespace UnityEngine
 		}
 
 		/// <summary>
-		/// Only components that exist, on active objects.
+		/// Components that exist, on active objects; on an active object made on demand that holds
+		/// none, its first child carries it, as the prefab would have (a Toggle's label).
 		/// </summary>
 		public T GetComponentInChildren<T>()
 		{
 			List<T> found = new List<T>();
 			Collect(m_GameObject, found, true);
-			return found.Count > 0 ? found[0] : default(T);
+			if (found.Count > 0) return found[0];
+			if (m_GameObject.madeOnDemand && m_GameObject.activeInTree) return transform.GetChild(0).GetComponent<T>();
+			return default(T);
 		}
 
 		public T[] GetComponentsInChildren<T>()

@@ -121,7 +121,8 @@ namespace UnityEngine
 		}
 
 		/// <summary>
-		/// The root object of that name, made when there is none; "root/child/..." goes on with Transform.Find.
+		/// The root object of that name, made when there is none (with the shape the project ships
+		/// for it in the scene); "root/child/..." goes on with Transform.Find.
 		/// </summary>
 		public static GameObject Find(string name)
 		{
@@ -146,6 +147,7 @@ namespace UnityEngine
 			{
 				root = new GameObject(rootName);
 				root.madeOnDemand = true;
+				Shapes.Apply(root, "Scenes/" + root.scene.name, rootName);
 			}
 			return rest == null ? root : root.transform.Find(rest).gameObject;
 		}

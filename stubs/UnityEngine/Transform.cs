@@ -116,7 +116,8 @@ namespace UnityEngine
 		}
 
 		/// <summary>
-		/// An object made on demand that never had a child gets one, so a template child is there to clone.
+		/// An object made on demand that never had a child gets one, so a template child is there to clone
+		/// (the groups the code counts have the children their prefab's shape gives them: Shapes).
 		/// </summary>
 		void FillOnDemand()
 		{

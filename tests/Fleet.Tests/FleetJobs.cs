@@ -95,12 +95,16 @@ namespace Game.Tests
 			// The warehouse's ship EXP card opens the ship level-up.
 			const string depot = "uiCanvas/depot(Clone)";
 			game.Click("uiCanvas/mainui/bottom/btnsH/content/depotBtn");
-			game.Click(depot + "/iconGroup/0");
-			for (int page = 1; game.Text(depot + "/nameTxt") != "<color=#00FF00>船只经验卡</color>"; page++)
+			Transform cells = game.Find(depot + "/iconGroup").transform;
+			for (int page = 1, i = 0; game.Find(depot + "/nameTxt") == null || game.Text(depot + "/nameTxt") != "<color=#00FF00>船只经验卡</color>"; i++)
 			{
-				Assert.True(page < 10, "the ship EXP card in the warehouse");
-				game.Click(depot + "/page/nextBtn");
-				game.Click(depot + "/iconGroup/0");
+				if (i == cells.childCount)
+				{
+					Assert.True(++page < 10, "the ship EXP card in the warehouse");
+					game.Click(depot + "/page/nextBtn");
+					i = 0;
+				}
+				game.Frames(Player.Host.Click(cells.GetChild(i).gameObject) ? 2 : 0);
 			}
 			game.Click(depot + "/usedBtn");
 			Shows(LvUp + "/lvTxt", "等级:3/20");

@@ -143,6 +143,9 @@ namespace Game.Tests
 			// 29 legs of the route from 白沙港 at the fleet's speed, 10.
 			Assert.Equal("预计到达时间:15:28秒", game.Text(Intro + "/cityTimeTxt"));
 			Assert.Contains("丝绸", game.Text(Intro + "/txtG/0"));
+			// A price row for every good the city sells.
+			Assert.Equal(2, game.FromServer<messages.down.EpCity>().buyList.Count);
+			Assert.Equal(2, game.Rows(Intro + "/iconG"));
 			Assert.Equal("今日免费次数:3", game.Text(Intro + "/txt2"));
 
 			// Sailing there leaves port first.

@@ -2,6 +2,8 @@ using System;
 using System.Collections.Generic;
 using System.IO;
 using System.Linq;
+using System.Net.WebSockets;
+using System.Text;
 using System.Threading;
 using UnityEngine;
 using Xunit;
@@ -81,6 +83,46 @@ namespace Game.Tests
 			string result = Player.Host.Run(command, out wait);
 			Frames(Math.Max(wait, 1));
 			return result;
+		}
+
+		/// <summary>How many children of the group at the path are shown: a list's rows.</summary>
+		public int Rows(string path)
+		{
+			Transform group = Find(path).transform;
+			int shown = 0;
+			for (int i = 0; i < group.childCount; i++)
+			{
+				shown += group.GetChild(i).gameObject.activeSelf ? 1 : 0;
+			}
+			return shown;
+		}
+
+		/// <summary>The newest message of that class the server sent (a reply or a push).</summary>
+		public T FromServer<T>()
+		{
+			return Server.StandIn.Sent.OfType<T>().LastOrDefault();
+		}
+
+		/// <summary>Another role's client on its own socket: one request as BinaryCodec packs it (length, roleid, cmd, cid, pid, body), and its answer.</summary>
+		public void SendAs(string roleid, ProtoBuf.IExtensible msg)
+		{
+			using (ClientWebSocket ws = new ClientWebSocket())
+			{
+				ws.Options.Proxy = null;
+				ws.ConnectAsync(new Uri("ws://127.0.0.1:" + Server.StandIn.port + "/server_ws/up"), CancellationToken.None).GetAwaiter().GetResult();
+				MemoryStream m = new MemoryStream();
+				int cmd = Array.IndexOf(messages.CMD.ALL, msg.GetType().Name);
+				m.Write(new byte[2]);
+				m.Write(Encoding.ASCII.GetBytes(roleid));
+				m.Write(new byte[] { (byte)(cmd >> 8), (byte)cmd, 0, 1, 0, 0 });
+				ProtoBuf.Serializer.NonGeneric.Serialize(m, msg);
+				byte[] frame = m.ToArray();
+				frame[0] = (byte)((frame.Length - 2) >> 8);
+				frame[1] = (byte)(frame.Length - 2);
+				ws.SendAsync(frame, WebSocketMessageType.Binary, true, CancellationToken.None).GetAwaiter().GetResult();
+				ws.ReceiveAsync(new byte[65536], CancellationToken.None).GetAwaiter().GetResult();
+				ws.CloseAsync(WebSocketCloseStatus.NormalClosure, null, CancellationToken.None).GetAwaiter().GetResult();
+			}
 		}
 
 		/// <summary>The newest warning the notice line shows.</summary>

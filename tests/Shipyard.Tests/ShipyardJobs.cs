@@ -119,6 +119,16 @@ namespace Game.Tests
 			Assert.Equal(30, auto.count);
 			game.Until(() => Newest("PropAni(Clone)", "自动刷新") != null, "the refreshes counted");
 			Assert.Matches("^自动刷新[1-9][0-9]*次$", Newest("PropAni(Clone)", "自动刷新"));
+
+			// Three captains on offer, none grand enough for the single view: a row each.
+			messages.down.PlayGame player = Server.Game.Find(Proxies.conf.roleid);
+			player.pubid.Clear();
+			player.pubid.AddRange(new[] { 1, 2, 3 });
+			game.Click(Hire + "/bg/closeBtn");
+			game.Click(Bottom + "hireBtn");
+			game.Until(() => game.Find(Hire + "/bgGroupLite") != null && game.Rows(Hire + "/bgGroupLite") == game.FromServer<messages.down.PubWatch>().pubid.Count, "a row for each captain on offer");
+			Assert.Equal(3, game.Rows(Hire + "/bgGroupLite"));
+			Assert.Contains("赵海", game.Text(Hire + "/txtGroupLite/2/nameTxt"));
 		}
 
 		[Fact]
@@ -223,15 +233,22 @@ namespace Game.Tests
 			Assert.Equal(2, Count(2002));
 		}
 
-		/// <summary>Pages the warehouse on to the item and taps it.</summary>
-		private void Select(string name)
+		/// <summary>Pages the warehouse on to the item and taps it; its cell on the page.</summary>
+		private int Select(string name)
 		{
-			game.Click(Depot + "/iconGroup/0");
-			for (int page = 1; !game.Text(Depot + "/nameTxt").Contains(name); page++)
+			Transform cells = game.Find(Depot + "/iconGroup").transform;
+			for (int page = 1; ; page++)
 			{
+				for (int i = 0; i < cells.childCount; i++)
+				{
+					game.Frames(Player.Host.Click(cells.GetChild(i).gameObject) ? 2 : 0);
+					if (game.Find(Depot + "/nameTxt") != null && game.Text(Depot + "/nameTxt").Contains(name))
+					{
+						return i;
+					}
+				}
 				Assert.True(page < Proxies.player.vo.stockNum, name + " is not in the warehouse");
 				game.Click(Depot + "/page/nextBtn");
-				game.Click(Depot + "/iconGroup/0");
 			}
 		}
 
@@ -242,12 +259,12 @@ namespace Game.Tests
 			Transform tabs = game.Find(Depot + "/tabGroup").transform;
 			Assert.Equal("其他", game.Find(Depot + "/tabTxtGroup").transform.GetChild(5).GetComponent<UnityEngine.UI.Text>().text);
 			Assert.True(Player.Host.Click(tabs.GetChild(5).gameObject));
-			Select("宝箱");
-			Assert.Equal("2", game.Text(Depot + "/iconTxtGroup/0"));
+			int box = Select("宝箱");
+			Assert.Equal("2", game.Text(Depot + "/iconTxtGroup/" + box));
 			long money = Proxies.player.vo.money;
 			game.Click(Depot + "/usedBtn");
 			game.Until(() => Proxies.player.vo.money == money + 5000, "the box opened");
-			game.Until(() => game.Text(Depot + "/iconTxtGroup/0") == "", "one box left, shown without a count");
+			game.Until(() => game.Text(Depot + "/iconTxtGroup/" + box) == "", "one box left, shown without a count");
 			game.Click(Depot + "/tabGroup/0");
 
 			Select("铁炮+1");
@@ -265,7 +282,8 @@ namespace Game.Tests
 			game.Click("uiCanvas/MoneyAlert(Clone)/btn0");
 			game.Until(() => Proxies.player.vo.stockNum == 50, "the slots bought");
 			Assert.Equal(gold - 50, Proxies.player.Tongbao);
-			Assert.EndsWith("/51", game.Text(Depot + "/pageTxt"));
+			// Fifty slots and the add cell, ten a page.
+			Assert.EndsWith("/6", game.Text(Depot + "/pageTxt"));
 		}
 	}
 }

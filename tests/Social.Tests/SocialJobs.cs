@@ -53,8 +53,6 @@ namespace Game.Tests
 		[Fact]
 		public void J46_ChatInTheWorldAndCampChannels()
 		{
-			// The scene's channel list holds a button per channel: world, guild, camp.
-			GameObject.Find("uiCanvas").transform.Find("chat/body/combo/btns").GetChild(2);
 			game.EnterGame();
 			game.Click("uiCanvas/mail(Clone)/bg/closeBtn");
 			game.Click("uiCanvas/chat/lite");
@@ -70,6 +68,11 @@ namespace Game.Tests
 			Say("camp hi");
 			game.Until(() => game.Text(Chat + "/scroll/view/content/txt").Contains("<color=#FFCC00>[势力]</color>"), "the line in camp chat");
 			Assert.Contains("camp hi", Last<messages.up.ChatMessageCamp>().msg);
+			// Another camp's line is not heard here; one of this camp is.
+			game.SendAs(Server.Game.NewPlayer("Dora", 2, 1), new messages.up.ChatMessageCamp { msg = "west only" });
+			game.SendAs(Server.Game.NewPlayer("Carl", 1, 1), new messages.up.ChatMessageCamp { msg = "north only" });
+			game.Until(() => game.Text(Chat + "/scroll/view/content/txt").Contains("north only"), "the camp's line");
+			Assert.DoesNotContain("west only", game.Text(Chat + "/scroll/view/content/txt"));
 
 			// Below the chat level the strip only says so.
 			game.Click(Chat + "/closeBtn");
@@ -149,24 +152,34 @@ namespace Game.Tests
 		[Fact]
 		public void J50_RankingsTabsAndPages()
 		{
+			// Ten sailors, four of them with both ships out and so ahead of the player.
 			for (int i = 0; i < 10; i++)
 			{
-				Server.Game.NewPlayer("Sailor" + i, 1, 1);
+				string sailor = Server.Game.NewPlayer("Sailor" + i, 1, 1);
+				if (i < 4)
+				{
+					Server.Game.Find(sailor).masterList.Add(2);
+				}
 			}
 			game.Click(Main + "/top/rankBtn");
-			game.Until(() => game.Text(RankPanel + "/pageTxt") == "1/2", "the first page of twelve roles");
+			game.Until(() => game.Text(RankPanel + "/pageTxt") == "1/2", "the first page of the roles");
+			Assert.Equal(10, game.FromServer<messages.down.RankList>().ranklist.Count);
+			Assert.Equal(10, game.Rows(RankPanel + "/txtListG"));
 			Assert.Equal("1", game.Text(RankPanel + "/txtListG/0/0"));
-			Assert.Contains("Anna", game.Text(RankPanel + "/txtListG/0/1"));
-			Assert.Equal("300", game.Text(RankPanel + "/txtListG/0/2"));
+			Assert.Equal("5", game.Text(RankPanel + "/txtListG/4/0"));
+			Assert.Contains("Anna", game.Text(RankPanel + "/txtListG/4/1"));
+			Assert.Equal("300", game.Text(RankPanel + "/txtListG/4/2"));
 			// No private message to oneself.
-			Assert.Null(game.Find(RankPanel + "/btnG/0"));
+			Assert.Null(game.Find(RankPanel + "/btnG/4"));
 
 			game.Click(RankPanel + "/page/nextBtn");
 			game.Until(() => game.Text(RankPanel + "/pageTxt") == "2/2", "the second page");
+			Assert.Equal(game.FromServer<messages.down.RankList>().ranklist.Count, game.Rows(RankPanel + "/txtListG"));
 			Assert.Equal("11", game.Text(RankPanel + "/txtListG/0/0"));
 			Assert.Equal("私聊", game.Text(RankPanel + "/btnG/0/txt"));
 			game.Click(RankPanel + "/myBtn");
 			game.Until(() => game.Text(RankPanel + "/pageTxt") == "1/2", "the player's own page");
+			Assert.Contains("Anna", game.Text(RankPanel + "/txtListG/4/1"));
 
 			// The ships' tab: a ship's row shows that ship.
 			Tap(RankPanel + "/tab", 3);

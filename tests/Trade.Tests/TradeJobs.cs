@@ -136,15 +136,22 @@ namespace Game.Tests
 			Shows(Business + "/ep/names/0", "<color=#D9D9D9>羊毛</color>");
 			Assert.Equal("100", game.Text(Business + "/ep/moneyTxt/0"));
 			Assert.Equal(Proxies.player.vo.zone.cityid, Server.StandIn.Received.OfType<messages.up.EpCity>().Last().cityid);
+			Assert.Equal(game.FromServer<EpCity>().buyList.Count, game.Rows(Business + "/ep/icon"));
 
 			game.Click(Business + "/tab/0(Clone)");
 			game.Until(() => game.Find(Business + "/eg/group/view/content/txt") != null && game.Text(Business + "/eg/group/view/content/txt").Contains("获利10000"), "the recent trades");
 			Shows(Business + "/eg/txtListG/0/nameTxt", "青石港");
+			// Every city that buys the cargo, a row each as they come in.
+			game.Until(() => game.Rows(Business + "/eg/txtListG") == game.FromServer<EgEnter>().datalist.Count, "a row for every city");
+			Assert.Equal(4, game.Rows(Business + "/eg/txtListG"));
 
 			game.Click(Business + "/tab/0");
 			game.Click(Business + "/ep/tab/0");
 			Shows(Business + "/ep/names/0", "<color=#D9D9D9>瓷器</color>");
 			Assert.Equal("青石港", game.Text(Business + "/ep/cityTitle"));
+			// All five goods the city sells.
+			Assert.Equal(5, game.FromServer<EpCity>().buyList.Count);
+			Assert.Equal(5, game.Rows(Business + "/ep/icon"));
 			game.Click(Business + "/ep/btn1");
 			Shows(GoAlert + "/txt", "前往青石港");
 			Assert.Equal("航行前往", game.Text(GoAlert + "/btn0Txt"));

@@ -142,8 +142,9 @@ namespace business.ui {
                 }
             }
 
-            // One slot per icon the group holds; unused slots are hidden.
-            for (int i = 0; i < icons.Count; i++) {
+            // Fills five slots, so the icon group must have at least five children; unused slots
+            // are hidden.
+            for (int i = 0; i < 5; i++) {
                 EpIconItem item = icons[i];
                 if (data.buyList.Count > i) {
                     BuyInfo buyInfo = data.buyList[i];

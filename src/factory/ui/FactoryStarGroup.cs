@@ -16,8 +16,7 @@ namespace factory.ui
 
         public FactoryStarGroup(Transform transformV, Transform txtG) : base(transformV)
         {
-            // Six stat rows, one per label; Show fills all six.
-            int count = 6;
+            int count = transform.childCount;
             this.txtG = txtG;
             itemList = new List<FactoryStarItem>(count);
 

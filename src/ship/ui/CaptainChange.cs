@@ -40,8 +40,7 @@ namespace ship.ui{
             var faceGroup = Find("faceGroup");
             var txtListG = Find("txtListG");
             var bgG = Find("bgG");
-            // 卸载格之外至少一格船长
-            var iconNum = Math.Max(iconGroup.childCount, 2);
+            var iconNum = iconGroup.childCount;
 
             // Child 0 of each group is the uninstall slot, so only the other iconNum-1 slots page
             // through captains.
