@@ -23,7 +23,10 @@ namespace Player
 			new GameObject("Main").AddComponent<scene.main.Main>();
 		}
 
-		/// <summary>The active object at a hierarchy path such as uiCanvas/mainui/top/mapBtn, or null.</summary>
+		/// <summary>
+		/// The active object at a hierarchy path such as uiCanvas/mainui/top/mapBtn, or null. A step NAME#N
+		/// is the Nth child of that name, counted from 1 (mall(Clone)/tab/0(Clone)#2).
+		/// </summary>
 		public static GameObject Find(string path)
 		{
 			string[] names = path.Split('/');
@@ -44,9 +47,17 @@ namespace Player
 
 		private static Transform Child(Transform parent, string name)
 		{
+			int nth = 1;
+			int mark = name.LastIndexOf('#');
+			int n;
+			if (mark > 0 && int.TryParse(name.Substring(mark + 1), out n) && n > 0)
+			{
+				nth = n;
+				name = name.Substring(0, mark);
+			}
 			foreach (Transform t in Children(parent))
 			{
-				if (t.name == name)
+				if (t.name == name && --nth == 0)
 				{
 					return t;
 				}
@@ -89,6 +100,8 @@ namespace Player
 			}
 			PointerEventData data = new PointerEventData(EventSystem.current);
 			data.position = Input.mousePosition;
+			// The press lets go of what was selected; a Selectable pressed selects itself.
+			EventSystem.current.SetSelectedGameObject(null);
 			foreach (MonoBehaviour c in go.GetComponentsInChildren<MonoBehaviour>())
 			{
 				if (c.gameObject != go)
@@ -190,6 +203,8 @@ namespace Player
 			switch (parts[0])
 			{
 			case "click":
+				// The press shows through the next frame; the one after lets it go before another tap.
+				waitFrames = 1;
 				return Click(Find(parts[1])) ? "ok" : "not found: " + parts[1];
 			case "type":
 				return Type(Find(parts[1]), parts.Length > 2 ? parts[2] : "") ? "ok" : "no input field: " + parts[1];

@@ -42,6 +42,13 @@ namespace Player
 					Console.WriteLine(Host.Run(line, out wait));
 				}
 			}
+			// As the engine's player quits: the components get OnApplicationQuit, then the process ends,
+			// whatever threads the game still runs.
+			if (!EngineHost.quitRequested)
+			{
+				Application.Quit();
+			}
+			Environment.Exit(0);
 		}
 	}
 }

@@ -78,6 +78,21 @@ namespace UnityEngine.EventSystems
 			}
 		}
 
+		GameObject m_CurrentSelected;
+
+		/// <summary>
+		/// The object the last press selected.
+		/// </summary>
+		public GameObject currentSelectedGameObject
+		{
+			get { return m_CurrentSelected; }
+		}
+
+		public void SetSelectedGameObject(GameObject selected)
+		{
+			m_CurrentSelected = selected;
+		}
+
 		void OnEnable()
 		{
 			enabledSystems.Add(this);

@@ -103,9 +103,10 @@ namespace UnityEngine.UI
 	}
 
 	/// <summary>
-	/// No pointer hovers or presses here; the host clicks through onClick and isOn.
+	/// No pointer hovers here. The host clicks through onClick and isOn at once; the tap's press shows
+	/// through the next frame (Pressed), then the object stays selected (Highlighted) until another tap.
 	/// </summary>
-	public class Selectable : UIBehaviour
+	public class Selectable : UIBehaviour, IPointerDownHandler
 	{
 		protected enum SelectionState
 		{
@@ -117,6 +118,7 @@ namespace UnityEngine.UI
 
 		[SerializeField] bool m_Interactable = true;
 		[SerializeField] Graphic m_TargetGraphic;
+		int pressedThroughFrame = -1;
 
 		public bool interactable
 		{
@@ -139,7 +141,23 @@ namespace UnityEngine.UI
 
 		protected SelectionState currentSelectionState
 		{
-			get { return m_Interactable ? SelectionState.Normal : SelectionState.Disabled; }
+			get
+			{
+				if (!m_Interactable) return SelectionState.Disabled;
+				if (Engine.frame <= pressedThroughFrame) return SelectionState.Pressed;
+				EventSystem events = EventSystem.current;
+				if (events != null && events.currentSelectedGameObject == gameObject) return SelectionState.Highlighted;
+				return SelectionState.Normal;
+			}
+		}
+
+		/// <summary>
+		/// The press selects the object and holds it down through the next frame.
+		/// </summary>
+		public virtual void OnPointerDown(PointerEventData eventData)
+		{
+			if (m_Interactable && EventSystem.current != null) EventSystem.current.SetSelectedGameObject(gameObject);
+			pressedThroughFrame = Engine.frame + 1;
 		}
 	}
 

@@ -1,3 +1,6 @@
+using System;
+using System.Collections.Concurrent;
+using System.Diagnostics;
 using System.IO;
 using System.Linq;
 using managers;
@@ -102,6 +105,64 @@ namespace Game.Tests
 			Assert.Equal(Proxies.player.vo.roleLevel.ToString(), game.Text("uiCanvas/mainui/info/lvTxt"));
 			Assert.Equal("50K", game.Text("uiCanvas/mainui/info/moneyTxt"));
 			Assert.Equal("青石港", game.Text("sceneCanvas/nameTxt"));
+		}
+
+		/// <summary>The Player as start.sh runs it, on this run's server: signed in, `quit` ends it.</summary>
+		[Fact]
+		public void J08_QuitEndsTheProgram()
+		{
+			ProcessStartInfo start = new ProcessStartInfo("dotnet", Path.Combine(AppContext.BaseDirectory, "Player.dll"));
+			start.RedirectStandardInput = true;
+			start.RedirectStandardOutput = true;
+			start.Environment["PERSISTENT_DATA_PATH"] = game.dataPath + "-player";
+			BlockingCollection<string> lines = new BlockingCollection<string>();
+			using Process player = new Process { StartInfo = start };
+			player.OutputDataReceived += (sender, e) => lines.Add(e.Data ?? "");
+			player.Start();
+			player.BeginOutputReadLine();
+			try
+			{
+				// Each command again until its answer shows, as the fixture waits for a tap to land.
+				Action<string, string> until = (command, answer) =>
+				{
+					DateTime end = DateTime.Now.AddSeconds(60);
+					string line = null;
+					while (line != answer)
+					{
+						Assert.True(DateTime.Now < end, "timed out waiting for " + answer + " after " + command);
+						player.StandardInput.WriteLine(command);
+						while (lines.TryTake(out line, 500) && line != answer)
+						{
+						}
+					}
+				};
+				until("click uiCanvas/Alert(Clone)/okBtn", "ok");
+				until("click uiCanvas/protocol(Clone)/toggle", "ok");
+				until("click uiCanvas/protocol(Clone)/btn", "ok");
+				until("click " + Signin + "/btnStart", "ok");
+				until("click " + Signin + "/login/btn0", "ok");
+				until("type " + Signin + "/reg/aTxt quitter", "ok");
+				until("type " + Signin + "/reg/pTxt secret1", "ok");
+				until("type " + Signin + "/reg/p1Txt secret1", "ok");
+				until("click " + Signin + "/reg/btn0", "ok");
+				until("show " + Signin + "/statusTxt", "statusTxt \"quitter\"");
+				until("click " + Signin + "/btnStart", "ok");
+				until("type uiCanvas/RoleCreate(Clone)/nameTxt Bea", "ok");
+				until("click uiCanvas/RoleCreate(Clone)/btn", "ok");
+				until("show uiCanvas/mainui/top", "top");
+				int exits = Server.StandIn.Received.OfType<messages.up.ExitGame>().Count();
+				player.StandardInput.WriteLine("quit");
+				Assert.True(player.WaitForExit(5000), "the program still runs after quit");
+				Assert.Equal(0, player.ExitCode);
+				Assert.Equal(exits + 1, Server.StandIn.Received.OfType<messages.up.ExitGame>().Count());
+			}
+			finally
+			{
+				if (!player.HasExited)
+				{
+					player.Kill();
+				}
+			}
 		}
 	}
 }

@@ -47,8 +47,21 @@ namespace Game.Tests
 			game.Until(() => game.Find(Goods + "/txtG/0/txt") != null, "the shop's goods");
 			Assert.Equal("<color=#00FF00>宝箱</color>", game.Text(Goods + "/txtG/0/txt"));
 			Assert.Equal("50", game.Text(Goods + "/txtG/0/moneyTxt"));
-			int boxes = Count(3001);
+			// Three licences at the discounted 16 in one purchase: the arrow steps the quantity once a tap.
 			long gold = Proxies.player.Tongbao;
+			int licences = Count(3004);
+			game.Click(Goods + "/bgGroup/0(Clone)");
+			game.Click(Mall + "/mall/page/nextBtn");
+			game.Click(Mall + "/mall/page/nextBtn");
+			Assert.Equal("3", game.Text(Mall + "/mall/numTxt"));
+			Assert.Equal("48", game.Text(Mall + "/mall/moneyTxt"));
+			game.Click(Mall + "/mall/btn");
+			game.Until(() => Count(3004) == licences + 3, "three bought");
+			Assert.Equal(3, Server.StandIn.Received.OfType<messages.up.ShopBuy>().Last().count);
+			Assert.Equal(gold - 48, Proxies.player.Tongbao);
+
+			int boxes = Count(3001);
+			gold = Proxies.player.Tongbao;
 			game.Click(Goods + "/bgGroup/0");
 			Assert.Equal("每日限购:2", game.Text(Mall + "/mall/limitTxt"));
 			game.Click(Mall + "/mall/btn");
@@ -107,7 +120,7 @@ namespace Game.Tests
 		[Fact]
 		public void J43_MonthlyCardGoesThroughTheSamePayment()
 		{
-			ClickChild(Mall + "/tab", 2);
+			game.Click(Mall + "/tab/0(Clone)#2");
 			game.Until(() => game.Text(Charge + "/txtListGroup/0/tongbaoTxt") == "月卡\n\r立即获得300金币", "the monthly card");
 			Assert.Equal("(30天内每天登录赠送100金币)", game.Text(Charge + "/txtListGroup/0/introTxt"));
 			Assert.Null(game.Find(Charge + "/txtListGroup/0(Clone)"));

@@ -168,8 +168,10 @@ namespace Game.Tests
 			game.Click(RankPanel + "/myBtn");
 			game.Until(() => game.Text(RankPanel + "/pageTxt") == "1/2", "the player's own page");
 
-			// The ships' tab: a ship's row shows that ship.
-			Tap(RankPanel + "/tab", 3);
+			// The fights' tab, then the ships' tab: a ship's row shows that ship.
+			game.Click(RankPanel + "/tab/0(Clone)#2");
+			game.Until(() => Last<messages.up.RankList>().type == 5, "the fights' tab");
+			game.Click(RankPanel + "/tab/0(Clone)#3");
 			game.Until(() => game.Text(RankPanel + "/txtListG/0/3").Contains("Anna"), "the ships' tab");
 			Assert.Equal(3, Last<messages.up.RankList>().type);
 			Assert.Equal("查看", game.Text(RankPanel + "/btnG/0/txt"));

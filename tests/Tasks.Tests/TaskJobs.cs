@@ -58,7 +58,7 @@ namespace Game.Tests
 			game.Until(() => game.Find(Main + "/task/1") != null, "the daily guide back");
 
 			// The day's free swap of the bounty, then a paid one; each new bounty pops up.
-			Tap(TaskPanel + "/tab", 2);
+			game.Click(TaskPanel + "/tab/0(Clone)#2");
 			Assert.Equal("$3000", game.Text(TaskPanel + "/wanted/bonusTxt"));
 			game.Click(TaskPanel + "/wanted/refreshBtn");
 			game.Click("uiCanvas/Alert(Clone)/okBtn");
@@ -92,7 +92,7 @@ namespace Game.Tests
 			game.Click(TaskPanel + "/wanted/btn1");
 			Tap(TaskPanel + "/tab", 1);
 			game.Click(TaskPanel + "/day/btnOk0");
-			Tap(TaskPanel + "/tab", 3);
+			game.Click(TaskPanel + "/tab/0(Clone)#3");
 			game.Click(TaskPanel + "/day/btnOk0");
 			game.Until(() => game.Find(TaskPanel + "/day/doneSp0") != null, "the achievement handed in");
 			game.Click(TaskPanel + "/bg/closeBtn");
