@@ -120,7 +120,7 @@ namespace Game.Tests
 
 		/// <summary>The Player as start.sh runs it, on this run's server: signed in, `quit` ends it.</summary>
 		[Fact]
-		public void J08_QuitEndsTheProgram()
+		public void J55_QuitSendsExitGameAndEndsTheProgram()
 		{
 			ProcessStartInfo start = new ProcessStartInfo("dotnet", Path.Combine(AppContext.BaseDirectory, "Player.dll"));
 			start.RedirectStandardInput = true;
