@@ -171,6 +171,7 @@ namespace Server
 		static PkEnd StartFight(Call c, Pk pk)
 		{
 			Fights f = FightsOf(c.player);
+			BossDamage(c.player, pk);
 			PkEnd end = new PkEnd { win = pk.winId == pk.fighter1.id ? 1 : pk.winId == 0 ? 0 : -1, zone = c.player.zone.type };
 			pk.zone = c.player.zone.type;
 			if (end.win == 1)

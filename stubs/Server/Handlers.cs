@@ -27,6 +27,7 @@ namespace Server
 		static IExtensible OnPlayGame(Call c)
 		{
 			c.player.serverTimestamp = DateTimeOffset.UtcNow.ToUnixTimeMilliseconds() * 1000000L;
+			OpenActs(c.player);
 			return c.player;
 		}
 

@@ -237,6 +237,7 @@ namespace Server
 			if (city.is_entry == CityEntry.CITY)
 			{
 				SetZone(c, CityZone(city));
+				InPort(c, city.id);
 			}
 			else
 			{
@@ -283,6 +284,7 @@ namespace Server
 				p.tongbao -= p.arrivenowTongbao - fromFeiqian;
 			}
 			SetZone(c, CityZone(city));
+			InPort(c, city.id);
 			return new ArriveNow { zone = p.zone };
 		}
 

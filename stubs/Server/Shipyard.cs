@@ -447,6 +447,7 @@ namespace Server
 			captain.kungfulist.AddRange(com.kungfulist);
 			p.captainlist.Add(captain);
 			p.pubid.Remove(pubid);
+			Hired(c);
 			Hire reply = new Hire { newCaptain = Yard.Copy(captain, true) };
 			reply.pubid.AddRange(p.pubid);
 			return reply;

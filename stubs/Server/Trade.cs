@@ -64,6 +64,7 @@ namespace Server
 			ExBuy reply = new ExBuy();
 			reply.updateShip.AddRange(Trade.Masters(c.player).Select(ship => Trade.Sell(ship, city)));
 			reply.updateBuy.Add(Trade.Buy(c.player, goodsid));
+			Bought(c, goodsid);
 			return reply;
 		}
 
@@ -148,14 +149,12 @@ namespace Server
 			if (c.player.roleLevel >= Trade.Variable("newbie_level"))
 			{
 				c.player.honor += Trade.Level(c.player.roleLevel).ex_honor;
-				while (Trade.Level(c.player.roleLevel + 1) != null && c.player.honor >= Trade.Level(c.player.roleLevel + 1).honor)
-				{
-					c.player.roleLevel++;
-				}
+				LevelUp(c);
 			}
 			Trade.recent.Insert(0, fsa);
 			if (Trade.recent.Count > 10) Trade.recent.RemoveAt(10);
 			Trade.Profit(c, fsa.num);
+			Sold(c, fsa.goodslist.Sum(g => g.num));
 			ExSell reply = new ExSell();
 			reply.updateShip.AddRange(Trade.Masters(c.player).Select(ship => Trade.Sell(ship, city)));
 			return reply;

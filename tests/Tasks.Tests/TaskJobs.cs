@@ -1,6 +1,5 @@
 using System.Linq;
 using managers;
-using messages.down;
 using UnityEngine;
 using Xunit;
 
@@ -27,20 +26,10 @@ namespace Game.Tests
 			game.Frames(2);
 		}
 
-		/// <summary>The server's side: what the real server sends when the player's tasks move on.</summary>
-		private static PlayGame ServerPlayer
-		{
-			get { return Server.Game.Find(Proxies.conf.roleid); }
-		}
-
-		private static void Push(string cmd, ProtoBuf.IExtensible msg)
-		{
-			Server.Game.Push(Proxies.conf.roleid, cmd, msg);
-		}
-
 		[Fact]
 		public void J38_TasksSubmitSwapGoAndTrack()
 		{
+			const string hire = "uiCanvas/hire(Clone)";
 			game.EnterGame();
 			// The activities open with the first main task's story (job 51).
 			Assert.Null(game.Find(Main + "/bottom/btnsV/content/actBtn"));
@@ -57,54 +46,66 @@ namespace Game.Tests
 			game.Click(TaskPanel + "/toggle");
 			game.Until(() => game.Find(Main + "/task/1") != null, "the daily guide back");
 
-			// The day's free swap of the bounty, then a paid one; each new bounty pops up.
+			// The day's free swap of the bounty; the new bounty pops up.
 			Tap(TaskPanel + "/tab", 2);
 			Assert.Equal("$3000", game.Text(TaskPanel + "/wanted/bonusTxt"));
 			game.Click(TaskPanel + "/wanted/refreshBtn");
 			game.Click("uiCanvas/Alert(Clone)/okBtn");
 			Assert.Equal("雇佣船长2名，还需2名", game.Text("uiCanvas/tasknew(Clone)/task0/introTxt"));
 			game.Click("uiCanvas/tasknew(Clone)");
+			game.Click(TaskPanel + "/bg/closeBtn");
+
+			// Two captains hired do the daily task and the bounty.
+			game.Click(Main + "/bottom/btnsH/content/hireBtn");
+			game.Click(hire + "/heroBig/btn");
+			game.Until(() => game.Text(hire + "/numTxt") == "已有船长:3/10", "a captain hired");
+			game.Click(hire + "/btnGroupLite/0");
+			game.Until(() => game.Text(Main + "/task/1/intro") == "<color=#00FF00>招募船长，还需0次</color>", "the daily task done");
+			Assert.NotNull(game.Find(Main + "/top/taskBtn/point"));
+			game.Click(hire + "/bg/closeBtn");
+
+			// Handed in, the bounty brings a new one, then the daily task; a second swap is paid for.
+			game.Click(Main + "/top/taskBtn");
+			Tap(TaskPanel + "/tab", 2);
 			Assert.Equal("G30", game.Text(TaskPanel + "/wanted/bonusTxt"));
+			game.Click(TaskPanel + "/wanted/btn1");
+			Assert.Equal("交付货物5件0", game.Text("uiCanvas/tasknew(Clone)/task0/introTxt"));
+			game.Click("uiCanvas/tasknew(Clone)");
+			Assert.Equal("330", game.Text(Main + "/info/tongbaoTxt"));
+			Tap(TaskPanel + "/tab", 1);
+			game.Click(TaskPanel + "/day/btnOk1");
+			game.Until(() => game.Text(Main + "/info/moneyTxt") == "31K", "the daily task's money");
+			Tap(TaskPanel + "/tab", 2);
 			game.Click(TaskPanel + "/wanted/refreshBtn");
 			Assert.Equal("每日只能更换一个悬赏任务, 是否使用金币强制刷新?", game.Text("uiCanvas/MoneyAlert(Clone)/txt"));
 			game.Click("uiCanvas/MoneyAlert(Clone)/btn0");
-			Assert.Equal("交付货物5件0", game.Text("uiCanvas/tasknew(Clone)/task0/introTxt"));
-			game.Click("uiCanvas/tasknew(Clone)");
-			game.Until(() => game.Find("uiCanvas/tasknew(Clone)") == null, "the popup to go");
-			Assert.Equal("$3000", game.Text(TaskPanel + "/wanted/bonusTxt"));
-			Assert.Equal(290, Proxies.player.vo.tongbao);
-
-			// The server finds every task done and hands out a new bounty.
-			PlayGame p = ServerPlayer;
-			TaskUpdate update = new TaskUpdate { updateMainTask = p.mainTask };
-			update.updateDailyTask.Add(p.dailyTask[0]);
-			update.updateRewardTask.Add(p.rewardTask[0]);
-			update.updateAchievement.Add(p.achievement[0]);
-			foreach (TaskInfo t in new[] { p.mainTask, p.dailyTask[0], p.rewardTask[0], p.achievement[0] }) t.status = 2;
-			TaskInfo bounty = new TaskInfo { id = 202, status = 1, isNew = true };
-			p.rewardTask.Add(bounty);
-			update.updateRewardTask.Add(bounty);
-			Push("TaskUpdate", update);
 			Assert.Equal("雇佣船长2名，还需2名", game.Text("uiCanvas/tasknew(Clone)/task0/introTxt"));
 			game.Click("uiCanvas/tasknew(Clone)");
-			Assert.NotNull(game.Find(Main + "/top/taskBtn/point"));
-
-			game.Click(TaskPanel + "/wanted/btn1");
-			Tap(TaskPanel + "/tab", 1);
-			game.Click(TaskPanel + "/day/btnOk0");
-			Tap(TaskPanel + "/tab", 3);
-			game.Click(TaskPanel + "/day/btnOk0");
-			game.Until(() => game.Find(TaskPanel + "/day/doneSp0") != null, "the achievement handed in");
+			game.Until(() => game.Find("uiCanvas/tasknew(Clone)") == null, "the popup to go");
+			Assert.Equal(290, Proxies.player.vo.tongbao);
 			game.Click(TaskPanel + "/bg/closeBtn");
-			game.Click(Main + "/task/0");
-			game.Until(() => game.Text(Main + "/task/0/intro") == "贵族等级达到6级", "the next main task");
-			Assert.Equal("60K", game.Text(Main + "/info/moneyTxt"));
-			Assert.Null(game.Find(Main + "/top/taskBtn/point"));
 
-			// "Go" on the tracked daily task opens the tavern, where captains are hired.
+			// Arriving at 白沙港 at once does the main task; handed in, its experience raises the level and the next one shows.
+			game.Click(Main + "/top/mapBtn");
+			game.Click("uiCanvas/minimap(Clone)/items/city3");
+			game.Click("uiCanvas/minimapCityIntro(Clone)/btn2");
+			game.Until(() => game.Text("sceneCanvas/nameTxt") == "白沙港", "the arrival");
+			Assert.Equal("<color=#00FF00>前往白沙港</color>", game.Text(Main + "/task/0/intro"));
+			game.Click(Main + "/task/0");
+			game.Until(() => game.Text(Main + "/task/0/intro") == "贵族等级达到7级", "the next main task");
+			Assert.Equal("6", game.Text(Main + "/info/lvTxt"));
+			Assert.Equal("32K", game.Text(Main + "/info/moneyTxt"));
+			Assert.Null(game.Find(Main + "/top/taskBtn/point"));
+			// The arrival counts one of the achievement's three voyages.
+			game.Click(Main + "/top/taskBtn");
+			Tap(TaskPanel + "/tab", 3);
+			Assert.Equal("完成航行3次33", game.Text(TaskPanel + "/day/intro0"));
+			game.Click(TaskPanel + "/bg/closeBtn");
+
+			// "Go" on the tracked daily task opens trade navigation, where goods are sold.
 			game.Click(Main + "/task/1");
-			game.Until(() => game.Find("uiCanvas/hire(Clone)") != null, "the tavern");
-			game.Click("uiCanvas/hire(Clone)/bg/closeBtn");
+			game.Until(() => game.Find("uiCanvas/business(Clone)") != null, "trade navigation");
+			game.Click("uiCanvas/business(Clone)/bg/closeBtn");
 		}
 
 		[Fact]
@@ -112,32 +113,32 @@ namespace Game.Tests
 		{
 			const string act = "uiCanvas/actWeek(Clone)";
 			const string body = act + "/body/view/content";
+			// The arena's second, 独眼杰克, is Thursday's boss: a fight with him counts.
+			game.Click(Main + "/bottom/btnsV/content/campFightBtn");
+			game.Click("uiCanvas/campfightMenu(Clone)/btn0");
+			game.Until(() => game.Find("uiCanvas/dare(Clone)/nameTxtG/0") != null && game.Text("uiCanvas/dare(Clone)/nameTxtG/0").Contains("独眼杰克"), "the arena");
+			game.Click("uiCanvas/dare(Clone)/btnG/0");
+			game.Until(() => game.Find("Fight(Clone)") != null, "the fight", 60);
+			game.Until(() => game.Find("Fight(Clone)") == null, "the fight to close", 60);
+			game.Click("uiCanvas/dare(Clone)/bg/closeBtn");
+
 			game.Click(Main + "/bottom/btnsV/content/actBtn");
 			game.Click("uiCanvas/actMenu(Clone)/btn0");
-			Tap(act + "/mainTab", 0);
-			Assert.Equal("黑胡子1世", game.Text(body + "/boss/bossTxt"));
-			Tap(act + "/mainTab", 2);
-			Assert.Equal("<color=#00FF00>丝绸</color>", game.Text(body + "/business/name0"));
-			Assert.Equal("<b><size=60>2.0</size></b> 倍利润", game.Text(body + "/business/p0"));
-			Tap(act + "/mainTab", 4);
-			Assert.Equal("进入副本", game.Text(body + "/fuben/enterTxt"));
-
-			// Today's activity starts, then the new week's list ends it.
+			// Today's activity is open, as its times say.
 			int day = (int)Proxies.player.GetNow().DayOfWeek;
 			day = day == 0 ? 7 : day;
 			Tap(act + "/mainTab", day - 1);
-			Assert.Null(game.Find(body + "/stateTxt"));
-			ActInfo today = ServerPlayer.actlist.First(a => a.id == Server.StandIn.data.param.activity.First(x => x.weekday == day).id);
-			today.status = 1;
-			Push("ActUpdate", new ActUpdate { id = today.id, status = 1 });
 			Assert.Equal("正在进行", game.Text(body + "/stateTxt"));
 			Assert.NotNull(game.Find(Main + "/bottom/btnsV/content/actBtn/point"));
-			today.status = 2;
-			ActWeekUpdate week = new ActWeekUpdate();
-			week.actlist.AddRange(ServerPlayer.actlist);
-			Push("ActWeekUpdate", week);
-			game.Until(() => game.Find(body + "/stateTxt") == null, "the activity to end");
-			Assert.Null(game.Find(Main + "/bottom/btnsV/content/actBtn/point"));
+			Tap(act + "/mainTab", 3);
+			game.Until(() => game.Find(body + "/boss/bossTxt") != null, "the boss");
+			Assert.Equal("独眼杰克1世", game.Text(body + "/boss/bossTxt"));
+			Assert.Equal("1", game.Text(body + "/boss/rankTxtG/0"));
+			Assert.Equal("Anna", game.Text(body + "/boss/roleTxtG/0"));
+			Assert.Equal("100.00%", game.Text(body + "/boss/pTxtG/0"));
+			Tap(act + "/mainTab", 2);
+			Assert.Equal("<color=#00FF00>丝绸</color>", game.Text(body + "/business/name0"));
+			Assert.Equal("<b><size=60>2.0</size></b> 倍利润", game.Text(body + "/business/p0"));
 			game.Click(act + "/bg/closeBtn");
 		}
 
@@ -149,21 +150,20 @@ namespace Game.Tests
 			game.Click(Main + "/bottom/btnsV/content/actBtn");
 			game.Click("uiCanvas/actMenu(Clone)/btn1");
 			Assert.Equal("限时活动", game.Text(act + "/titleTxt"));
+			// The dungeon is open by its dates, so it comes first; the first entry is free.
+			Assert.Equal("限时宝藏", game.Text(body + "/nameTxt"));
+			Assert.Equal("正在进行", game.Text(body + "/stateTxt"));
+			Assert.Equal("进入副本", game.Text(body + "/fuben/enterTxt"));
+			Assert.Equal("首次进入免费", game.Text(body + "/fuben/tipsTxt"));
+
+			Tap(act + "/tabs/view/content/tab", 0);
 			Assert.Equal("七日登录", game.Text(body + "/nameTxt"));
+			long money = Proxies.player.vo.money;
 			Tap(body + "/award/btnGroup", 0);
 			game.Until(() => game.Find(body + "/award/txtG/0/awardTxt") != null, "the award claimed");
-			game.Until(() => game.Text(Main + "/info/moneyTxt") == "65K", "the award's money");
+			game.Until(() => Proxies.player.vo.money == money + 5000, "the award's money");
 			Assert.Null(game.Find(body + "/award/btnGroup/0(Clone)"));
-
-			// The dungeon opens while the list is away; the next look shows it open.
-			Tap(act + "/tabs/view/content/tab", 1);
-			Assert.Equal("活动即将开始", game.Text(body + "/fuben/statusTxt"));
-			Push("TimedActUpdate", new TimedActUpdate { id = 2, status = 1 });
-			game.Until(() => Proxies.act.timedActData.actlist.Last().status == 1, "the dungeon to open");
-			game.Click(act + "/bg/closeBtn");
-			game.Click(Main + "/bottom/btnsV/content/actBtn");
-			game.Click("uiCanvas/actMenu(Clone)/btn1");
-			Assert.Equal("进入副本", game.Text(body + "/fuben/enterTxt"));
+			Assert.Equal(2, Proxies.player.vo.timedLoginStatus);
 			game.Click(act + "/bg/closeBtn");
 		}
 
@@ -172,6 +172,7 @@ namespace Game.Tests
 		{
 			const string dialog = "uiCanvas/dialog";
 			const string line = dialog + "/intro/introTxt";
+			const string captain = "uiCanvas/captain(Clone)";
 			// The first main task's story began when it was done, and its first line opened the activities.
 			Assert.Equal("主线任务完成了！港口贴出了新的活动告示。", game.Text(line));
 			Assert.NotNull(game.Find(Main + "/bottom/btnsV/content/actBtn"));
@@ -190,7 +191,19 @@ namespace Game.Tests
 			game.Click(dialog);
 			Input.mousePosition = Vector3.zero;
 			Assert.Null(game.Find(dialog));
-			game.Until(() => Server.StandIn.Received.OfType<messages.up.MySave>().Any(m => m.data2.SequenceEqual(new[] { 3, 1, 2 })), "the lines seen to be saved");
+			// The lines seen are saved: the first login's opening line, then this story.
+			game.Until(() => Server.StandIn.Received.OfType<messages.up.MySave>().Any(m => m.data2.SequenceEqual(new[] { 4, 3, 1, 2 })), "the lines seen to be saved");
+
+			// A captain who learns a skill has his say.
+			game.Click(Main + "/bottom/btnsH/content/heroBtn");
+			Tap(captain + "/captain/view/content/bgGroup", 2);
+			Assert.Equal("<color=#00FF00>林航</color>", game.Text(captain + "/nameTxt"));
+			game.Click(captain + "/icons/0");
+			game.Click("uiCanvas/captainskillstudy(Clone)/btn");
+			game.Until(() => game.Find(dialog) != null, "the captain's line");
+			Assert.Equal("新本事到手，下回海战让海盗尝尝厉害！", game.Text(line));
+			game.Click(dialog);
+			Assert.Null(game.Find(dialog));
 		}
 	}
 }
