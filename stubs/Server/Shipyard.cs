@@ -461,6 +461,7 @@ namespace Server
 			p.captainlist.Add(captain);
 			p.pubid.Remove(pubid);
 			hires.Insert(0, new Fsa { doc = 10, rolename = p.name, id = com.id, quality = com.quality });
+			Hired(c);
 			Hire reply = new Hire { newCaptain = Yard.Copy(captain, true) };
 			reply.pubid.AddRange(p.pubid);
 			return reply;
