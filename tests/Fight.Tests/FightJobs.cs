@@ -1,8 +1,6 @@
 using System;
-using System.IO;
 using System.Linq;
 using System.Net.WebSockets;
-using System.Text;
 using System.Threading;
 using managers;
 using messages.down;
@@ -64,16 +62,7 @@ namespace Game.Tests
 		/// <summary>An up frame of another player's client, on its own socket: length, roleid, cmd, cid, pid, body.</summary>
 		private static void Send(ClientWebSocket ws, string roleid, ProtoBuf.IExtensible msg)
 		{
-			MemoryStream m = new MemoryStream();
-			int cmd = Array.IndexOf(messages.CMD.ALL, msg.GetType().Name);
-			m.Write(new byte[2]);
-			m.Write(Encoding.ASCII.GetBytes(roleid));
-			m.Write(new byte[] { (byte)(cmd >> 8), (byte)cmd, 0, 1, 0, 0 });
-			ProtoBuf.Serializer.NonGeneric.Serialize(m, msg);
-			byte[] frame = m.ToArray();
-			frame[0] = (byte)((frame.Length - 2) >> 8);
-			frame[1] = (byte)(frame.Length - 2);
-			ws.SendAsync(frame, WebSocketMessageType.Binary, true, CancellationToken.None).Wait();
+			ws.SendAsync(GameFixture.Frame(roleid, msg), WebSocketMessageType.Binary, true, CancellationToken.None).Wait();
 		}
 
 		/// <summary>A fight is shown, played and its results closed.</summary>

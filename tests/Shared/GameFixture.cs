@@ -103,23 +103,29 @@ namespace Game.Tests
 			return Server.StandIn.Sent.OfType<T>().LastOrDefault();
 		}
 
-		/// <summary>Another role's client on its own socket: one request as BinaryCodec packs it (length, roleid, cmd, cid, pid, body), and its answer.</summary>
+		/// <summary>An up frame as BinaryCodec packs it: length, roleid, cmd, cid, pid, body.</summary>
+		public static byte[] Frame(string roleid, ProtoBuf.IExtensible msg)
+		{
+			MemoryStream m = new MemoryStream();
+			int cmd = Array.IndexOf(messages.CMD.ALL, msg.GetType().Name);
+			m.Write(new byte[2]);
+			m.Write(Encoding.ASCII.GetBytes(roleid));
+			m.Write(new byte[] { (byte)(cmd >> 8), (byte)cmd, 0, 1, 0, 0 });
+			ProtoBuf.Serializer.NonGeneric.Serialize(m, msg);
+			byte[] frame = m.ToArray();
+			frame[0] = (byte)((frame.Length - 2) >> 8);
+			frame[1] = (byte)(frame.Length - 2);
+			return frame;
+		}
+
+		/// <summary>Another role's client on its own socket: one request, and its answer.</summary>
 		public void SendAs(string roleid, ProtoBuf.IExtensible msg)
 		{
 			using (ClientWebSocket ws = new ClientWebSocket())
 			{
 				ws.Options.Proxy = null;
 				ws.ConnectAsync(new Uri("ws://127.0.0.1:" + Server.StandIn.port + "/server_ws/up"), CancellationToken.None).GetAwaiter().GetResult();
-				MemoryStream m = new MemoryStream();
-				int cmd = Array.IndexOf(messages.CMD.ALL, msg.GetType().Name);
-				m.Write(new byte[2]);
-				m.Write(Encoding.ASCII.GetBytes(roleid));
-				m.Write(new byte[] { (byte)(cmd >> 8), (byte)cmd, 0, 1, 0, 0 });
-				ProtoBuf.Serializer.NonGeneric.Serialize(m, msg);
-				byte[] frame = m.ToArray();
-				frame[0] = (byte)((frame.Length - 2) >> 8);
-				frame[1] = (byte)(frame.Length - 2);
-				ws.SendAsync(frame, WebSocketMessageType.Binary, true, CancellationToken.None).GetAwaiter().GetResult();
+				ws.SendAsync(Frame(roleid, msg), WebSocketMessageType.Binary, true, CancellationToken.None).GetAwaiter().GetResult();
 				ws.ReceiveAsync(new byte[65536], CancellationToken.None).GetAwaiter().GetResult();
 				ws.CloseAsync(WebSocketCloseStatus.NormalClosure, null, CancellationToken.None).GetAwaiter().GetResult();
 			}
