@@ -136,7 +136,7 @@ namespace Server
 			PlayGame p = c.player;
 			int level = p.roleLevel;
 			Param.Level next;
-			while ((next = StandIn.data.param.level.FirstOrDefault(l => l.level == p.roleLevel + 1)) != null && p.honor >= next.honor)
+			while ((next = Trade.Level(p.roleLevel + 1)) != null && p.honor >= next.honor)
 			{
 				p.roleLevel++;
 			}
