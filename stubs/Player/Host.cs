@@ -1,6 +1,7 @@
 // Stand-in for the engine's player: makes the boot object, registers the scene roots and runs the commands a user types.
 using System;
 using System.Collections.Generic;
+using System.Globalization;
 using System.IO;
 using System.Text;
 using UnityEngine;
@@ -20,6 +21,12 @@ namespace Player
 			EngineHost.RegisterScene("Road", typeof(road.Road));
 			// The boot scene holds the debug console hidden; the tenth Escape shows it.
 			GameObject.Find("core/Console").SetActive(false);
+			// Its uiCanvas draws through core/uiCamera over the whole screen, 1920 by 1080 canvas units.
+			Camera camera = GameObject.Find("core/uiCamera").GetComponent<Camera>();
+			GameObject.Find("uiCanvas").GetComponent<Canvas>().worldCamera = camera;
+			RectTransform canvas = (RectTransform)GameObject.Find("uiCanvas").transform;
+			canvas.sizeDelta = new Vector2(Screen.width, Screen.height);
+			canvas.localScale = Vector3.one * (camera.orthographicSize * 2 / Screen.height);
 			new GameObject("Main").AddComponent<scene.main.Main>();
 		}
 
@@ -132,6 +139,26 @@ namespace Player
 			return true;
 		}
 
+		/// <summary>A tap at a point of the screen, "X Y" in pixels from the bottom left: the pointer is there for that tap.</summary>
+		public static bool Click(GameObject go, string at)
+		{
+			if (at == null)
+			{
+				return Click(go);
+			}
+			string[] xy = at.Split(' ');
+			Vector3 before = Input.mousePosition;
+			Input.mousePosition = new Vector3(float.Parse(xy[0], CultureInfo.InvariantCulture), float.Parse(xy[1], CultureInfo.InvariantCulture), 0);
+			try
+			{
+				return Click(go);
+			}
+			finally
+			{
+				Input.mousePosition = before;
+			}
+		}
+
 		/// <summary>As in the engine, an exception from a handler is logged and the program goes on.</summary>
 		private static void Safe(Action action)
 		{
@@ -205,7 +232,7 @@ namespace Player
 			case "click":
 				// The press shows through the next frame; the one after lets it go before another tap.
 				waitFrames = 1;
-				return Click(Find(parts[1])) ? "ok" : "not found: " + parts[1];
+				return Click(Find(parts[1]), parts.Length > 2 ? parts[2] : null) ? "ok" : "not found: " + parts[1];
 			case "type":
 				return Type(Find(parts[1]), parts.Length > 2 ? parts[2] : "") ? "ok" : "no input field: " + parts[1];
 			case "key":

@@ -1,3 +1,4 @@
+using System;
 using System.Linq;
 using managers;
 using UnityEngine;
@@ -69,7 +70,7 @@ namespace Game.Tests
 			game.Click(TaskPanel + "/tab/0(Clone)#2");
 			Assert.Equal("G30", game.Text(TaskPanel + "/wanted/bonusTxt"));
 			game.Click(TaskPanel + "/wanted/btn1");
-			Assert.Equal("交付货物5件0", game.Text("uiCanvas/tasknew(Clone)/task0/introTxt"));
+			Assert.Equal("交付货物5件(0%)", game.Text("uiCanvas/tasknew(Clone)/task0/introTxt"));
 			game.Click("uiCanvas/tasknew(Clone)");
 			Assert.Equal("330", game.Text(Main + "/info/tongbaoTxt"));
 			Tap(TaskPanel + "/tab", 1);
@@ -99,7 +100,7 @@ namespace Game.Tests
 			// The arrival counts one of the achievement's three voyages.
 			game.Click(Main + "/top/taskBtn");
 			game.Click(TaskPanel + "/tab/0(Clone)#3");
-			Assert.Equal("完成航行3次33", game.Text(TaskPanel + "/day/intro0"));
+			Assert.Equal("完成航行3次(33%)", game.Text(TaskPanel + "/day/intro0"));
 			game.Click(TaskPanel + "/bg/closeBtn");
 
 			// "Go" on the tracked daily task opens trade navigation, where goods are sold.
@@ -124,6 +125,13 @@ namespace Game.Tests
 
 			game.Click(Main + "/bottom/btnsV/content/actBtn");
 			game.Click("uiCanvas/actMenu(Clone)/btn0");
+			// Each day's activity is one the weekly view fills: a boss or the double profit.
+			for (int d = 0; d < 7; d++)
+			{
+				Tap(act + "/mainTab", d);
+				game.Until(() => game.Find(body + "/boss") != null ^ game.Find(body + "/business") != null, "day " + (d + 1) + "'s boss or goods");
+				Assert.Null(game.Find(body + "/fuben"));
+			}
 			// Today's activity is open, as its times say.
 			int day = (int)Proxies.player.GetNow().DayOfWeek;
 			day = day == 0 ? 7 : day;
@@ -155,6 +163,10 @@ namespace Game.Tests
 			Assert.Equal("正在进行", game.Text(body + "/stateTxt"));
 			Assert.Equal("进入副本", game.Text(body + "/fuben/enterTxt"));
 			Assert.Equal("首次进入免费", game.Text(body + "/fuben/tipsTxt"));
+			// The countdown shows the real time left to its end date, hours:minutes:seconds.
+			string[] left = game.Text(body + "/lefttimeTxt").Replace("后结束", "").Split(':');
+			TimeSpan shown = new TimeSpan(int.Parse(left[0]), int.Parse(left[1]), int.Parse(left[2]));
+			Assert.InRange((new DateTime(2030, 12, 31, 23, 59, 59) - Proxies.player.GetNow() - shown).TotalSeconds, -5, 5);
 
 			Tap(act + "/tabs/view/content/tab", 0);
 			Assert.Equal("七日登录", game.Text(body + "/nameTxt"));
@@ -184,12 +196,10 @@ namespace Game.Tests
 			game.Click(dialog);
 			Assert.Equal("去交易所看看这里的货物吧。", game.Text(line));
 			Assert.NotNull(game.Find(dialog + "/arrow"));
-			// Arrow: only a tap on the marked place goes on.
-			game.Click(dialog);
+			// Arrow: only a tap on the marked place goes on (hit_pos -560,-400 from the centre, 240 by 120).
+			Assert.Equal("ok", game.Run("click " + dialog + " 1500 900"));
 			Assert.Equal("去交易所看看这里的货物吧。", game.Text(line));
-			Input.mousePosition = framework.Core.uiCamera.WorldToScreenPoint(game.Find(dialog + "/kk").transform.position);
-			game.Click(dialog);
-			Input.mousePosition = Vector3.zero;
+			Assert.Equal("ok", game.Run("click " + dialog + " 400 140"));
 			Assert.Null(game.Find(dialog));
 			// The lines seen are saved: the first login's opening line, then this story.
 			game.Until(() => Server.StandIn.Received.OfType<messages.up.MySave>().Any(m => m.data2.SequenceEqual(new[] { 4, 3, 1, 2 })), "the lines seen to be saved");
