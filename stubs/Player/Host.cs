@@ -23,8 +23,9 @@ namespace Player
 			GameObject.Find("core/Console").SetActive(false);
 			// Its uiCanvas draws through core/uiCamera over the whole screen, 1920 by 1080 canvas units.
 			Camera camera = GameObject.Find("core/uiCamera").GetComponent<Camera>();
-			GameObject.Find("uiCanvas").GetComponent<Canvas>().worldCamera = camera;
-			RectTransform canvas = (RectTransform)GameObject.Find("uiCanvas").transform;
+			GameObject uiCanvas = GameObject.Find("uiCanvas");
+			uiCanvas.GetComponent<Canvas>().worldCamera = camera;
+			RectTransform canvas = (RectTransform)uiCanvas.transform;
 			canvas.sizeDelta = new Vector2(Screen.width, Screen.height);
 			canvas.localScale = Vector3.one * (camera.orthographicSize * 2 / Screen.height);
 			new GameObject("Main").AddComponent<scene.main.Main>();

@@ -280,7 +280,7 @@ namespace Server
 		/// </summary>
 		static IExtensible OnLook(Call c)
 		{
-			PlayGame other = FleetInView(c, c.Request<messages.up.Look>().id);
+			PlayGame other = FleetInView(c, c.Request<messages.up.Look>().id).Value;
 			Fights of = other == null ? null : FightsOf(other);
 			if (of == null || of.pk == null)
 			{
@@ -696,11 +696,11 @@ namespace Server
 		}
 
 		/// <summary>
-		/// Another player's fleet in view, by its team id.
+		/// Another player's fleet in view, by its team id, with the player's roleid.
 		/// </summary>
-		static PlayGame FleetInView(Call c, int id)
+		static KeyValuePair<string, PlayGame> FleetInView(Call c, int id)
 		{
-			return InView(c).FirstOrDefault(kv => TeamId(kv.Key) == id).Value;
+			return InView(c).FirstOrDefault(kv => TeamId(kv.Key) == id);
 		}
 
 		/// <summary>
@@ -712,7 +712,7 @@ namespace Server
 			Fights f = FightsOf(c.player);
 			int id = c.Request<messages.up.SceneWatch>().id;
 			EventInfo e = f.run == null ? null : f.run.events.FirstOrDefault(x => x.id == id);
-			PlayGame other = FleetInView(c, id);
+			PlayGame other = FleetInView(c, id).Value;
 			Fighter fleet = e != null ? f.run.bosses[id] : other != null ? FleetOf(other, 2) : null;
 			// The NPC that lies in wait on a plain lane (Sailing's SceneDone) can be looked at.
 			if (fleet == null && f.run == null && c.player.zone.type == ZoneType.ZONE_TYPE_ROAD && id == 1)
@@ -775,7 +775,7 @@ namespace Server
 			Fights f = FightsOf(c.player);
 			int id = c.Request<messages.up.Rob>().id;
 			EventInfo e = f.run == null ? null : f.run.events.FirstOrDefault(x => x.id == id);
-			KeyValuePair<string, PlayGame> seen = InView(c).FirstOrDefault(kv => TeamId(kv.Key) == id);
+			KeyValuePair<string, PlayGame> seen = FleetInView(c, id);
 			PlayGame other = seen.Value;
 			if (e == null && other == null)
 			{
