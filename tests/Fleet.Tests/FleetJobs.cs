@@ -27,12 +27,6 @@ namespace Game.Tests
 		}
 
 		/// <summary>Taps a child that shares its name with its siblings (cloned rows).</summary>
-		private void Tap(string parent, int child)
-		{
-			game.Until(() => Player.Host.Click(game.Find(parent).transform.GetChild(child).gameObject), "a tap on " + parent + "/" + child);
-			game.Frames(2);
-		}
-
 		[Fact]
 		public void J19_ArrangeTheFleet()
 		{
@@ -63,7 +57,7 @@ namespace Game.Tests
 		public void J20_AssignAndRemoveAShipsCaptain()
 		{
 			// The second ship has no captain; 赵海 is free.
-			Tap(Fleet + "/tabG", 1);
+			game.Tap(Fleet + "/tabG", 1);
 			Assert.Equal("船长:无", game.Text(Fleet + "/captainTxt"));
 			game.Click(Fleet + "/captainBtn");
 			Assert.Equal("卸下船长", game.Text(Change + "/txtListG/0/nameTxt"));
@@ -74,12 +68,12 @@ namespace Game.Tests
 			Assert.Equal(2, Proxies.captain.GetCaptain(2).shipid);
 
 			// 林航 leaves the first ship, then takes 赵海's place on the second.
-			Tap(Fleet + "/tabG", 0);
+			game.Tap(Fleet + "/tabG", 0);
 			game.Click(Fleet + "/captainBtn");
 			game.Click(Change + "/bgG/0");
 			Shows(Fleet + "/captainTxt", "船长:无");
 			Assert.Equal("无", game.Text(Queue + "/txtListG/0/captainTxt"));
-			Tap(Fleet + "/tabG", 1);
+			game.Tap(Fleet + "/tabG", 1);
 			game.Click(Fleet + "/captainBtn");
 			Shows(Change + "/txtListG/1/nameTxt", "林航");
 			game.Click(Change + "/bgG/1");

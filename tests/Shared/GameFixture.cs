@@ -64,6 +64,13 @@ namespace Game.Tests
 			Frames(2);
 		}
 
+		/// <summary>Taps the child at that index of the group at the path, once it is there.</summary>
+		public void Tap(string parent, int child)
+		{
+			Until(() => Find(parent) != null && Player.Host.Click(Find(parent).transform.GetChild(child).gameObject), "a tap on " + parent + "/" + child);
+			Frames(2);
+		}
+
 		public void Type(string path, string text)
 		{
 			Until(() => Player.Host.Type(Find(path), text), "the input " + path);

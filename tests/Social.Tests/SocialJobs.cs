@@ -28,12 +28,6 @@ namespace Game.Tests
 		}
 
 		/// <summary>Taps a child that shares its name with its siblings (cloned tabs).</summary>
-		private void Tap(string parent, int child)
-		{
-			game.Until(() => Player.Host.Click(game.Find(parent).transform.GetChild(child).gameObject), "a tap on " + parent + "/" + child);
-			game.Frames(2);
-		}
-
 		private string Input(string path)
 		{
 			return game.Find(path).GetComponent<UnityEngine.UI.InputField>().text;
@@ -88,9 +82,9 @@ namespace Game.Tests
 		public void J47_ReadAnnouncements()
 		{
 			game.Click(Main + "/top/mailBtn");
-			Tap(Mail + "/mainTab", 0);
+			game.Tap(Mail + "/mainTab", 0);
 			game.Until(() => Input(Mail + "/inputTitle") == "版本更新公告", "the first announcement");
-			Tap(MailList, 1);
+			game.Tap(MailList, 1);
 			Assert.Equal("音乐、音效与快速战斗可在系统设置中调整，遇到问题也可在那里反馈。", game.Text(Mail + "/bodyTxt/view/content/txt"));
 			Assert.Equal("立即前往", game.Text(Mail + "/okBtnTxt"));
 			game.Click(Mail + "/okBtn");
@@ -110,10 +104,10 @@ namespace Game.Tests
 			Assert.Equal(55000, Proxies.player.vo.money);
 			Assert.Equal("(已领取)", game.Text(Mail + "/awardDoneTxt"));
 
-			Tap(MailList, 1);
+			game.Tap(MailList, 1);
 			game.Until(() => Input(Mail + "/inputTitle") == "贸易战奖励", "the second mail");
 			Assert.Equal("你今天获利12000，排名第3，为北欧势力在贸易战中的胜利立下不可磨灭的功勋！你获得了贸易战奖励，请查收附件！", game.Text(Mail + "/bodyTxt/view/content/txt"));
-			Tap(MailList, 2);
+			game.Tap(MailList, 2);
 			game.Until(() => Input(Mail + "/inputTitle") == "排名战名次下降", "the third mail");
 			Assert.Null(game.Find(Main + "/top/mailBtn/point"));
 
@@ -130,7 +124,7 @@ namespace Game.Tests
 		public void J49_PrivateMessages()
 		{
 			string bob = Server.Game.NewPlayer("Bob", 2, 1);
-			Tap(Mail + "/mainTab", 2);
+			game.Tap(Mail + "/mainTab", 2);
 			game.Type(Mail + "/inputTitle", "Nobody");
 			game.Click(Mail + "/privateBtn");
 			game.Until(() => game.Notice() == "没有此玩家", "the refusal");

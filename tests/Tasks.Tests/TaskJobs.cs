@@ -21,12 +21,6 @@ namespace Game.Tests
 		}
 
 		/// <summary>Taps a child that shares its name with its siblings (cloned tabs).</summary>
-		private void Tap(string parent, int child)
-		{
-			game.Until(() => game.Find(parent) != null && Player.Host.Click(game.Find(parent).transform.GetChild(child).gameObject), "a tap on " + parent + "/" + child);
-			game.Frames(2);
-		}
-
 		[Fact]
 		public void J38_TasksSubmitSwapGoAndTrack()
 		{
@@ -73,7 +67,7 @@ namespace Game.Tests
 			Assert.Equal("交付货物5件(0%)", game.Text("uiCanvas/tasknew(Clone)/task0/introTxt"));
 			game.Click("uiCanvas/tasknew(Clone)");
 			Assert.Equal("330", game.Text(Main + "/info/tongbaoTxt"));
-			Tap(TaskPanel + "/tab", 1);
+			game.Tap(TaskPanel + "/tab", 1);
 			game.Click(TaskPanel + "/day/btnOk1");
 			game.Until(() => game.Text(Main + "/info/moneyTxt") == "31K", "the daily task's money");
 			game.Click(TaskPanel + "/tab/0(Clone)#2");
@@ -128,23 +122,23 @@ namespace Game.Tests
 			// Each day's activity is one the weekly view fills: a boss or the double profit.
 			for (int d = 0; d < 7; d++)
 			{
-				Tap(act + "/mainTab", d);
+				game.Tap(act + "/mainTab", d);
 				game.Until(() => game.Find(body + "/boss") != null ^ game.Find(body + "/business") != null, "day " + (d + 1) + "'s boss or goods");
 				Assert.Null(game.Find(body + "/fuben"));
 			}
 			// Today's activity is open, as its times say.
 			int day = (int)Proxies.player.GetNow().DayOfWeek;
 			day = day == 0 ? 7 : day;
-			Tap(act + "/mainTab", day - 1);
+			game.Tap(act + "/mainTab", day - 1);
 			Assert.Equal("正在进行", game.Text(body + "/stateTxt"));
 			Assert.NotNull(game.Find(Main + "/bottom/btnsV/content/actBtn/point"));
-			Tap(act + "/mainTab", 3);
+			game.Tap(act + "/mainTab", 3);
 			game.Until(() => game.Find(body + "/boss/bossTxt") != null, "the boss");
 			Assert.Equal("独眼杰克1世", game.Text(body + "/boss/bossTxt"));
 			Assert.Equal("1", game.Text(body + "/boss/rankTxtG/0"));
 			Assert.Equal("Anna", game.Text(body + "/boss/roleTxtG/0"));
 			Assert.Equal("100.00%", game.Text(body + "/boss/pTxtG/0"));
-			Tap(act + "/mainTab", 2);
+			game.Tap(act + "/mainTab", 2);
 			Assert.Equal("<color=#00FF00>丝绸</color>", game.Text(body + "/business/name0"));
 			Assert.Equal("<b><size=60>2.0</size></b> 倍利润", game.Text(body + "/business/p0"));
 			game.Click(act + "/bg/closeBtn");
@@ -168,10 +162,10 @@ namespace Game.Tests
 			TimeSpan shown = new TimeSpan(int.Parse(left[0]), int.Parse(left[1]), int.Parse(left[2]));
 			Assert.InRange((new DateTime(2030, 12, 31, 23, 59, 59) - Proxies.player.GetNow() - shown).TotalSeconds, -5, 5);
 
-			Tap(act + "/tabs/view/content/tab", 0);
+			game.Tap(act + "/tabs/view/content/tab", 0);
 			Assert.Equal("七日登录", game.Text(body + "/nameTxt"));
 			long money = Proxies.player.vo.money;
-			Tap(body + "/award/btnGroup", 0);
+			game.Tap(body + "/award/btnGroup", 0);
 			game.Until(() => game.Find(body + "/award/txtG/0/awardTxt") != null, "the award claimed");
 			game.Until(() => Proxies.player.vo.money == money + 5000, "the award's money");
 			Assert.Null(game.Find(body + "/award/btnGroup/0(Clone)"));
@@ -206,7 +200,7 @@ namespace Game.Tests
 
 			// A captain who learns a skill has his say.
 			game.Click(Main + "/bottom/btnsH/content/heroBtn");
-			Tap(captain + "/captain/view/content/bgGroup", 2);
+			game.Tap(captain + "/captain/view/content/bgGroup", 2);
 			Assert.Equal("<color=#00FF00>林航</color>", game.Text(captain + "/nameTxt"));
 			game.Click(captain + "/icons/0");
 			game.Click("uiCanvas/captainskillstudy(Clone)/btn");
