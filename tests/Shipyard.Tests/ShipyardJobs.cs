@@ -132,8 +132,9 @@ namespace Game.Tests
 			game.Click(Hire + "/bg/closeBtn");
 			game.Click(Bottom + "hireBtn");
 			game.Until(() => game.Find(Hire + "/bgGroupLite") != null && game.Rows(Hire + "/bgGroupLite") == game.FromServer<messages.down.PubWatch>().pubid.Count, "a row for each captain on offer");
+			// The reopened tavern's own PubWatch answer, not the list shown before it comes.
+			game.Until(() => game.Find(Hire + "/txtGroupLite/2/nameTxt") != null && game.Text(Hire + "/txtGroupLite/2/nameTxt").Contains("赵海"), "the captains set on offer");
 			Assert.Equal(3, game.Rows(Hire + "/bgGroupLite"));
-			Assert.Contains("赵海", game.Text(Hire + "/txtGroupLite/2/nameTxt"));
 			game.Until(() => game.Find(Hire + "/historyTxt/view/content/txt") != null && game.Text(Hire + "/historyTxt/view/content/txt") != "", "the tavern's hires");
 			Assert.Equal("Anna雇佣到了一名<color=#FF00FF>紫色</color>船长!!\n\n", game.Text(Hire + "/historyTxt/view/content/txt"));
 		}
