@@ -359,6 +359,7 @@ namespace act
         {
             fubenUI.SetActive(false);
             awardUI.SetActive(false);
+            businessUI.SetActive(false);
             nameTxt.text = currAct.name;
             introTxt.text = currAct.intro;
             img.sprite = Proxies.res.GetRes(currAct.resid);
