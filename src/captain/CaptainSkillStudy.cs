@@ -159,7 +159,7 @@ namespace captain
 		private void SelectItem(SkillItemUI item)
 		{
 			// Reselecting the current row does nothing, so the highlight is not moved again.
-			if(currItem==item)return;
+			if(currItem==item&&item!=null)return;
 			currItem=item;
 			tips.gameObject.SetActive(currItem==null);
 			btn.SetActive(currItem!=null);
