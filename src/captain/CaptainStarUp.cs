@@ -97,6 +97,7 @@ namespace captain
 			SetVisible();
 			star=managers.data.CaptainData.GetUpStar(pm.currCaptain.quality);
 			money.ShowMoney(star.price);
+			RefreshItems();
 		}
 
 		private void RefreshItems()
@@ -121,9 +122,8 @@ namespace captain
 		{
 			UpStar upData=new UpStar();
 			upData.captainid=pm.currCaptain.captainid;
-			int ic=itemList.Count;
-			// Every slot is checked and sent, including slots hidden because the upgrade needs
-			// fewer materials.
+			int ic=Mathf.Min(itemList.Count,star.material.Count);
+			// Only the slots the upgrade needs are checked and sent; hidden slots are skipped.
 			for (int i = 0; i < ic; i++) {
 				CaptainUpStarItem item=itemList[i];
 				if(item.lackCount>0)

@@ -431,6 +431,11 @@ namespace UnityEngine
 			return (int)Math.Floor(f);
 		}
 
+		public static int Min(int a, int b)
+		{
+			return Math.Min(a, b);
+		}
+
 		public static float Pow(float f, float p)
 		{
 			return (float)Math.Pow(f, p);
