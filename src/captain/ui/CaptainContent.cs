@@ -88,13 +88,13 @@ namespace captain.ui
 
 		/// <summary>
 		/// Captains with capacity 1 come first, then higher quality, then higher id. When both have
-		/// capacity 1 the result depends on argument order.
+		/// capacity 1 they are ordered by quality and id like the rest.
 		/// </summary>
 		int SortCaptain(CaptainInfo x, CaptainInfo y)
 		{
-			if (x.capacity == 1)
+			if (x.capacity == 1 && y.capacity != 1)
 				return -1;
-			if (y.capacity == 1)
+			if (y.capacity == 1 && x.capacity != 1)
 				return 1;
 			if (y.quality == x.quality)
 			{
