@@ -49,9 +49,9 @@ namespace dare
             labels = new List<string>();
             levels = new List<List<int>>();
 
-            // The loop runs max from 0 up to Count-2, so the last entry of dareAward is never
-            // read; a list of 0 or 1 entries produces no tabs.
-            for (int i = CampFightData.dareAward.Count-1,max=0; max < i; max++)
+            // The loop runs max from 0 up to Count-1, so every entry of dareAward is read; an
+            // empty list produces no tabs.
+            for (int i = CampFightData.dareAward.Count,max=0; max < i; max++)
             {
                 var award = CampFightData.dareAward[max];
                 string label = string.Format(C.c("{0}-{1}级"), award.level[0], award.level[1]);
