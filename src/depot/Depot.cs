@@ -265,6 +265,8 @@ namespace depot {
                 // Re-shows the info panel only when the item object differs, so an unchanged
                 // selection is not redrawn.
                 if (selectedItem != itemInfo.item) {
+                    useBtn.SetActive(selectedItem.data.is_usable);
+                    recycleBtn.SetActive(selectedItem.data.is_recycle);
                     itemInfo.Show(selectedItem);
                 }
             }
