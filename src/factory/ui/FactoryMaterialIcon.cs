@@ -47,6 +47,7 @@ namespace factory.ui
         public void ShowMaterial(Param.ItemCount itemCount)
         {
             this.itemCount = itemCount;
+            this.ship = null;
             UpdateItem showItem = new UpdateItem();
             showItem.itemsn = itemCount.itemsn;
             icon.ShowData(showItem);
