@@ -119,7 +119,7 @@ namespace fight.model
             // built above stay at the end of the list, after these ten.
             for (int i = 0; i < 10; i++)
             {
-                pk.actionlist.Add(null);
+                pk.actionlist.Insert(0, null);
             }
             for (int i = 0; i < 5; i++)
             {
