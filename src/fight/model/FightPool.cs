@@ -147,7 +147,10 @@ namespace fight.model
             // Reset deactivates the object. For pooled objects that have already started,
             // OnDisable then calls ReturnObj once more.
             obj.Reset();
-            dict[key].Enqueue(obj);
+            if (!dict[key].Contains(obj))
+            {
+                dict[key].Enqueue(obj);
+            }
         }
 
 
