@@ -60,7 +60,7 @@ namespace fight.view
             var rect = suffer.AddComponent<RectTransform>();
             suffer.transform.SetParent(transform);
             rect.localPosition = new Vector2(fightData.sufferPos_Size.x, fightData.sufferPos_Size.y);
-            rect.sizeDelta = new Vector2(fightData.sufferPos_Size.w, fightData.sufferPos_Size.y);
+            rect.sizeDelta = new Vector2(fightData.sufferPos_Size.w, fightData.sufferPos_Size.h);
             // World y of the suffer rect's bottom edge: position minus height times pivot. With
             // pivot 0.5 and height 40, it is 20 below the position.
             sufferY = rect.position.y - rect.sizeDelta.y * rect.pivot.y;
