@@ -156,11 +156,13 @@ namespace fightend
                     if (update != null)
                     {
                         upgradeLimited = update.upgradeLimited;
-                        // On a level-up, the gain adds the full experience of every level passed
-                        // plus the experience held at the new level. For example, going from level
-                        // 3 to level 5 adds the requirement of level 4 plus update.exp.
+                        // On a level-up, the gain adds the rest of the old level, the full
+                        // experience of every level passed and the experience held at the new
+                        // level. For example, going from level 3 to level 5 adds the rest of
+                        // level 3, the requirement of level 4 and update.exp.
                         if (old.level < update.level)
                         {
+                            addExp += LvData.GetLevelByLv(old.level).captain_exp - old.exp;
                             for (int k = old.level; k < update.level - 1; k++)
                                 addExp += LvData.GetLevelByLv(k + 1).captain_exp;
                             addExp += update.exp;

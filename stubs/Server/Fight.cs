@@ -185,11 +185,13 @@ namespace Server
 				{
 					CaptainInfo captain = Yard.Captain(c.player, ship.captain);
 					if (captain == null) continue;
-					captain.exp += sunk * StandIn.data.param.level.First(l => l.level == captain.level).kill_exp;
+					Param.Level level = StandIn.data.param.level.First(l => l.level == captain.level);
+					captain.exp += sunk * level.kill_exp;
+					// captain_exp is what a level takes to pass, as the captain's cards count it.
 					Param.Level next = StandIn.data.param.level.FirstOrDefault(l => l.level == captain.level + 1);
-					if (next != null && captain.exp >= next.captain_exp)
+					if (next != null && captain.exp >= level.captain_exp)
 					{
-						captain.exp -= next.captain_exp;
+						captain.exp -= level.captain_exp;
 						captain.level++;
 					}
 					c.player.shiplist.First(s => s.shipid == ship.shipid).captainDetail = captain;
