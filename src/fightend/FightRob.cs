@@ -137,15 +137,15 @@ namespace fightend
             int passedMillisecond = TIME - timer.runningTime;
             int sec = Mathf.RoundToInt(passedMillisecond / 1000f);
             // The timer stops once the rounded seconds reach 0. That can happen up to half a
-            // second before the time runs out, so the close below may never be reached by the
-            // timer alone.
+            // second before the time runs out, so the close below uses the same condition and
+            // is reached on that last tick.
             if (sec <= 0)
             {
                 timer.Stop();
             }
             // The winner (win == 1) is told to pick; everyone else is told to wait.
             timeTxt.text = string.Format((data.win == 1) ? winStr : loseStr, sec);
-            if (passedMillisecond <= 0)
+            if (sec <= 0)
             {
                 ClickClose();
             }
