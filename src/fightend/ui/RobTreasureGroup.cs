@@ -88,6 +88,7 @@ namespace fightend.ui
             for (int i = 0; i < iconList.Count; i++)
             {
                 BootyIcon icon = iconList[i];
+                icon.SetCanReturn(false);
                 if (treasureNum > i)
                 {
                     icon.SetActive(true);
