@@ -50,6 +50,9 @@ namespace framework.coreui
 
         void Show()
         {
+            // The listener outlives this component, so an instance whose engine object is gone
+            // ignores the event.
+            if (this == null) return;
             // Asking for the set already on show does nothing, so a repeated event does not
             // restart it at step one.
             if (currData == managers.Proxies.dialog.currDialogSet) return;
