@@ -29,9 +29,11 @@ namespace framework.utils
         }
         public void SetNum(float endNum)
         {
-            // Corrections add up in offsetPX and beginNum is left alone, so a new target set
-            // mid-ease keeps the part not yet applied.
-            offsetPX += endNum - beginNum;
+            // The current position (eased offset and distance so far) is folded into beginNum and
+            // offsetPX becomes what is still left to reach endNum, so a new target set mid-ease
+            // neither jumps nor counts the same correction twice.
+            beginNum += offsetNum + GetDistance();
+            offsetPX = endNum - beginNum;
             beginTime = Time.time;
             ResetRepair();
             // ResetRepair zeroes offsetFrameTotal, so the frame count has to be set after it or no
