@@ -61,7 +61,7 @@ namespace framework.utils
         public static void SetGray(Image image, bool gray)
         {
             if (image.material.name != "gray")
-                image.material = new Material(Resources.Load<Shader>("UI/shader/gray"));
+                image.material = new Material(Resources.Load<Shader>("UI/shader/gray")) { name = "gray" };
             image.material.SetInt("_UseGray", (gray ? 1 : 0));
 
         }
