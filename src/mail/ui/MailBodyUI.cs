@@ -181,8 +181,8 @@ public class MailBodyUI : UIItem
 		{
 			var chat = data.chatList[i];
 			// createTime is in seconds and is scaled to milliseconds, so 1700000000 becomes
-			// 1.7e12. Because this is a float, precision is lost at that size.
-			var time = TimeFormatter.ConvertIntDateTime(chat.createTime * 1000f);
+			// 1.7e12. The product is taken in long, which holds that size exactly.
+			var time = TimeFormatter.ConvertIntDateTime(chat.createTime * 1000L);
 			var timeStr = time.ToString("[yy-MM-dd HH:mm]");
 			timeStr += chat.name + ": " + chat.msg;
 			// Messages from other players are tinted, and the player's own lines keep the default
