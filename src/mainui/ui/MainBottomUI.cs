@@ -89,12 +89,12 @@ namespace mainui.ui
 
         void WeekActUpdate()
         {
-            actPoint.gameObject.SetActive(Proxies.act.HasOpenAct());
+            actPoint.gameObject.SetActive(Proxies.act.HasOpenAct() || Proxies.act.HasLimitOpenAct() || Proxies.player.vo.timedLoginStatus == 1);
         }
 
         void LimitActUpdate()
         {
-            actPoint.gameObject.SetActive(Proxies.act.HasLimitOpenAct() || Proxies.player.vo.timedLoginStatus == 1);
+            actPoint.gameObject.SetActive(Proxies.act.HasOpenAct() || Proxies.act.HasLimitOpenAct() || Proxies.player.vo.timedLoginStatus == 1);
         }
 
         public Vector3 GetDepotPos()
