@@ -83,7 +83,10 @@ namespace mall.payui {
         }
 
         private void ClickWx() {
-            int count = int.Parse(inputTxt.text);
+            int count;
+            if (!int.TryParse(inputTxt.text, out count) || count <= 0) {
+                return;
+            }
             // The typed count is checked again here because the input box can be edited past the
             // slider's range.
             if (limitNum != 0 && count > limitNum) {
