@@ -71,7 +71,8 @@ namespace fuben.ui
 
 						// Reuses an existing listener so that repeated construction does not stack
 						// components.
-						var listener = bgT.gameObject.GetComponent<UIInteractiveObject>() ?? bgT.gameObject.AddComponent<UIInteractiveObject>();
+						var listener = bgT.gameObject.GetComponent<UIInteractiveObject>();
+						if (listener == null) listener = bgT.gameObject.AddComponent<UIInteractiveObject>();
 						listener.onClick = OnClick;
 				}
 

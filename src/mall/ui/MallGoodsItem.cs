@@ -40,7 +40,8 @@ namespace mall.ui {
 
             // Reuses the click component when this background already has one, so clones do not
             // stack a second component.
-            var go = bg.gameObject.GetComponent<framework.gui.UIInteractiveObject>() ?? bg.gameObject.AddComponent<framework.gui.UIInteractiveObject>();
+            var go = bg.gameObject.GetComponent<framework.gui.UIInteractiveObject>();
+            if (go == null) go = bg.gameObject.AddComponent<framework.gui.UIInteractiveObject>();
             go.onClick = OnClickHandler;
         }
 
