@@ -53,7 +53,7 @@ namespace managers
             if (framework.service.Errors.CheckOk(recv))
             {
                 // The callback is cleared only on success, so a failed reply keeps the old one.
-                epDoneFunc((recv.param as messages.down.EpCity));
+                if (epDoneFunc != null) epDoneFunc((recv.param as messages.down.EpCity));
                 epDoneFunc = null;
             }
         }
