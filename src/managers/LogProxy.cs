@@ -80,11 +80,14 @@ namespace managers
 		public void AddToBody(string str)
 		{
 			// Drops the oldest lines so the buffer never holds more than count entries.
-			while(msg.Count >= count)
+			lock(msg)
 			{
-				msg.Dequeue();
+				while(msg.Count >= count)
+				{
+					msg.Dequeue();
+				}
+				msg.Enqueue(str);
 			}
-			msg.Enqueue(str);
 		}
 
 		public string GetMsgs()
@@ -97,10 +100,14 @@ namespace managers
 				sb.Append(item);
 				sb.Append("\n\r");
 			}
-			foreach (string item in msg)
+			// Log lines may arrive from other threads while the buffer is read.
+			lock(msg)
 			{
-				sb.Append(item);
-				sb.Append("\n\r");
+				foreach (string item in msg)
+				{
+					sb.Append(item);
+					sb.Append("\n\r");
+				}
 			}
 			return sb.ToString();
 		}
