@@ -263,7 +263,7 @@ namespace managers
                     break;
                 case 17:
                     protobufdata.Param.Fuben fubenFc = managers.data.FubenData.GetFuben(data.id);
-                    if (data.num > 0)
+                    if (data.num <= 0)
                     {
 						str = string.Format(framwork.cc.C.c("{0}完美通关{1}!"), name1, fubenFc.name);
                     }
