@@ -81,7 +81,8 @@ namespace managers
             foreach (KeyValuePair<string, AssetBundle> item in AbDict)
             {
                 // Unload(true) also destroys assets already loaded from each bundle.
-                item.Value.Unload(true);
+                if (item.Value != null)
+                    item.Value.Unload(true);
             }
             AbDict.Clear();
         }
@@ -99,8 +100,9 @@ namespace managers
             if (ab == null)
             {
                 Debug.LogError("" + abname + "库找不到");
+                return null;
             }
-            // Logs when the bundle is missing but still calls into it, which throws.
+            // Logs when the bundle is missing and returns null without calling into it.
             Sprite texture = ab.LoadAsset<Sprite>(resid);
             if (texture == null)
             {
