@@ -474,7 +474,8 @@ namespace managers
                 }
                 // The tracker follows the swap only if it was tracking the bounty that was
                 // replaced.
-                if (Proxies.save.wantedWatchId == param.oldId)
+                if (Proxies.save.wantedWatchId == param.oldId
+                    || (watchWantedTask != null && watchWantedTask.id == param.oldId))
                 {
                     ChangeWantedWatcher(param.updateRewardTask);
                 }
