@@ -123,7 +123,7 @@ namespace map.view.ship
             for (int i = 0; i < muscles.Length; i++)
             {
                 MapRoleItem role = muscles[i];
-                role.ResetPos(lx, ly);
+                role.ResetPos(xl, yl);
             }
         }
         private void OnMouseDown()
