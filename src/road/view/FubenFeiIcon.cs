@@ -63,7 +63,8 @@ namespace road.view
             Vector3 target = icon.transform.position;
             target.z = feiAni.transform.position.z;
             var tw = feiAni.transform.DOMove(target, 0.8f);
-            tw.OnComplete(Ani1);
+            GameObject ani = feiAni;
+            tw.OnComplete(() => { feiAni = ani; Ani1(); });
             //计算数量显示
             if (booty.count - nowBooty.count <= 0)
             {
