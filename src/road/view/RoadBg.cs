@@ -69,9 +69,9 @@ namespace road.view
 
         void UpdateMap()
         {
-            // The first tile starts one view width left of the camera, snapped to whole tile
-            // widths; for example camera x 20, W 19, tile 8 gives index 1 at x 8.
-            int id = Mathf.CeilToInt((cameraPx - W) / bgW);
+            // The first tile covers the view's left edge, half a view width left of the camera,
+            // snapped to whole tile widths; for example camera x 20, W 19, tile 8 gives index 1 at x 8.
+            int id = Mathf.CeilToInt((cameraPx - W / 2 - bgW / 2) / bgW);
             for (int i = 0; i < bgList.Count; i++)
             {
                 Transform bg = bgList[i];
