@@ -78,9 +78,10 @@ namespace road.view
         {
             // Checked again on confirm because the balance may have changed while the dialog was
             // open.
-            if (Proxies.player.Tongbao < Proxies.player.vo.cmpfbTongbao)
+            if (Proxies.player.vo.cmpfbNum <= 0 && Proxies.player.Tongbao < Proxies.player.vo.cmpfbTongbao)
             {
                 Alert.ShowNotice(C.c("金币不够"));
+                moveAct();
                 return;
             }
             pm.CompleteFuben();
