@@ -40,7 +40,9 @@ namespace ship.ui {
         public void ShowData( ShipDetail currShip) {
             this.ship = currShip;
             isMaster = Proxies.ship.IsMaster(currShip.shipid);
-            face.Show(currShip.id);
+            if (face != null) {
+                face.Show(currShip.id);
+            }
             SetActive(true);
             ShowText(currShip.data.name);
             // This must come after SetActive(true), which shows the mark for every ship. This line
@@ -63,7 +65,9 @@ namespace ship.ui {
         public override void SetActive(bool bl) {
             base.SetActive(bl);
             masterT.gameObject.SetActive(bl);
-            face.image.gameObject.SetActive(bl);
+            if (face != null) {
+                face.image.gameObject.SetActive(bl);
+            }
         }
     }
 }
