@@ -20,6 +20,7 @@ namespace uihandler {
 
 		private Text txt;
 		private Vector2 txtPos;
+		private bool txtHiddenBySetActive;
 
         public object data;
 		private string tips;
@@ -236,6 +237,7 @@ namespace uihandler {
 				this.txt.transform.localPosition=txtPos;
                 
 			}else{
+				this.txtHiddenBySetActive=false;
 				this.txt.gameObject.SetActive(false);
 			}
 			
@@ -246,6 +248,7 @@ namespace uihandler {
 			this.tips=null;
 			data=null;
 			if(this.txt!=null){
+				this.txtHiddenBySetActive=false;
 				this.txt.gameObject.SetActive(false);
 			}
 		}
@@ -272,13 +275,21 @@ namespace uihandler {
 		}
 		
 		/// <summary>
-		/// The text is only switched when already active, so hidden text stays hidden; the face is
-		/// only shown when a sprite is loaded.
+		/// Text hidden here comes back on show, while text hidden by the icon itself stays hidden;
+		/// the face is only shown when a sprite is loaded.
 		/// </summary>
 		public override void SetActive(bool bl){
 			base.SetActive(bl);
-			if(this.txt!=null && this.txt.gameObject.activeSelf){
-				this.txt.gameObject.SetActive(bl);
+			if(this.txt!=null){
+				if(!bl){
+					if(this.txt.gameObject.activeSelf){
+						this.txtHiddenBySetActive=true;
+						this.txt.gameObject.SetActive(false);
+					}
+				}else if(this.txtHiddenBySetActive){
+					this.txtHiddenBySetActive=false;
+					this.txt.gameObject.SetActive(true);
+				}
 			}
 			if(this.face.sprite != null){
 				this.faceObj.SetActive(bl);
