@@ -226,6 +226,10 @@ namespace uihandler
       // Any pending scroll is cancelled before the data and index are replaced, so an older timer
       // cannot run against the new array.
       this.delay.ClearTimeOut ();
+      for (var index = 0; index < this.txtList.Count; ++index)
+        DG.Tweening.ShortcutExtensions.DOKill (this.txtList[index].GetComponent<UnityEngine.RectTransform> (), false);
+      this.txtList[0].GetComponent<UnityEngine.RectTransform> ().anchoredPosition = new UnityEngine.Vector2 (0.0f, 0.0f);
+      this.txtList[1].GetComponent<UnityEngine.RectTransform> ().anchoredPosition = new UnityEngine.Vector2 (0.0f, -50f);
       this.data = strings;
       this.idx = 0;
       // An empty array hides the banner and starts no cycle. A null array would throw here.

@@ -7,6 +7,11 @@ namespace DG.Tweening
 	/// <summary>Start values are read when the tween is made. The snapping flag is accepted and not applied.</summary>
 	public static class ShortcutExtensions
 	{
+		public static int DOKill(this Component target, bool complete = false)
+		{
+			return TweenRunner.Kill(target, complete);
+		}
+
 		public static Sequence DOJump(this Transform target, Vector3 endValue, float jumpPower, int numJumps, float duration, bool snapping = false)
 		{
 			Vector3 start = target.position;

@@ -26,6 +26,21 @@ namespace DG.Tweening
 			return tween;
 		}
 
+		/// <summary>Stops every live tween of the target, as Kill does each; gives how many.</summary>
+		internal static int Kill(Object target, bool complete)
+		{
+			int count = 0;
+			foreach (Tween tween in tweens.ToArray())
+			{
+				if (tween.active && tween.target == target)
+				{
+					tween.Kill(complete);
+					count++;
+				}
+			}
+			return count;
+		}
+
 		private void Update()
 		{
 			float delta = Time.deltaTime;
