@@ -23,6 +23,7 @@ namespace Game.Tests
 		private const string Lane = "uiCanvas/fubenUI(Clone)";
 		private const string Booty = "uiCanvas/fubenBooty(Clone)";
 		private const string Result = "uiCanvas/fubenEnd(Clone)";
+		private const string Award = "uiCanvas/dareaward(Clone)";
 		private static string bob;
 		private static int bobTeam;
 		private static string cid;
@@ -238,10 +239,14 @@ namespace Game.Tests
 			game.Until(() => game.Find(End) != null, "the fight's end", 60);
 			Shows(End + "/treasure/view/content/txtGroup/0", "1");
 			game.Until(() => game.Find(Lane) != null && game.Find("ship/黑胡子") == null, "the lane again, the boss gone", 60);
-			// Completing at once uses the day's free completion and takes the fleet to the lane's end.
+			// Completing at once uses the day's free completion, which needs no gold, and takes the fleet to the lane's end.
+			long tongbao = Proxies.player.vo.tongbao, feiqian = Proxies.player.vo.feiqian;
+			Proxies.player.vo.tongbao = Proxies.player.vo.feiqian = 0;
 			game.Click(Lane + "/btn0");
 			game.Click("uiCanvas/FreeAlert(Clone)/btn0");
 			game.Until(() => game.Find("Map") != null, "the sea again", 60);
+			Proxies.player.vo.tongbao = tongbao;
+			Proxies.player.vo.feiqian = feiqian;
 			Assert.Equal(0, Proxies.player.vo.cmpfbNum);
 		}
 
@@ -271,6 +276,7 @@ namespace Game.Tests
 			game.Click("uiCanvas/mainui/bottom/btnsH/content/fubenBtn");
 			// The list opened again shows the streak just made, and who holds it.
 			Shows(Dungeons + "/items/view/content/txtListGroup/0/txt1/rankTxt", "1");
+			Shows(Dungeons + "/txt/txt0", "Anna连续完美通关海盗湾1次!!");
 			Assert.Equal("Local-Anna", game.Text(Dungeons + "/items/view/content/txtListGroup/0/txt1/roleTxt"));
 			game.Click(Dungeons + "/items/view/content/bgGroup/0");
 			Shows("uiCanvas/fubenAlert(Clone)/intro1", "本次进入追加1个稀有BOSS，完美通关后可追加BOSS");
@@ -326,6 +332,10 @@ namespace Game.Tests
 			Assert.Equal(1, Sent<messages.up.FightWatch>());
 			game.Click(dare + "/rankBtn");
 			Shows("uiCanvas/dareRank(Clone)/txtG/1", "<color=#04d1ff>Anna</color>");
+			game.Click("uiCanvas/dareRank(Clone)/bg/closeBtn");
+			// The rank rewards show every row of their table.
+			game.Click(dare + "/awardInfoBtn");
+			game.Until(() => game.Find(Award) != null && game.Rows(Award + "/body/view/content/txtGroup") == 2, "both rank rewards");
 		}
 	}
 }
