@@ -25,17 +25,17 @@ namespace uihandler
       // Starts with nothing selected (SELECTED_NONE).
       this.selectIdx = -1;
 
-      this.selectAct = (System.Action<System.Int32>) selectAct;
+      this.selectAct = selectAct;
       var childCount = base.transform.childCount;
-      this.txtGroup = (UnityEngine.Transform) txtGroup;
-      this.alertGroup = (UnityEngine.Transform) alertGroup;
+      this.txtGroup = txtGroup;
+      this.alertGroup = alertGroup;
       this.btns = (new System.Collections.Generic.List<TabBtn> ());
       // txtGroup is read here without a null check even though it defaults to null, so callers
       // have to pass it. Labels live in a separate hierarchy, matched to tabs by child index.
-      this.baseTxt = (UnityEngine.Transform) txtGroup.GetChild (0);
-      this.baseTab = (UnityEngine.Transform) this.transform.GetChild (0);
+      this.baseTxt = txtGroup.GetChild (0);
+      this.baseTab = this.transform.GetChild (0);
       if (alertGroup != null)
-        this.baseAlert = (UnityEngine.Transform) alertGroup.GetChild (0);
+        this.baseAlert = alertGroup.GetChild (0);
       // Each existing child tab is paired with the label and alert at the same index, so the
       // groups must have matching child counts. The selected and normal looks are copied from the
       // tabs and end up holding the last tab's values.
@@ -43,8 +43,8 @@ namespace uihandler
       {
         UnityEngine.Transform child = null;
         if (alertGroup != null)
-          child = (UnityEngine.Transform) alertGroup.GetChild (index);
-        var tabBtn = new TabBtn ((UnityEngine.Transform) this.transform.GetChild (index), (UnityEngine.Transform) txtGroup.GetChild (index), child);
+          child = alertGroup.GetChild (index);
+        var tabBtn = new TabBtn (this.transform.GetChild (index), txtGroup.GetChild (index), child);
         this.btns.Add (tabBtn);
         this.tabNormalSprite = tabBtn.normal;
         this.tabSprite = tabBtn.picker.sprite;
@@ -68,11 +68,11 @@ namespace uihandler
         var num1 = spNumX * (float) count;
         var num2 = spNumY * (float) count;
         var tabT = UnityEngine.Object.Instantiate<UnityEngine.Transform> (this.baseTab, this.transform, false);
-        var child = (UnityEngine.Transform) UnityEngine.Object.Instantiate<UnityEngine.Transform> (this.baseTxt, this.txtGroup, false);
+        var child = UnityEngine.Object.Instantiate<UnityEngine.Transform> (this.baseTxt, this.txtGroup, false);
         UnityEngine.Transform alertT = null;
         if (this.alertGroup != null)
         {
-          alertT = (UnityEngine.Transform) UnityEngine.Object.Instantiate<UnityEngine.Transform> (this.baseAlert, this.alertGroup, false);
+          alertT = UnityEngine.Object.Instantiate<UnityEngine.Transform> (this.baseAlert, this.alertGroup, false);
           alertT.localPosition = new UnityEngine.Vector3 (this.baseAlert.localPosition.x + num1, this.baseAlert.localPosition.y - num2, 0.0f);
         }
         tabT.localPosition = new UnityEngine.Vector3 (this.baseTab.localPosition.x + num1, this.baseTab.localPosition.y - num2, 0.0f);
@@ -177,7 +177,7 @@ namespace uihandler
     public static void Init ()
     {
       var gameObject = managers.Proxies.res.Load ("Prefabs/other/tips/tips") as UnityEngine.GameObject;
-      Tips.tips = new uihandler.tips.BaseTips ((UnityEngine.Transform) UnityEngine.Object.Instantiate<UnityEngine.GameObject> (gameObject).transform);
+      Tips.tips = new uihandler.tips.BaseTips (UnityEngine.Object.Instantiate<UnityEngine.GameObject> (gameObject).transform);
     }
 
     public static void ShowTips (System.Object data, UnityEngine.RectTransform rect)
@@ -448,7 +448,7 @@ namespace uihandler
     //
     public XButton (UnityEngine.Transform transformV, System.String label = null, System.Action action = null, UnityEngine.Transform txtT = default(UnityEngine.Transform)) : base (transformV)
     {
-      this.clickHandler = (System.Action) action;
+      this.clickHandler = action;
       // Without an explicit text transform, the label is looked up under the child named "txt",
       // then under "Text". One of them has to exist.
       this.button = transformV.GetComponent<UnityEngine.UI.Button> ();
@@ -483,7 +483,7 @@ namespace uihandler
 
     public void SetAction (System.Action action)
     {
-      this.clickHandler = (System.Action) action;
+      this.clickHandler = action;
     }
 
     /// <summary>
@@ -573,7 +573,7 @@ namespace uihandler.tips
     //
     public virtual void ShowData (System.Object data, UnityEngine.RectTransform tragetRect)
     {
-      this.tragetRect = (UnityEngine.RectTransform) tragetRect;
+      this.tragetRect = tragetRect;
       this.ShowContent (data);
       this.SetActive (true);
       this.Refresh ();
@@ -586,16 +586,16 @@ namespace uihandler.tips
       if (data is protobufdata.Param.Goods || data is messages.down.UpdateItem)
       {
         this.UpdateContent (BaseTips.TipsContentType.itemAndGoods, "Prefabs/other/tips/contentItem");
-        this.content.ShowContent ((System.Object) data);
-        this.ShowQulity (((uihandler.tips.BaseContent) this.content).quality);
-        this.ShowRes (((uihandler.tips.BaseContent) this.content).resid);
+        this.content.ShowContent (data);
+        this.ShowQulity (this.content.quality);
+        this.ShowRes (this.content.resid);
       }
       else if (data is protobufdata.Param.Kungfu)
       {
         this.UpdateContent (BaseTips.TipsContentType.kungfu, "Prefabs/other/tips/contentKungfu");
-        this.content.ShowContent ((System.Object) data);
-        this.ShowQulity (((uihandler.tips.BaseContent) this.content).quality);
-        this.ShowRes (((uihandler.tips.BaseContent) this.content).resid);
+        this.content.ShowContent (data);
+        this.ShowQulity (this.content.quality);
+        this.ShowRes (this.content.resid);
       }
       else
       {
@@ -603,7 +603,7 @@ namespace uihandler.tips
         this.content.ShowContent (data);
         this.ShowRes (null);
       }
-      this.nameTxt.text = ((uihandler.tips.BaseContent) this.content).nameStr;
+      this.nameTxt.text = this.content.nameStr;
     }
 
     private void UpdateContent (BaseTips.TipsContentType type, System.String res)
@@ -614,17 +614,17 @@ namespace uihandler.tips
       if (flag)
         return;
       if (this.content != null)
-        UnityEngine.Object.Destroy ((UnityEngine.Object) ((uihandler.tips.BaseContent) this.content).gameObject);
+        UnityEngine.Object.Destroy (this.content.gameObject);
       var gameObject = managers.Proxies.res.Load (res) as UnityEngine.GameObject;
       var transform = UnityEngine.Object.Instantiate<UnityEngine.GameObject> (gameObject, this.transform).transform;
       if (type == BaseTips.TipsContentType.itemAndGoods)
-        this.content = (BaseContent) new ItemContent (transform);
+        this.content = new ItemContent (transform);
       else if (type == BaseTips.TipsContentType.kungfu)
-        this.content = (BaseContent) new KungfuContent (transform);
+        this.content = new KungfuContent (transform);
       else if (type == BaseTips.TipsContentType.text)
-        this.content = (BaseContent) new TextContent (transform, (uihandler.tips.BaseTips.TipsContentType) type);
-      ((UnityEngine.Transform) ((uihandler.tips.BaseContent) this.content).rect).localPosition = new UnityEngine.Vector3 (0.0f, 0.0f, 0.0f);
-      ((UnityEngine.Transform) ((uihandler.tips.BaseContent) this.content).rect).localScale = new UnityEngine.Vector3 (1f, 1f, 1f);
+        this.content = new TextContent (transform, type);
+      this.content.rect.localPosition = new UnityEngine.Vector3 (0.0f, 0.0f, 0.0f);
+      this.content.rect.localScale = new UnityEngine.Vector3 (1f, 1f, 1f);
     }
 
     private void ShowRes (System.String resid)
@@ -753,9 +753,9 @@ namespace uihandler.tips
       {
         var goods = data as protobufdata.Param.Goods;
         this.quality = goods.quality;
-        this.nameStr = uihandler.DisStyle.GetQualityName ((System.String) goods.name, goods.quality);
+        this.nameStr = uihandler.DisStyle.GetQualityName (goods.name, goods.quality);
         this.resid = goods.resid;
-        this.introTxt.text = (System.String) goods.intro;
+        this.introTxt.text = goods.intro;
         this.typeTxt.gameObject.SetActive (false);
         this.requireTxt.gameObject.SetActive (false);
         this.equipTxt.gameObject.SetActive (false);
@@ -777,7 +777,7 @@ namespace uihandler.tips
         else
           this.requireTxt.gameObject.SetActive (false);
         this.ShowElementTxt (this.typeTxt, framwork.cc.C.c ("类型"), managers.constant.ItemType.GetTypeName (updateItem.data.type));
-        this.introTxt.text = (System.String) updateItem.data.intro;
+        this.introTxt.text = updateItem.data.intro;
         this.ShowElementTxt (this.recoveryTxt, framwork.cc.C.c ("回收价"), string.Format (framwork.cc.C.c ("{0}银币"), (object) framework.utils.ProtobufUtils.GetPrice (updateItem)));
         this.equipTxt.gameObject.SetActive (false);
         if (!managers.constant.ItemType.IsEquip (updateItem.data.type))
@@ -829,9 +829,9 @@ namespace uihandler.tips
     {
       var protobufKungfu = data as protobufdata.Param.Kungfu;
       this.nameStr = uihandler.DisStyle.GetQualityName (protobufKungfu.name, protobufKungfu.quality);
-      this.resid = (System.String) protobufKungfu.resid;
+      this.resid = protobufKungfu.resid;
       this.quality = protobufKungfu.quality;
-      this.introTxt.text = (System.String) protobufKungfu.intro;
+      this.introTxt.text = protobufKungfu.intro;
       // next_id 0 means there is no next level, and all the next-level rows are hidden.
       var flag = protobufKungfu.next_id != 0;
       this.title.text = flag ? framwork.cc.C.c ("下一等级") : framwork.cc.C.c ("最大等级");
@@ -847,7 +847,7 @@ namespace uihandler.tips
       this.ShowRes (skill.resid);
       this.ShowQulity (skill.quality);
       this.nameTxt.text = uihandler.DisStyle.GetQualityName (skill.name, skill.quality);
-      this.introTxt2.text = (System.String) skill.intro;
+      this.introTxt2.text = skill.intro;
       // Reads only the first book entry, so the list must not be empty when a next level exists.
       var item = managers.data.ItemData.GetItem (protobufKungfu.book[0].itemsn);
       var count = protobufKungfu.book[0].count;
