@@ -92,8 +92,7 @@ namespace managers
                 // A set is staged only if the player owns every captain it names; an empty captain
                 // list always passes. True is returned on a param match even when the captain
                 // check fails.
-                bool flag = HasElement(filterdSet.captain, Proxies.captain.captainlist);
-                if (flag)
+                if (HasElement(filterdSet.captain, Proxies.captain.captainlist))
                 {
                     currDialogSet = filterdSet;
                 }
@@ -108,8 +107,7 @@ namespace managers
             for (int i = 0; i < captain.Count; i++)
             {
                 int sn = captain[i];
-                bool flag = captainlist.Any((CaptainInfo captainInfo) => captainInfo.id == sn);
-                if (!flag)
+                if (!captainlist.Any((CaptainInfo captainInfo) => captainInfo.id == sn))
                 {
                     return false;
                 }

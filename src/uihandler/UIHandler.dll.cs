@@ -610,8 +610,7 @@ namespace uihandler.tips
     {
       // The content view is reused while the tip type stays the same. Switching type destroys the
       // old prefab and loads the new one.
-      var flag = this.content != null && this.content.type == type;
-      if (flag)
+      if (this.content != null && this.content.type == type)
         return;
       if (this.content != null)
         UnityEngine.Object.Destroy (this.content.gameObject);
@@ -833,15 +832,15 @@ namespace uihandler.tips
       this.quality = protobufKungfu.quality;
       this.introTxt.text = protobufKungfu.intro;
       // next_id 0 means there is no next level, and all the next-level rows are hidden.
-      var flag = protobufKungfu.next_id != 0;
-      this.title.text = flag ? framwork.cc.C.c ("下一等级") : framwork.cc.C.c ("最大等级");
-      this.iconParent.gameObject.SetActive (flag);
-      this.introTxt2.gameObject.SetActive (flag);
-      this.requireTitle.gameObject.SetActive (flag);
-      this.r1.gameObject.SetActive (flag);
-      this.r2.gameObject.SetActive (flag);
-      this.r3.gameObject.SetActive (flag);
-      if (!flag)
+      var hasNext = protobufKungfu.next_id != 0;
+      this.title.text = hasNext ? framwork.cc.C.c ("下一等级") : framwork.cc.C.c ("最大等级");
+      this.iconParent.gameObject.SetActive (hasNext);
+      this.introTxt2.gameObject.SetActive (hasNext);
+      this.requireTitle.gameObject.SetActive (hasNext);
+      this.r1.gameObject.SetActive (hasNext);
+      this.r2.gameObject.SetActive (hasNext);
+      this.r3.gameObject.SetActive (hasNext);
+      if (!hasNext)
         return;
       var skill = managers.data.SkillData.GetSkill (protobufKungfu.next_id);
       this.ShowRes (skill.resid);
