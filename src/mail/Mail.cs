@@ -219,7 +219,7 @@ namespace mail
 
 						// The mail already on display stays selected after a refresh, provided its
 						// id is still in the list.
-						if (tab.selectIdx != -1)
+						if (tab.selectIdx != TabGroup.SELECTED_NONE)
 						{
 								for (int i = 0; i < pm.mailList.Count; i++)
 								{
@@ -283,7 +283,7 @@ namespace mail
 								privateName = null;
 								privateServer = null;
 						}
-						else if (tab.selectIdx != -1)
+						else if (tab.selectIdx != TabGroup.SELECTED_NONE)
 						{
 								for (int i = 0; i < pm.msgList.Count; i++)
 								{

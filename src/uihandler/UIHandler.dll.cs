@@ -23,7 +23,7 @@ namespace uihandler
     public TabGroup (UnityEngine.Transform transformV, System.Action<System.Int32> selectAct, UnityEngine.Transform txtGroup = default(UnityEngine.Transform), UnityEngine.Transform alertGroup = default(UnityEngine.Transform)) : base (transformV)
     {
       // Starts with nothing selected (SELECTED_NONE).
-      this.selectIdx = -1;
+      this.selectIdx = SELECTED_NONE;
 
       this.selectAct = selectAct;
       var childCount = base.transform.childCount;
@@ -101,7 +101,7 @@ namespace uihandler
 
     public System.Boolean IsSelectedNone ()
     {
-      return this.selectIdx == -1;
+      return this.selectIdx == SELECTED_NONE;
     }
 
     private void SelectTab (TabBtn btn)
@@ -110,7 +110,7 @@ namespace uihandler
     }
 
     /// <summary>
-    /// Throws when nothing is selected, because the index is then -1.
+    /// Throws when nothing is selected, because the index is then SELECTED_NONE.
     /// </summary>
     public TabBtn GetSelectedTab ()
     {
@@ -140,10 +140,10 @@ namespace uihandler
     /// </summary>
     public void ClearSelected ()
     {
-      if (this.selectIdx == -1)
+      if (this.selectIdx == SELECTED_NONE)
         return;
       this.btns[this.selectIdx].Select (false);
-      this.selectIdx = -1;
+      this.selectIdx = SELECTED_NONE;
     }
 
     /// <summary>
