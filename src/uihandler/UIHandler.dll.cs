@@ -65,37 +65,37 @@ namespace uihandler
       // buttons. Clone number n is offset by n × spacing, moving right along x and down along y.
       for (var count = this.btns.Count; count < length; ++count)
       {
-        var num1 = spNumX * (float) count;
-        var num2 = spNumY * (float) count;
+        var offsetX = spNumX * (float) count;
+        var offsetY = spNumY * (float) count;
         var tabT = UnityEngine.Object.Instantiate<UnityEngine.Transform> (this.baseTab, this.transform, false);
         var child = UnityEngine.Object.Instantiate<UnityEngine.Transform> (this.baseTxt, this.txtGroup, false);
         UnityEngine.Transform alertT = null;
         if (this.alertGroup != null)
         {
           alertT = UnityEngine.Object.Instantiate<UnityEngine.Transform> (this.baseAlert, this.alertGroup, false);
-          alertT.localPosition = new UnityEngine.Vector3 (this.baseAlert.localPosition.x + num1, this.baseAlert.localPosition.y - num2, 0.0f);
+          alertT.localPosition = new UnityEngine.Vector3 (this.baseAlert.localPosition.x + offsetX, this.baseAlert.localPosition.y - offsetY, 0.0f);
         }
-        tabT.localPosition = new UnityEngine.Vector3 (this.baseTab.localPosition.x + num1, this.baseTab.localPosition.y - num2, 0.0f);
-        child.localPosition = new UnityEngine.Vector3 (this.baseTxt.localPosition.x + num1, this.baseTxt.localPosition.y - num2, 0.0f);
-        var tabBtn2 = new TabBtn (tabT, child, alertT);
+        tabT.localPosition = new UnityEngine.Vector3 (this.baseTab.localPosition.x + offsetX, this.baseTab.localPosition.y - offsetY, 0.0f);
+        child.localPosition = new UnityEngine.Vector3 (this.baseTxt.localPosition.x + offsetX, this.baseTxt.localPosition.y - offsetY, 0.0f);
+        var tabBtn = new TabBtn (tabT, child, alertT);
         // Clones take their sprite and colour from the stored unselected look, so they start out
         // unselected.
-        tabBtn2.normal = this.tabNormalSprite;
-        tabBtn2.normalColor = this.tabNormalColor;
-        this.btns.Add (tabBtn2);
+        tabBtn.normal = this.tabNormalSprite;
+        tabBtn.normalColor = this.tabNormalColor;
+        this.btns.Add (tabBtn);
       }
       // Buttons beyond the label count are hidden rather than destroyed, so a later, longer label
       // list reuses them.
       for (var index = 0; index < this.btns.Count; ++index)
       {
-        var tabBtn2 = this.btns[index];
+        var tabBtn = this.btns[index];
         if (labels.Length > index)
         {
-          tabBtn2.SetActive (true);
-          tabBtn2.SetData (this.labelList[index], new System.Action<TabBtn> (this.SelectTab), index);
+          tabBtn.SetActive (true);
+          tabBtn.SetData (this.labelList[index], new System.Action<TabBtn> (this.SelectTab), index);
         }
         else
-          tabBtn2.SetActive (false);
+          tabBtn.SetActive (false);
       }
     }
 
@@ -673,35 +673,35 @@ namespace uihandler.tips
     {
       // The horizontal gap is the part of the target left of its pivot plus a fixed 20-unit
       // margin. For example, pivot 0.5 and width 200 give 120.
-      var num1 = targetRect.pivot.x * targetRect.sizeDelta.x + 20f;
-      var num2 = targetRect.pivot.y * targetRect.sizeDelta.y;
+      var gapX = targetRect.pivot.x * targetRect.sizeDelta.x + 20f;
+      var targetPivotY = targetRect.pivot.y * targetRect.sizeDelta.y;
       // Offset from the UI root in world units, scaled by 100 into local units; the z value keeps
       // the tip's current depth.
       var worldPos = new UnityEngine.Vector3 ((targetRect.transform.position.x - targetRect.parent.root.transform.position.x) * 100f, (targetRect.transform.position.y - targetRect.parent.root.transform.position.y) * 100f, this.transform.localPosition.z);
-      var num3 = this.rect.pivot.x * this.rect.sizeDelta.x;
-      var num4 = this.rect.pivot.y * this.rect.sizeDelta.y;
+      var tipPivotX = this.rect.pivot.x * this.rect.sizeDelta.x;
+      var tipPivotY = this.rect.pivot.y * this.rect.sizeDelta.y;
       var screenPoint = framework.Core.uiCamera.WorldToScreenPoint (targetRect.transform.position);
       var pixelHeight = framework.Core.uiCamera.pixelHeight;
       var pixelWidth = framework.Core.uiCamera.pixelWidth;
       // A target in the left half of the screen gets the tip on its right, and one in the right
       // half gets it on its left, so the tip faces the open side.
       if (screenPoint.x < pixelWidth / 2f)
-        worldPos.x += num1 + num3;
+        worldPos.x += gapX + tipPivotX;
       else
-        worldPos.x -= num1 + num3;
+        worldPos.x -= gapX + tipPivotX;
       // The tip is shifted down by its own above-pivot height unless that would push it past the
       // screen top; then it aligns with the target's lower part instead.
-      if (screenPoint.y + num4 - num2 < pixelHeight)
-        worldPos.y += num4 - num2;
+      if (screenPoint.y + tipPivotY - targetPivotY < pixelHeight)
+        worldPos.y += tipPivotY - targetPivotY;
       else
-        worldPos.y += num2;
+        worldPos.y += targetPivotY;
       this.rect.localPosition = worldPos;
       worldPos = (UnityEngine.Vector3) this.rect.anchoredPosition;
       // After the position is placed, the tip is clamped so it does not run past the bottom. This
       // compares its above-pivot height minus its anchored y against the camera pixel height.
-      if (num4 - worldPos.y <= pixelHeight)
+      if (tipPivotY - worldPos.y <= pixelHeight)
         return;
-      worldPos.y += num4 - worldPos.y - pixelHeight;
+      worldPos.y += tipPivotY - worldPos.y - pixelHeight;
       this.rect.anchoredPosition = (UnityEngine.Vector2) worldPos;
     }
 
