@@ -48,14 +48,14 @@ namespace captain.ui
 			baseItem.count = itemCount.count;
 			icon.ShowData(baseItem);
 			myItem = managers.Proxies.item.GetItemBySn(baseItem.itemsn);
-			int num2 = 0;
+			int owned = 0;
 			if(null != myItem)
 			{
-				num2 = myItem.count;
+				owned = myItem.count;
 			}
 			// Negative when the player holds more than needed; the button then stays hidden.
-			lackCount = itemCount.count - num2;
-			txt.text = framework.utils.Style.SetColor(num2 + "/" + itemCount.count, num2 >= itemCount.count?"#00FF00":"#FF0000");
+			lackCount = itemCount.count - owned;
+			txt.text = framework.utils.Style.SetColor(owned + "/" + itemCount.count, owned >= itemCount.count?"#00FF00":"#FF0000");
 			btn.SetActive(lackCount > 0);
 		}
 
