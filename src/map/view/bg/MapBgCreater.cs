@@ -17,7 +17,7 @@ namespace map.view.bg
     {
         Dictionary<String, MapItem> mapItemList;//需清理item
 
-        RR mapRect;
+        TileRange mapRect;
 
         public MapAb ab;
         public MapCamera mapCamera;
@@ -31,7 +31,7 @@ namespace map.view.bg
         void Awake()
         {
             mapItemList = new Dictionary<String, MapItem>();
-            mapRect = new RR(0, 0, 0, 0);
+            mapRect = new TileRange(0, 0, 0, 0);
 
             // Collider covering 1000 by 1000 units down and right of the origin so OnMouseDown
             // fires anywhere on the map.
@@ -71,7 +71,7 @@ namespace map.view.bg
             int maxX = (int)Mathf.Ceil(((cameraPx * 100) + camerW / 2) / 512);//计算最大x+1
             int maxY = (int)Mathf.Ceil(((-cameraPy * 100) + camerOSize0 / 2) / 512);//计算最大y+1
 
-            RR newMapRect = new RR(minX,minY,maxX,maxY);
+            TileRange newMapRect = new TileRange(minX,minY,maxX,maxY);
             // Tiles are reassigned only when the visible tile range changes.
             if (!mapRect.isSame(newMapRect))
             {
@@ -184,24 +184,24 @@ namespace map.view.bg
     /// <summary>
     /// Tile range with exclusive max, compared field by field.
     /// </summary>
-    class RR
+    class TileRange
     {
-        private int x;
-        private int y;
-        private int i;
-        private int j;
+        private int minX;
+        private int minY;
+        private int maxX;
+        private int maxY;
 
-        internal RR(int x, int y, int i, int j)
+        internal TileRange(int minX, int minY, int maxX, int maxY)
         {
-            this.x = x;
-            this.y = y;
-            this.i = i;
-            this.j = j;
+            this.minX = minX;
+            this.minY = minY;
+            this.maxX = maxX;
+            this.maxY = maxY;
         }
 
-        internal bool isSame(RR r)
+        internal bool isSame(TileRange r)
         {
-            return x == r.x && y == r.y && i == r.i && j == r.j;
+            return minX == r.minX && minY == r.minY && maxX == r.maxX && maxY == r.maxY;
         }
     }
     class ItemData
