@@ -6,6 +6,7 @@ using managers;
 using messages.down;
 using UnityEngine;
 using Xunit;
+using static Game.Tests.GameFixture;
 
 namespace Game.Tests
 {
@@ -36,16 +37,6 @@ namespace Game.Tests
 			this.game = game;
 		}
 
-		private static int Sent<T>()
-		{
-			return Server.StandIn.Received.OfType<T>().Count();
-		}
-
-		private static int Team(string roleid)
-		{
-			return int.Parse(roleid.Substring(roleid.LastIndexOf('_') + 1));
-		}
-
 		/// <summary>Another player at sea by the port.</summary>
 		private static string AtSea(string name, int campid, int x)
 		{
@@ -53,11 +44,6 @@ namespace Game.Tests
 			Server.Game.Find(roleid).zone = new Zone { type = 2, sceneid = 1 };
 			Server.Game.Find(roleid).zone.pos.AddRange(new[] { x, 60 });
 			return roleid;
-		}
-
-		private static int Count(int itemsn)
-		{
-			return Proxies.item.itemList.Where(i => i.itemsn == itemsn).Sum(i => i.count);
 		}
 
 		/// <summary>An up frame of another player's client, on its own socket: length, roleid, cmd, cid, pid, body.</summary>
@@ -71,12 +57,6 @@ namespace Game.Tests
 		{
 			game.Until(() => game.Find("Fight(Clone)") != null, "the fight", 60);
 			game.Until(() => game.Find("Fight(Clone)") == null, "the fight to close", 60);
-		}
-
-		/// <summary>Waits for the text at the path, as a reply fills it in.</summary>
-		private void Shows(string path, string text)
-		{
-			game.Until(() => game.Find(path) != null && game.Text(path) == text, path + " to show " + text);
 		}
 
 		[Fact]
@@ -98,7 +78,7 @@ namespace Game.Tests
 
 			game.Click("sceneCanvas/btn5");
 			game.Click("role_" + Team(cid) + "_leader/shipIntro(Clone)");
-			Shows(RoleInfo + "/info/btnTxt", "救援");
+			game.Shows(RoleInfo + "/info/btnTxt", "救援");
 			game.Click(RoleInfo + "/btnG/btnGreen");
 			game.Until(() => game.Find(RoleInfo) == null && Sent<messages.up.Help>() == 1, "the rescue sent");
 			Assert.Equal(Team(cid), Server.StandIn.Received.OfType<messages.up.Help>().Single().id);
@@ -106,18 +86,18 @@ namespace Game.Tests
 			Assert.Null(game.Notice());
 			// Watched, the fight ends as it did for Anna's camp.
 			game.Click("role_" + Team(dan) + "_leader/shipIntro(Clone)");
-			Shows(RoleInfo + "/info/btnTxt", "观战");
+			game.Shows(RoleInfo + "/info/btnTxt", "观战");
 			game.Click(RoleInfo + "/btnG/btn");
-			Shows(End + "/titleTxt", "失败");
+			game.Shows(End + "/titleTxt", "失败");
 			game.Until(() => game.Find("Fight(Clone)") == null, "the fight to close", 60);
 			// Their clients play the fight to its end.
 			Send(ws, dan, new messages.up.PkAniEnd());
 			Send(ws, cid, new messages.up.PkAniEnd());
 			game.Click("role_" + bobTeam + "_leader/shipIntro(Clone)");
-			Shows(RoleInfo + "/info/nameTxt", "Bob");
-			Shows(RoleInfo + "/info/lvTxt", "等级:5");
-			Shows(RoleInfo + "/info/powerTxt", "战力:300");
-			Shows(RoleInfo + "/info/btnTxt", "攻击");
+			game.Shows(RoleInfo + "/info/nameTxt", "Bob");
+			game.Shows(RoleInfo + "/info/lvTxt", "等级:5");
+			game.Shows(RoleInfo + "/info/powerTxt", "战力:300");
+			game.Shows(RoleInfo + "/info/btnTxt", "攻击");
 			game.Click(RoleInfo + "/btnG/btnRed");
 			game.Until(() => game.Find("Fight(Clone)") != null, "the fight");
 			Assert.Equal(bobTeam, Server.StandIn.Received.OfType<messages.up.Rob>().Last().id);
@@ -136,7 +116,7 @@ namespace Game.Tests
 			Assert.Null(game.Find(FightUI + "/help/btn1"));
 			Send(ws, bob, new messages.up.Sos());
 			Send(ws, dan, new messages.up.Help { id = bobTeam });
-			Shows("uiCanvas/fightUI(Clone)/helpTips/txt", "Local-Dan来救Local-Bob了");
+			game.Shows("uiCanvas/fightUI(Clone)/helpTips/txt", "Local-Dan来救Local-Bob了");
 			game.Until(() => game.Find(End) != null, "the fight's end", 60);
 			// Anna's, after the one she watched and Dan's and Cid's.
 			Assert.Equal(4, Sent<messages.up.PkAniEnd>());
@@ -147,9 +127,9 @@ namespace Game.Tests
 		[Fact]
 		public void J32_ResultsAndReportAfterTheBattle()
 		{
-			Shows(End + "/titleTxt", "胜利");
+			game.Shows(End + "/titleTxt", "胜利");
 			// Captain 林航 gains the kill_exp of his level 3 for the one ship sunk.
-			Shows(End + "/itemTxts/0/exp", "经验+60");
+			game.Shows(End + "/itemTxts/0/exp", "经验+60");
 			game.Click(End + "/btn");
 			game.Until(() => game.Text("uiCanvas/chat/lite/txt").Contains("Anna攻击Bob,胜利!"), "the report in the chat");
 			Assert.Equal(1, Sent<messages.up.Bao>());
@@ -167,18 +147,18 @@ namespace Game.Tests
 			game.Click("role_" + bobTeam + "_leader/shipIntro(Clone)");
 			game.Click(RoleInfo + "/btnG/btnRed");
 			game.Until(() => game.Find(Rob + "/goodses2/0") != null, "the loot", 60);
-			Shows(Rob + "/goodsesTxt2/0", "40");
+			game.Shows(Rob + "/goodsesTxt2/0", "40");
 			game.Click(Rob + "/goodses2/0");
-			Shows(Rob + "/goodsesTxt1/0", "40");
+			game.Shows(Rob + "/goodsesTxt1/0", "40");
 			Assert.NotNull(game.Find(Rob + "/lessGroup/0"));
 			// What was taken can be given back, and taken again.
 			game.Click(Rob + "/goodses1/0");
-			Shows(Rob + "/goodsesTxt2/0", "40");
+			game.Shows(Rob + "/goodsesTxt2/0", "40");
 			Assert.Null(game.Find(Rob + "/lessGroup/0"));
 			game.Click(Rob + "/goodses2/0");
-			Shows(Rob + "/goodsesTxt1/0", "40");
+			game.Shows(Rob + "/goodsesTxt1/0", "40");
 			game.Click(Rob + "/btn");
-			Shows(End + "/treasure/view/content/txtGroup/0", "40");
+			game.Shows(End + "/treasure/view/content/txtGroup/0", "40");
 			Assert.Equal(2, Sent<messages.up.GoodsChoose>());
 			Assert.Equal(1, Sent<messages.up.GoodsUndo>());
 			game.Until(() => game.Find("Fight(Clone)") == null, "the fight to close");
@@ -193,21 +173,21 @@ namespace Game.Tests
 			Send(ws, dan, new messages.up.Rob { id = Team(anna) });
 			game.Until(() => game.Find(FightUI) != null, "the fight", 60);
 			Assert.True(Proxies.fight.pkData.isRobbed);
-			Shows("uiCanvas/fightUI(Clone)/txt1/name", "Dan");
+			game.Shows("uiCanvas/fightUI(Clone)/txt1/name", "Dan");
 			game.Click(FightUI + "/help/btn0");
 			game.Until(() => game.Find(FightUI + "/help/btn1") != null, "the call for help heard");
 			Send(ws, cid, new messages.up.Help { id = Team(anna) });
-			Shows("uiCanvas/fightUI(Clone)/helpTips/txt", "Local-Cid来救你了");
+			game.Shows("uiCanvas/fightUI(Clone)/helpTips/txt", "Local-Cid来救你了");
 			// Beaten, Anna waits while Dan takes her cargo.
 			game.Until(() => game.Find(Rob) != null && game.Text(Rob + "/timeTxt").StartsWith("等待对方选择战利品"), "the loot, for Dan to pick", 60);
 			Assert.Equal("40", game.Text(Rob + "/goodsesTxt1/0"));
 			Send(ws, dan, new messages.up.GoodsChoose { id = Proxies.fight.pkEndData.fighter1.updateGoods[0].id });
-			Shows(Rob + "/goodsesTxt2/0", "40");
+			game.Shows(Rob + "/goodsesTxt2/0", "40");
 			Assert.Null(game.Find(Rob + "/goodsesTxt1/0"));
 			Send(ws, dan, new messages.up.ChooseEnd());
-			Shows(End + "/titleTxt", "失败");
-			Shows(End + "/title", "损失");
-			Shows(End + "/treasure/view/content/txtGroup/0", "40");
+			game.Shows(End + "/titleTxt", "失败");
+			game.Shows(End + "/title", "损失");
+			game.Shows(End + "/treasure/view/content/txtGroup/0", "40");
 			game.Until(() => game.Find("Fight(Clone)") == null, "the fight to close");
 			Assert.Null(Server.Game.Find(anna).shiplist[0].cargo);
 		}
@@ -216,11 +196,11 @@ namespace Game.Tests
 		public void J34_EnterADungeon()
 		{
 			game.Click("uiCanvas/mainui/bottom/btnsH/content/fubenBtn");
-			Shows(Dungeons + "/items/view/content/txtListGroup/0/txt1/nameTxt", "海盗湾");
-			Shows(Dungeons + "/numTxt", "3");
+			game.Shows(Dungeons + "/items/view/content/txtListGroup/0/txt1/nameTxt", "海盗湾");
+			game.Shows(Dungeons + "/numTxt", "3");
 			game.Click(Dungeons + "/items/view/content/bgGroup/0");
-			Shows("uiCanvas/fubenAlert(Clone)/tipsTxt", "首次进入免费");
-			Shows("uiCanvas/fubenAlert(Clone)/intro0", "已连续完美通关0次,未进入全服排名");
+			game.Shows("uiCanvas/fubenAlert(Clone)/tipsTxt", "首次进入免费");
+			game.Shows("uiCanvas/fubenAlert(Clone)/intro0", "已连续完美通关0次,未进入全服排名");
 			game.Click("uiCanvas/fubenAlert(Clone)/btn");
 			game.Until(() => game.Find("ship/黑胡子") != null, "the dungeon's lane and its boss");
 			Assert.Equal(managers.constant.ZoneType.ZONE_TYPE_FUBTN, Proxies.player.vo.zone.type);
@@ -237,7 +217,7 @@ namespace Game.Tests
 			game.Click(FightUI + "/quick/btn0");
 			Assert.Equal(4f, Time.timeScale);
 			game.Until(() => game.Find(End) != null, "the fight's end", 60);
-			Shows(End + "/treasure/view/content/txtGroup/0", "1");
+			game.Shows(End + "/treasure/view/content/txtGroup/0", "1");
 			game.Until(() => game.Find(Lane) != null && game.Find("ship/黑胡子") == null, "the lane again, the boss gone", 60);
 			// Completing at once uses the day's free completion, which needs no gold, and takes the fleet to the lane's end.
 			long tongbao = Proxies.player.vo.tongbao, feiqian = Proxies.player.vo.feiqian;
@@ -254,16 +234,16 @@ namespace Game.Tests
 		public void J36_DungeonBootyAndResult()
 		{
 			// The boss's chest waits to be picked into the vault, and can be put back.
-			Shows(Booty + "/draw/view/content/txtGroup/0", "1");
+			game.Shows(Booty + "/draw/view/content/txtGroup/0", "1");
 			game.Click(Booty + "/draw/view/content/iconGroup/0");
-			Shows(Booty + "/txtGroup1/0", "1");
+			game.Shows(Booty + "/txtGroup1/0", "1");
 			game.Click(Booty + "/iconGroup1/0");
 			game.Until(() => game.Find(Booty + "/draw/view/content/iconGroup/0") != null && game.Find(Booty + "/lessGroup/0") == null, "the chest put back");
 			game.Click(Booty + "/draw/view/content/iconGroup/0");
-			Shows(Booty + "/txtGroup1/0", "1");
+			game.Shows(Booty + "/txtGroup1/0", "1");
 			game.Click(Booty + "/bg/closeBtn");
 			// Every boss beaten: a perfect clear, the first in a row.
-			Shows(Result + "/perfectTxt1", "1");
+			game.Shows(Result + "/perfectTxt1", "1");
 			Assert.NotNull(game.Find(Result + "/okBtn"));
 			Assert.Equal(3001, Proxies.player.vo.treasure.Single().itemsn);
 			game.Click(Result + "/okBtn");
@@ -275,11 +255,11 @@ namespace Game.Tests
 		{
 			game.Click("uiCanvas/mainui/bottom/btnsH/content/fubenBtn");
 			// The list opened again shows the streak just made, and who holds it.
-			Shows(Dungeons + "/items/view/content/txtListGroup/0/txt1/rankTxt", "1");
-			Shows(Dungeons + "/txt/txt0", "Anna连续完美通关海盗湾1次!!");
+			game.Shows(Dungeons + "/items/view/content/txtListGroup/0/txt1/rankTxt", "1");
+			game.Shows(Dungeons + "/txt/txt0", "Anna连续完美通关海盗湾1次!!");
 			Assert.Equal("Local-Anna", game.Text(Dungeons + "/items/view/content/txtListGroup/0/txt1/roleTxt"));
 			game.Click(Dungeons + "/items/view/content/bgGroup/0");
-			Shows("uiCanvas/fubenAlert(Clone)/intro1", "本次进入追加1个稀有BOSS，完美通关后可追加BOSS");
+			game.Shows("uiCanvas/fubenAlert(Clone)/intro1", "本次进入追加1个稀有BOSS，完美通关后可追加BOSS");
 			game.Click("uiCanvas/fubenAlert(Clone)/btn");
 			// The rare boss waits at the lane's start.
 			game.Until(() => game.Find(End) != null, "the fight with the rare boss", 60);
@@ -287,14 +267,14 @@ namespace Game.Tests
 			game.Click(Lane + "/btn1");
 			game.Click("uiCanvas/Alert(Clone)/okBtn");
 			// Its chest goes to the warehouse instead.
-			Shows(Booty + "/draw/view/content/txtGroup/0", "1");
+			game.Shows(Booty + "/draw/view/content/txtGroup/0", "1");
 			Assert.Equal(1, Sent<messages.up.LeaveRoad>());
 			int chests = Count(3001);
 			game.Click(Booty + "/btn1");
 			game.Click("uiCanvas/MoneyAlert(Clone)/btn0");
 			game.Until(() => Count(3001) == chests + 1, "the chest in the warehouse");
 			game.Click(Booty + "/bg/closeBtn");
-			Shows(Result + "/perfectTxt1", "0");
+			game.Shows(Result + "/perfectTxt1", "0");
 			Assert.NotNull(game.Find(Result + "/btn0"));
 			game.Click(Result + "/bg/closeBtn");
 		}
@@ -305,33 +285,33 @@ namespace Game.Tests
 			const string dare = "uiCanvas/dare(Clone)";
 			game.Click("uiCanvas/mainui/bottom/btnsV/content/campFightBtn");
 			game.Click("uiCanvas/campfightMenu(Clone)/btn0");
-			Shows(dare + "/myRankTxt", "当前排名:3");
-			Shows(dare + "/tipsTxt", "您昨日排名第3,可以领取以下奖励");
+			game.Shows(dare + "/myRankTxt", "当前排名:3");
+			game.Shows(dare + "/tipsTxt", "您昨日排名第3,可以领取以下奖励");
 			int chests = Count(3001);
 			game.Click(dare + "/awardBtn");
 			game.Until(() => game.Find(dare + "/awardStatusTxt") != null, "the award taken");
 			Assert.Equal(chests + 1, Count(3001));
 			// A won challenge of the rank above takes it; the ladder opens again after the fight.
-			Shows(dare + "/nameTxtG/0", "(中立) <color=#04d1ff>独眼杰克</color>");
+			game.Shows(dare + "/nameTxtG/0", "(中立) <color=#04d1ff>独眼杰克</color>");
 			game.Click(dare + "/btnG/0");
 			FightToTheEnd();
-			Shows(dare + "/myRankTxt", "当前排名:2");
+			game.Shows(dare + "/myRankTxt", "当前排名:2");
 			Assert.StartsWith("距离下次挑战时间 00:", game.Text(dare + "/cdTxt"));
 			// Within the cooldown a challenge is refused, unless paid for.
 			long gold = Proxies.player.Tongbao;
 			game.Click(dare + "/dareTopBtn");
 			game.Click("uiCanvas/MoneyAlert(Clone)/btn0");
 			FightToTheEnd();
-			Shows(dare + "/myRankTxt", "当前排名:1");
+			game.Shows(dare + "/myRankTxt", "当前排名:1");
 			Assert.Equal(gold - 10, Proxies.player.Tongbao);
 			Assert.Equal(new[] { false, false, true }, Server.StandIn.Received.OfType<messages.up.Dare>().Select(d => d.isForced));
 			// The fight for the top is the peak fight, to be watched again.
-			Shows(dare + "/role2Txt", "<color=#04d1ff>Anna</color>");
+			game.Shows(dare + "/role2Txt", "<color=#04d1ff>Anna</color>");
 			game.Click(dare + "/watchBtn");
 			FightToTheEnd();
 			Assert.Equal(1, Sent<messages.up.FightWatch>());
 			game.Click(dare + "/rankBtn");
-			Shows("uiCanvas/dareRank(Clone)/txtG/1", "<color=#04d1ff>Anna</color>");
+			game.Shows("uiCanvas/dareRank(Clone)/txtG/1", "<color=#04d1ff>Anna</color>");
 			game.Click("uiCanvas/dareRank(Clone)/bg/closeBtn");
 			// The rank rewards show every row of their table.
 			game.Click(dare + "/awardInfoBtn");

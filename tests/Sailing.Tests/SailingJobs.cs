@@ -5,6 +5,7 @@ using System.Threading;
 using managers;
 using UnityEngine;
 using Xunit;
+using static Game.Tests.GameFixture;
 
 namespace Game.Tests
 {
@@ -44,11 +45,6 @@ namespace Game.Tests
 			{
 				ws.SendAsync(GameFixture.Frame(roleid, msg), WebSocketMessageType.Binary, true, CancellationToken.None).Wait();
 			}
-		}
-
-		private static int Team(string roleid)
-		{
-			return int.Parse(roleid.Substring(roleid.LastIndexOf('_') + 1));
 		}
 
 		private static T Last<T>()

@@ -92,6 +92,30 @@ namespace Game.Tests
 			return result;
 		}
 
+		/// <summary>Waits for the text at the path, as a reply fills it in.</summary>
+		public void Shows(string path, string text)
+		{
+			Until(() => Find(path) != null && Text(path) == text, path + " to show " + text);
+		}
+
+		/// <summary>How many requests of that class the server has received.</summary>
+		public static int Sent<T>()
+		{
+			return Server.StandIn.Received.OfType<T>().Count();
+		}
+
+		/// <summary>How many of that item the warehouse holds.</summary>
+		public static int Count(int itemsn)
+		{
+			return managers.Proxies.item.itemList.Where(i => i.itemsn == itemsn).Sum(i => i.count);
+		}
+
+		/// <summary>The team id of a role: the number its roleid ends with.</summary>
+		public static int Team(string roleid)
+		{
+			return int.Parse(roleid.Substring(roleid.LastIndexOf('_') + 1));
+		}
+
 		/// <summary>How many children of the group at the path are shown: a list's rows.</summary>
 		public int Rows(string path)
 		{

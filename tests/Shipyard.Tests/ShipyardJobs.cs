@@ -2,6 +2,7 @@ using System.Linq;
 using managers;
 using UnityEngine;
 using Xunit;
+using static Game.Tests.GameFixture;
 
 namespace Game.Tests
 {
@@ -25,16 +26,6 @@ namespace Game.Tests
 		public Jobs(GameFixture game)
 		{
 			this.game = game;
-		}
-
-		private static int Count(int itemsn)
-		{
-			return Proxies.item.itemList.Where(i => i.itemsn == itemsn).Sum(i => i.count);
-		}
-
-		private static int Sent<T>()
-		{
-			return Server.StandIn.Received.OfType<T>().Count();
 		}
 
 		/// <summary>The newest text starting so of the animations of that name, such as the notice line's warning.</summary>

@@ -2,6 +2,7 @@ using System.Linq;
 using managers;
 using UnityEngine;
 using Xunit;
+using static Game.Tests.GameFixture;
 
 namespace Game.Tests
 {
@@ -26,16 +27,6 @@ namespace Game.Tests
 			game.Until(() => game.Find(path) != null && game.Find(path).transform.childCount > index, path + " child " + index);
 			game.Until(() => Player.Host.Click(game.Find(path).transform.GetChild(index).gameObject), "a tap on " + path + " child " + index);
 			game.Frames(2);
-		}
-
-		private static int Count(int itemsn)
-		{
-			return Proxies.item.itemList.Where(i => i.itemsn == itemsn).Sum(i => i.count);
-		}
-
-		private static int Sent<T>()
-		{
-			return Server.StandIn.Received.OfType<T>().Count();
 		}
 
 		[Fact]
