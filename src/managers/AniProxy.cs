@@ -269,9 +269,9 @@ namespace managers
                         items.Add(item);
                         feiItems.Add(info.item.data);
                     }
-
-                    ShowFeiItem(feiItems);
                 }
+
+                ShowFeiItem(feiItems);
             }
 
             if (award.updateShip != null)

@@ -137,6 +137,21 @@ namespace Game.Tests
 			game.Click(Mall + "/vip/btn");
 			game.Until(() => game.Text(Mall + "/vip/btnTxt") == "已领取", "the gift claimed");
 			Assert.Equal(boxes + 1, Count(3001));
+			// Each of the gift's two items flies to the warehouse once, the second 0.2 s after the first.
+			System.Collections.Generic.HashSet<GameObject> flights = new System.Collections.Generic.HashSet<GameObject>();
+			for (int frame = 0; frame < 15; frame++)
+			{
+				Transform canvas = game.Find("aniCanvas").transform;
+				for (int i = 0; i < canvas.childCount; i++)
+				{
+					if (canvas.GetChild(i).name == "feifei")
+					{
+						flights.Add(canvas.GetChild(i).gameObject);
+					}
+				}
+				game.Frames(1);
+			}
+			Assert.Equal(2, flights.Count);
 			Assert.Null(game.Find(Mall + "/vip/btn"));
 
 			game.Click(Mall + "/vip/page/nextBtn");
