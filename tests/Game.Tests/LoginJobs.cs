@@ -118,35 +118,62 @@ namespace Game.Tests
 			Assert.Equal("青石港", game.Text("sceneCanvas/nameTxt"));
 		}
 
-		/// <summary>The Player as start.sh runs it, on this run's server: signed in, `quit` ends it.</summary>
+		/// <summary>Without the server, the version check offers to reconnect, and a tap on it asks again.</summary>
 		[Fact]
-		public void J55_QuitSendsExitGameAndEndsTheProgram()
+		public void J01_AnUnreachableServerAsksToReconnect()
+		{
+			BlockingCollection<string> lines = new BlockingCollection<string>();
+			using Process player = StartPlayer(game.dataPath + "-offline", "http://127.0.0.1:1", lines);
+			try
+			{
+				Answer(player, lines, "show uiCanvas/Alert(Clone)/txt", "txt \"无法连接服务器\"");
+				Answer(player, lines, "click uiCanvas/Alert(Clone)/okBtn", "提示:无法连接服务器");
+			}
+			finally
+			{
+				player.Kill();
+			}
+		}
+
+		/// <summary>The Player as start.sh runs it, its output lines gathered.</summary>
+		private static Process StartPlayer(string dataPath, string proxy, BlockingCollection<string> lines)
 		{
 			ProcessStartInfo start = new ProcessStartInfo("dotnet", Path.Combine(AppContext.BaseDirectory, "Player.dll"));
 			start.RedirectStandardInput = true;
 			start.RedirectStandardOutput = true;
-			start.Environment["PERSISTENT_DATA_PATH"] = game.dataPath + "-player";
-			BlockingCollection<string> lines = new BlockingCollection<string>();
-			using Process player = new Process { StartInfo = start };
+			start.Environment["PERSISTENT_DATA_PATH"] = dataPath;
+			start.Environment["HTTP_PROXY"] = proxy;
+			Process player = new Process { StartInfo = start };
 			player.OutputDataReceived += (sender, e) => lines.Add(e.Data ?? "");
 			player.Start();
 			player.BeginOutputReadLine();
+			return player;
+		}
+
+		/// <summary>The command again until its answer shows, as the fixture waits for a tap to land.</summary>
+		private static void Answer(Process player, BlockingCollection<string> lines, string command, string answer)
+		{
+			DateTime end = DateTime.Now.AddSeconds(60);
+			string line = null;
+			while (line != answer)
+			{
+				Assert.True(DateTime.Now < end, "timed out waiting for " + answer + " after " + command);
+				player.StandardInput.WriteLine(command);
+				while (lines.TryTake(out line, 500) && line != answer)
+				{
+				}
+			}
+		}
+
+		/// <summary>The Player as start.sh runs it, on this run's server: signed in, `quit` ends it.</summary>
+		[Fact]
+		public void J55_QuitSendsExitGameAndEndsTheProgram()
+		{
+			BlockingCollection<string> lines = new BlockingCollection<string>();
+			using Process player = StartPlayer(game.dataPath + "-player", Environment.GetEnvironmentVariable("HTTP_PROXY"), lines);
 			try
 			{
-				// Each command again until its answer shows, as the fixture waits for a tap to land.
-				Action<string, string> until = (command, answer) =>
-				{
-					DateTime end = DateTime.Now.AddSeconds(60);
-					string line = null;
-					while (line != answer)
-					{
-						Assert.True(DateTime.Now < end, "timed out waiting for " + answer + " after " + command);
-						player.StandardInput.WriteLine(command);
-						while (lines.TryTake(out line, 500) && line != answer)
-						{
-						}
-					}
-				};
+				Action<string, string> until = (command, answer) => Answer(player, lines, command, answer);
 				until("click uiCanvas/Alert(Clone)/okBtn", "ok");
 				until("click uiCanvas/protocol(Clone)/toggle", "ok");
 				until("click uiCanvas/protocol(Clone)/btn", "ok");

@@ -28,6 +28,17 @@ namespace scene.main.loading
 			Log.C("本地版本{0} code {1}".F("1.0.10",109));
 			Log.C("获取版本号"+URLData.ServerListHost);
 			www.AddListener(Event.COMPLETE,GetServerDone);
+			www.AddListener(Event.ERROR,GetServerError);
+        }
+
+        void GetServerError()
+        {
+            Alert.Show("无法连接服务器".c(), ReLoad, Quit, null, "重连".c(),MonoWapper.LayerDistance.Lv10);
+        }
+
+        void ReLoad()
+        {
+            www.Load(null);
         }
 
         void GetServerDone()
