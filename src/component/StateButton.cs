@@ -30,15 +30,14 @@ namespace component
 
                 switch (lastState)
                 {
-                    // Here onNotPress fires only when onNormal is also set.
                     case Selectable.SelectionState.Normal:
                         if (onNormal != null)
                         {
                             onNormal();
-                            if (onNotPress != null)
-                            {
-                                onNotPress();
-                            }
+                        }
+                        if (onNotPress != null)
+                        {
+                            onNotPress();
                         }
                         break;
                     case Selectable.SelectionState.Highlighted:
