@@ -2,6 +2,7 @@ using System;
 using System.Collections.Generic;
 using System.Linq;
 using System.Text;
+using System.Threading;
 using UnityEngine;
 using framework;
 using UnityEngine.SceneManagement;
@@ -27,6 +28,9 @@ namespace managers
 		private const int count = 2000;
 		private Loader loader;
         private bool useAlert;
+		// The proxy is made on the main thread, the only one a report may be sent from.
+		private readonly Thread mainThread = Thread.CurrentThread;
+		private volatile bool reportDue;
 		public LogProxy()
 		{
 			msg = new Queue<string>(count);
@@ -61,11 +65,17 @@ namespace managers
 				AddToBody(condition);
 				AddToBody("\n\r");
 				AddToBody(stacktrace);
-				if(autoReport)
+				lock(msg)
 				{
-					Report(string.Empty, false);
+					reportDue = reportDue || autoReport;
 					autoReport = false;
 				}
+			}
+			// A report due from another thread goes with the next line logged on the main thread.
+			if(reportDue && Thread.CurrentThread == mainThread)
+			{
+				reportDue = false;
+				Report(string.Empty, false);
 			}
 		}
 
